@@ -1,0 +1,217 @@
+using UnityEngine;
+
+[RequireComponent(typeof(TouchInterface))]
+public partial class EpiGlobeSlider : MonoBehaviour
+{
+	public EpiGlobePoint InitialPoint1;
+	public EpiGlobePoint InitialPoint2;
+	EpiGlobePoint Point1;
+	EpiGlobePoint Point2;
+
+    //the speed it will move when it
+    //auto-adjusts to a specific point on a path
+    public float MaxSliderVelocity;
+    public float AutoMoveVelocity;
+    public float TransitionDistSq;
+	
+	TouchInterface TouchInt;
+	
+	bool DoingAutoMove = false;
+	
+	public AudioClip SlideLoop;
+	public float VelocityForMaxAudio;
+	
+	AudioSource SlideSource;
+	
+	public delegate void SwitchedToPathDelegate(EpiGlobePoint startPoint, EpiGlobePoint endPoint);
+	public delegate void PathProgressDelegate(EpiGlobePoint startPoint, EpiGlobePoint endPoint, float progress);
+	public delegate void SliderFinishedAutomoveDelegate();
+	
+	public event SwitchedToPathDelegate OnSwitchedToPath;
+	public event PathProgressDelegate OnPathProgress;
+	public event SliderFinishedAutomoveDelegate OnFinishedAutomove;
+	
+	
+	// Use this for initialization
+	public void Start ()
+	{
+    	//initial and init always start at the same place
+        Point1 = InitialPoint1;
+        Point2 = InitialPoint2;
+		
+		TouchInt = GetComponent<TouchInterface>();
+		
+		//set up collider on nearest gear
+		EpiGlobeGlobe nearestGlobe = FindNearestGlobe();
+		if(nearestGlobe != null)
+		{
+			Collider coll = nearestGlobe.gameObject.GetComponent<Collider>();
+			
+			if(coll == null)
+				Debug.LogWarning("No collider on globe " + nearestGlobe.name, nearestGlobe.gameObject);
+			else
+				TouchInt.ChangeCollider(coll);
+		}
+		
+		
+		//set up source
+		SlideSource = Misc.CreateAudioSource(gameObject, SlideLoop, true, true);
+	}
+	
+	public void Update()
+	{
+		//if autoMove, then do that instead
+		if(DoingAutoMove)
+		{
+			//failsafe: if autoadjusting, and we come to a new point before reaching the old point (due to skipping the transition distance), brieftly re-set the point (without updating the path)
+			//(check that distance to point1 is larger than distance bw points1 and 2)
+			if(Vector3.SqrMagnitude(Point2.transform.position - Point1.transform.position) < Vector3.SqrMagnitude(Point2.transform.position - transform.position) && Vector3.SqrMagnitude(Point1.transform.position - Point2.transform.position) < Vector3.SqrMagnitude(Point1.transform.position - transform.position))
+			{
+				EpiGlobePoint temp = Point2;
+				Point2 = Point1;
+				Point1 = temp;
+			}
+
+			
+			//rotate onto target path
+			//adjust transform
+			//event for finished adjustment
+			//also check to see if we're close enough to reconnect to a new transition point
+			
+			Vector3 dest = Vector3.MoveTowards(transform.position, Point2.transform.position, AutoMoveVelocity);
+			
+			float d1 = Vector3.SqrMagnitude(Point1.transform.position - Point2.transform.position);
+			float d2 = Vector3.SqrMagnitude(Point2.transform.position - transform.position);
+			
+			transform.position = dest;
+			
+			// Pauses the editor if the slider ends up well outside the segment. Both values are
+			// squared distances.
+			if(d2 > d1 + 1)
+			{
+				Debug.LogWarning("OOPS - distances: A: " + d1 + ", T: " + d2);
+				Debug.Break();
+			}
+			
+			// Squared-distance test against 1.5 times TransitionDistSq. Arrival switches the path
+			// before the move ends.
+			if(Vector3.SqrMagnitude(dest - Point2.transform.position) <= TransitionDistSq*1.5f)
+			{
+				FindNewPath(Point2);
+				UpdatePathProgressDelegate();
+				DoingAutoMove = false;
+				
+				if(SlideSource.isPlaying)
+					SlideSource.Stop();
+				
+				if(OnFinishedAutomove != null)
+					OnFinishedAutomove();
+			}
+		}
+	}
+	
+	private void UpdatePathProgressDelegate()
+	{
+		if(OnPathProgress != null)
+			OnPathProgress(Point1, Point2, Vector3.Dot((transform.position - Point1.transform.position).normalized, (Point2.transform.position - Point1.transform.position).normalized));
+	}
+	
+	//going to replace the other point with the point passed in here, and create a path from the fixed point
+	private void FindNewPath(EpiGlobePoint fixedPoint)
+	{
+		// fixedPoint stays. The other point becomes the start of a new chain.
+		EpiGlobePoint newPoint = fixedPoint == Point1 ? Point2 : Point1;
+		
+		transform.position = (newPoint == Point2 ? fixedPoint : newPoint).transform.position;
+		
+		// Each step links one more point that had no link, and points already linked are skipped.
+		// So the walk ends after at most as many steps as there are points.
+		fixedPoint.PathToStart = null;
+		Point2 = fixedPoint;
+			
+		EpiGlobePoint currentPoint = newPoint;
+		
+		while(currentPoint != null)
+		{
+			EpiGlobePoint nextPoint = null;
+			
+			foreach(var a in currentPoint.Connections)
+			{
+				if(Mathf.Approximately(Vector3.Distance(currentPoint.transform.position, a.transform.position), 0f) && a != fixedPoint)
+					Debug.LogWarning("Hmmmm this point is placed on top of another one!", a.gameObject);
+				
+				//we need to reduce the search space because it wil find links back to the start frequently
+				if(a == fixedPoint || a.PathToStart != null)
+					continue;
+				
+				nextPoint = a;
+				break;
+			}
+			
+			if(nextPoint == null)
+			{
+				Debug.LogWarning("Didn't select any start paths!");
+				currentPoint = null;
+			}
+			else
+			{
+				nextPoint.PathToStart = currentPoint;
+				
+				currentPoint = nextPoint;
+			}
+		}
+		
+		if(OnSwitchedToPath != null)
+			OnSwitchedToPath(Point1, Point2);
+		
+		UpdatePathProgressDelegate();
+    }
+    
+    public void TouchStart(ControlManagerBase.TouchInfo touch)
+	{
+		if(SlideLoop != null)
+		{
+			// The loop restarts silently from the beginning on each touch.
+			SlideSource.volume = 0f;
+			SlideSource.Stop();
+			SlideSource.Play();
+		}
+	}
+	
+	public void TouchMove(ControlManagerBase.TouchInfo touch)
+	{
+		FindNearestGlobe().SliderFollowing();
+		
+		//update path progress
+		UpdatePathProgressDelegate();
+		
+		//play sound
+		if(SlideSource.isPlaying)
+			SlideSource.maxDistance = (MaxSliderVelocity/Time.deltaTime).InverseLerp(0f, VelocityForMaxAudio);
+		
+		// Auto-move starts once the slider is at or below the height of either point.
+		if(transform.position.y <= Point1.transform.position.y || transform.position.y <= Point2.transform.position.y)
+			DoingAutoMove = true;
+	}
+	
+	public void TouchEnd(ControlManagerBase.TouchInfo touch)
+	{
+		//play sound
+		if(SlideSource.isPlaying)
+			SlideSource.Stop();
+	}
+	
+	public void ReturnToStart()
+	{
+		// The initial points go in swapped, so the slider sits on InitialPoint1 as the target.
+		Point2 = InitialPoint1;
+		Point1 = InitialPoint2;
+		
+		transform.position = Point2.transform.position;
+		
+		if(OnSwitchedToPath != null)
+			OnSwitchedToPath(Point1, Point2);
+		
+		UpdatePathProgressDelegate();
+	}
+}

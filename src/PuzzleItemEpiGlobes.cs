@@ -1,0 +1,105 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+[RequireComponent(typeof(TouchInterface))]
+public class PuzzleItemEpiGlobes : PuzzleItemBase
+{
+	public List<EpiGlobeGlobe> Globes;
+	public List<EpiGlobePoint> Points;
+	
+	public EpiGlobeSlider Slider;
+	
+	public List<EpiGlobesTurnPath> TurnPaths;
+	public AudioClip PathRevealClip;
+	
+	TouchInterface TouchInt;
+	
+	List<EpiGlobeGlobe> CurrentPathGlobes;
+	EpiGlobePoint CurrentPathStartPoint;
+	EpiGlobesTurnPath CurrentTurnPath;
+	
+	// Use this for initialization
+	protected override void Start ()
+	{
+		base.Start();
+		
+		//register delegates
+		Slider.OnSwitchedToPath += SliderSwitchedPath;
+		Slider.OnPathProgress += SliderPathProgress;
+		Slider.OnFinishedAutomove += SliderFinishedAutomove;
+		
+		foreach(var a in Globes)
+			a.OnSolvedChanged += GlobeSolvedChanged;
+		foreach(var a in TurnPaths)
+			a.OnSolvedChanged += PathSolvedChanged;
+		
+		TouchInt = transform.GetComponent<TouchInterface>();
+	}
+	
+	bool AllGlobesSolved;
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		
+	}
+	
+	public void TouchStart(ControlManagerBase.TouchInfo touch)
+	{
+		// Touches are ignored unless the puzzle is running.
+		if(State != PuzzleStates.Running)
+			return;
+	
+		
+	}
+	
+	void SliderSwitchedPath(EpiGlobePoint startPoint, EpiGlobePoint endPoint)
+	{
+		// Rebuilt on every switch. Only the first turn path touching either point is used.
+		CurrentPathGlobes = new List<EpiGlobeGlobe>();
+		CurrentTurnPath = null;
+		
+		foreach(var a in TurnPaths)
+			if(a.PointOnPath == startPoint || a.PointOnPath == endPoint)
+			{
+				CurrentTurnPath = a;
+				break;
+			}
+		
+		if(startPoint != null && endPoint != null)
+			foreach(var a in Globes)
+				if(a.Connections.Find((Predicate) => (Predicate.ConnectedPoint1 == startPoint || Predicate.ConnectedPoint1 == endPoint) && (Predicate.ConnectedPoint2 == startPoint || Predicate.ConnectedPoint2 == endPoint)) != null)
+					CurrentPathGlobes.Add(a);
+	}
+	
+	void SliderPathProgress(EpiGlobePoint startPoint, EpiGlobePoint endPoint, float progress)
+	{
+		// Every globe gets the progress, not only those on the current path.
+		foreach(var a in Globes)
+			a.SliderPathProgress(progress);
+	}
+	
+	void GlobeSolvedChanged()
+	{
+		if(CurrentTurnPath == null)
+			return;
+		
+		// Hides when no globe is disabled and reveals otherwise.
+		if(Globes.Find(a => a.enabled == false) == null)
+			CurrentTurnPath.Hide();
+		else
+			CurrentTurnPath.Reveal();
+	}
+	
+	void PathSolvedChanged()
+	{
+	}
+	
+	void SliderFinishedAutomove()
+	{
+		if(CurrentTurnPath == null)
+			return;
+		
+		CurrentTurnPath.SliderJoinedPath(CurrentPathStartPoint);
+	}
+}

@@ -1,0 +1,241 @@
+using System;
+using UnityEngine;
+
+[AddComponentMenu("BoxGame/Puzzle Items/Puzzle Item Notched Slider")]
+[RequireComponent(typeof(TouchInterface))]
+public class PuzzleItemNotchedSlider : PuzzleItemBase
+{
+    public int NumNotches = 4;
+	public float SlideLimit = 0.2f;
+	public int InitialNotch = 0;
+	public int SolvedNotch = 3;
+	public AudioClip SlidingClip = null;
+	public AudioClip ChangeNotchClip = null;
+	public float SpeedForMaxAudio = 0.5f;
+	public bool PlacedAtSolvedPosition = false;
+	public bool DisableWhenSolved = false;
+    public bool ReleaseToSolve = false;
+	
+	private float NotchDistance = 0;
+	
+	private TouchInterface TouchInter;
+	
+	private AudioSource SlideSource;
+
+    public delegate void StoppedOnNotchEvent(object sender, StoppedOnNotchEventArgs args);
+
+    public event StoppedOnNotchEvent OnStoppedOnNotch = null;
+	
+    /// <summary>
+    /// Adds no fields of its own. Only the base data is saved for the slider.
+    /// </summary>
+    public class PuzzleItemNotchedSliderSaveData : PuzzleItemBase.PuzzleItemSaveData
+    {
+    }
+	
+	// Use this for initialization
+	protected override void Start ()
+	{
+		base.Start();
+
+		// NumNotches must be at least 2. For example, 0.2 / (4 - 1) gives notches about 0.0667
+		// apart.
+		NotchDistance = SlideLimit / (NumNotches - 1);
+		
+		Vector3 New = transform.localPosition;
+		// Notches count from x = 0, so notch 3 of 4 sits at SlideLimit.
+		New.x = NotchDistance * InitialNotch;
+        transform.localPosition = New;
+		
+		TouchInter = GetComponentInChildren<TouchInterface>();
+		TouchInter.OnTouchStart += TouchStart;
+		TouchInter.OnTouchMove += TouchMove;
+		TouchInter.OnTouchEnd += TouchEnd;
+		
+		if (SlidingClip)
+		{
+			SlideSource = gameObject.AddComponent<AudioSource>();
+			SlideSource.clip = SlidingClip;
+			SlideSource.loop = true;
+		}
+		
+		// PlacedAtSolvedPosition marks the slider solved at start without moving it, and reports
+		// SolvedNotch.
+		if (PlacedAtSolvedPosition == true && ReleaseToSolve == false)
+		{	
+			Solved = true;
+            if (OnStoppedOnNotch != null)
+            {
+                OnStoppedOnNotch(this, new StoppedOnNotchEventArgs(SolvedNotch));
+            }
+            if (!DisableWhenSolved)
+            {
+                SetState(PuzzleStates.Active);
+            }
+            else
+            {
+			    SetState(PuzzleStates.Inactive);
+            }
+		}
+	}
+	
+	void Update ()
+	{
+		// The slider is clamped to 0 to SlideLimit only while unsolved.
+		if (!Solved)
+		{
+			// Clamp our slider!
+			Vector3 Pos = transform.localPosition;
+            if (Pos.x < 0)
+			    Pos.x = 0;
+            if (Pos.x > SlideLimit)
+			    Pos.x = SlideLimit;
+			
+			transform.localPosition = Pos;
+		}
+	}
+	
+	private void TouchStart(ControlManagerBase.TouchInfo touch)
+	{
+		if (SlidingClip)
+		{
+			SlideSource.volume = 0f;
+			SlideSource.Play();
+		}
+		
+		TouchStartPosition = FingerPosition;        
+
+		if (settings.TouchDebugging)
+        {
+			Debug.Log("Touch Start On object: " + gameObject.name);
+        }
+	}
+	
+	private void TouchEnd(ControlManagerBase.TouchInfo touch)
+	{
+		foreach (RaycastHit hit in touch.RayHits)
+		{
+			// It only snaps if the ending touch's rays hit this object.
+			if (hit.collider.gameObject == gameObject)
+			{
+				if (SlidingClip) 
+				{
+					SlideSource.Stop();
+				}
+	
+				// Snaps to the nearest notch. An x of 0.09 with spacing 0.0667 gives 1.35, which
+				// snaps to notch 1.
+				float NewPos = Mathf.RoundToInt(transform.localPosition.x / NotchDistance) * NotchDistance;
+				Vector3 Pos = transform.localPosition;
+				Pos.x = NewPos;
+				transform.localPosition = Pos;
+
+                if (OnStoppedOnNotch != null)
+                {
+                    OnStoppedOnNotch(this, new StoppedOnNotchEventArgs((int)Math.Round(transform.localPosition.x / NotchDistance)));
+                }
+
+				if (NewPos >= (SolvedNotch * NotchDistance) - settings.PositionTolerance
+						&& NewPos <= (SolvedNotch * NotchDistance) + settings.PositionTolerance)
+				{
+					// Solved is only set here, never cleared, and ItemSolved is not raised.
+					Solved = true;
+					if (DisableWhenSolved)
+					{
+						SetState(PuzzleStates.Inactive);
+					}
+				}
+				break;
+			}
+		}
+	}
+	
+	private void TouchMove(ControlManagerBase.TouchInfo touch)
+	{
+		Vector3 FingerMovement = FingerPosition - TouchStartPosition;
+
+		// The start point moves each frame, so the movement is incremental.
+		TouchStartPosition = FingerPosition;
+
+        if (ControlManagerBase.Instance.Is3DControl)
+        {
+            FingerMovement = Vector3.Project(FingerMovement, Vector3.forward);
+            // Under 3D control the forward component moves into x with its sign flipped.
+            FingerMovement.x = -FingerMovement.z;
+            FingerMovement.z = 0;
+        }
+        else
+        {
+            FingerMovement = Vector3.Project(FingerMovement, Vector3.right);
+        }
+
+		if (SlidingClip)
+		{
+			float SoundAmount = FingerMovement.magnitude / SpeedForMaxAudio;
+            SlideSource.volume = settings.SfxVolume * SoundAmount;
+		}
+		
+        transform.localPosition += transform.localRotation * Vector3.Project(FingerMovement, Vector3.right);
+		
+		foreach (RaycastHit hit in touch.RayHits)
+		{
+			if (hit.collider.gameObject == gameObject)
+			{
+				// Check if we're on a Notch
+				for (int i = 0; i < NumNotches; ++i)
+				{
+					// The click replays on every move frame while the slider stays within 0.01 of
+					// a notch.
+					if (transform.localPosition.x >= (NotchDistance * i) - 0.01f && transform.localPosition.x <= (NotchDistance * i) + 0.01f)
+					{
+						if (ChangeNotchClip)
+						{
+							if(audio.isPlaying)
+							{
+								audio.Stop();
+							}
+							audio.clip = ChangeNotchClip;
+							audio.volume = settings.SfxVolume;
+							audio.Play();
+						}
+					}
+				}
+				
+		        if (settings.TouchDebugging)
+		        {
+		            Debug.Log("Touch moved over object: " + gameObject.name);
+		        }
+			}
+		}
+	}
+
+    public void ChangeSolvedNotch(int newNotch)
+    {
+        SolvedNotch = newNotch;
+		// Re-applies the solved-at-start rule against the new notch.
+		if (PlacedAtSolvedPosition == true && ReleaseToSolve == false)
+		{	
+			Solved = true;
+            if (OnStoppedOnNotch != null)
+            {
+                OnStoppedOnNotch(this, new StoppedOnNotchEventArgs(SolvedNotch));
+            }
+            if (!DisableWhenSolved)
+                SetState(PuzzleStates.Active);
+            else
+			    SetState(PuzzleStates.Inactive);
+		}
+    }
+
+    protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)
+    {
+        PuzzleItemNotchedSliderSaveData saveData = (PuzzleItemNotchedSliderSaveData)baseData;
+        base.SaveData(baseData);
+    }
+
+    public override void LoadData(SaveableComponent.ComponentSaveBase baseData, int version)
+    {
+        PuzzleItemNotchedSliderSaveData saveData = (PuzzleItemNotchedSliderSaveData)baseData;
+        base.LoadData(baseData, version);
+    }
+}

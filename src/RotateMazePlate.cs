@@ -1,0 +1,70 @@
+using System;
+using UnityEngine;
+using System.Collections.Generic;
+
+public class RotateMazePlate : PuzzleItemRotateSegments
+{
+    public List<AudioClip> RotateClicks;
+
+    public override void Update()
+    {
+        //Do base Stuff
+        base.Update();
+
+        //do click
+        if (TargetAngle > SegmentAngle * (CurrentMovingToSegment + 0.25f))
+        {
+            if (SegmentAngle > 0)
+                CurrentMovingToSegment++;
+            else
+                CurrentMovingToSegment--;
+
+            //Play Sound
+            if (TurningTheDirectionAnimationWillBePlayed(CurrentMovingToSegment))
+                properties.audio.PlayOneShot(RotateClicks[UnityEngine.Random.Range(0, RotateClicks.Count)]);
+        }
+        else if(TargetAngle < SegmentAngle * (CurrentMovingToSegment - 0.25f))
+        {
+            if (SegmentAngle > 0)
+                CurrentMovingToSegment--;
+            else
+                CurrentMovingToSegment++;
+
+            //Play Sound
+            if (TurningTheDirectionAnimationWillBePlayed(CurrentMovingToSegment))
+                properties.audio.PlayOneShot(RotateClicks[UnityEngine.Random.Range(0, RotateClicks.Count)]);
+        }
+
+        // Once solved, picks a segment to settle on: the next one along the current velocity,
+        // flipping SegmentAngle's sign if travel opposes it, then the nearest one within half a
+        // segment, until within 1% of a segment.
+        if (IsSolved)
+        {
+            while (Mathf.Abs(TargetAngle - SegmentAngle * CurrentMovingToSegment) > SegmentAngle / 100.0f)
+            {
+                if (Mathf.Approximately(0, CurrAngularVel.y))
+                {
+                    if (SegmentAngle > 0)
+                        CurrentMovingToSegment++;
+                    else
+                        CurrentMovingToSegment--;
+                }
+                else if (Mathf.Sign(CurrAngularVel.y) != Mathf.Sign(SegmentAngle))
+                {
+                    SegmentAngle = -SegmentAngle;
+                    
+                    if (SegmentAngle > 0)
+                        CurrentMovingToSegment++;
+                    else
+                        CurrentMovingToSegment--;
+                }
+
+                while (TargetAngle > SegmentAngle * (CurrentMovingToSegment + 0.5f))
+                    CurrentMovingToSegment++;
+
+                while (TargetAngle < SegmentAngle * (CurrentMovingToSegment - 0.5f))
+                    CurrentMovingToSegment--;
+            }
+        }
+    }
+}

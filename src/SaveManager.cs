@@ -1,0 +1,276 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
+using System;
+using UnityEngine;
+
+public class SaveManager : MonoBehaviour
+{
+    public static SaveManager Instance = null;
+	
+    private bool SaveRequested = false;
+
+    public class SerialiseData
+    {
+		//pieces of data
+		public int Version;
+		public List<SaveableComponent.ComponentSaveBase> Components;
+    }
+
+    SaveThread Saver;
+
+    Dictionary<string, SaveableComponent> Savers;
+
+    public void Awake()
+    {
+        SaveManager.Instance = this;
+        Saver = new SaveThread();
+    }
+
+    public void RequestSave()
+    {
+        SaveRequested = true;
+    }
+
+    public void RegisterSavers()
+    {
+        Savers = new Dictionary<string, SaveableComponent>();
+
+        SaveableComponent[] Stuff = FindObjectsOfType(typeof(SaveableComponent)) as SaveableComponent[];
+
+        foreach (SaveableComponent o in Stuff)
+        {
+            if (!Savers.ContainsKey(o.name))
+			{
+                Savers.Add(o.name, o);
+                o.OnRegisterSavers();
+			}
+        }
+    }
+
+    public void RegisterSaver(SaveableComponent saver)
+    {
+        Savers.Add(saver.name, saver);
+        saver.OnRegisterSavers();
+    }
+
+    public void LoadMainSave(string sceneName)
+    {
+        FileStream Stream;
+
+#if UNITY_WEBPLAYER
+        return;
+#endif
+
+		string path = Application.persistentDataPath;
+        path += "\\" + sceneName;
+
+        // check main path exists
+        if (!Directory.Exists(path))
+        {
+            return;
+        }
+        
+        // get file paths
+        string MainPath = path + "\\MainSaveFile.xml";
+        
+        //check main file exists
+        if (!File.Exists(MainPath))
+        {
+            return;
+        }
+            
+        Debug.Log("loading main save on scene: " + sceneName);
+        Stream = File.Open(MainPath, FileMode.Open);
+
+        SerialiseData LatestDataLoaded = null;
+        XmlSerializer mySerializer = new XmlSerializer(typeof(SerialiseData));
+
+        // load stream into memory for parser
+        int StreamLength = (int)Stream.Length;
+        byte[] loadedMem = new byte[StreamLength + 10];
+
+        Stream.Read(loadedMem, 0, StreamLength);
+        Stream.Close();
+
+        int NewLength = 0;
+        while (Char.IsWhiteSpace((char)loadedMem[StreamLength - 1 - NewLength]) || loadedMem[StreamLength - 1 - NewLength] == (byte)'\0')
+        {
+            NewLength++;
+        }
+
+        MemoryStream memStream = new MemoryStream(loadedMem, 0, StreamLength - NewLength);
+        memStream.Position = 0;
+        XmlReaderSettings readerSettings = new XmlReaderSettings();
+        readerSettings.XmlResolver = null;
+        LatestDataLoaded = (SerialiseData)mySerializer.Deserialize(XmlReader.Create(memStream, readerSettings));
+
+        foreach (SaveableComponent.ComponentSaveBase o in LatestDataLoaded.Components)
+        {
+            if (Savers.ContainsKey(o.ObjectName))
+                Savers[o.ObjectName].LoadData(o, LatestDataLoaded.Version);
+            else
+                Debug.LogError("Load Error: Cannot find " + o.ObjectName);
+        }
+    }
+
+    public void LoadDevSave(string name)
+    {
+        if (!File.Exists(name))
+        {
+            return;
+        }
+
+        FileStream Stream;
+
+        Debug.Log("loading dev save");
+        Stream = File.Open(name, FileMode.Open);
+
+        SerialiseData LatestDataLoaded = null;
+        XmlSerializer mySerializer = new XmlSerializer(typeof(SerialiseData));
+
+        // load stream into memory for parser
+        int StreamLength = (int)Stream.Length;
+        byte[] loadedMem = new byte[StreamLength + 10];
+
+        Stream.Read(loadedMem, 0, StreamLength);
+        Stream.Close();
+
+        int NewLength = 0;
+        while (Char.IsWhiteSpace((char)loadedMem[StreamLength - 1 - NewLength]) || loadedMem[StreamLength - 1 - NewLength] == (byte)'\0')
+        {
+            NewLength++;
+        }
+
+        MemoryStream memStream = new MemoryStream(loadedMem, 0, StreamLength - NewLength);
+        memStream.Position = 0;
+        XmlReaderSettings readerSettings = new XmlReaderSettings();
+        readerSettings.XmlResolver = null;
+        LatestDataLoaded = (SerialiseData)mySerializer.Deserialize(XmlReader.Create(memStream, readerSettings));
+
+        foreach (SaveableComponent.ComponentSaveBase o in LatestDataLoaded.Components)
+        {
+            if (Savers.ContainsKey(o.ObjectName))
+                Savers[o.ObjectName].LoadData(o, LatestDataLoaded.Version);
+            else
+                Debug.LogError("Load Error: Cannot find " + o.ObjectName);
+        }
+    }
+
+    public void DeleteDevSave(string name)
+    {
+        File.Delete(name);
+    }
+
+    public void LoadReplaySave(string sceneName)
+    {
+        Debug.LogError("Implement Load replay");
+    }
+
+    public void SaveIfRequested()
+    {
+        if (SaveRequested == false)
+            return;
+
+        SaveRequested = false;
+        
+        SerialiseData LatestDataToSave = new SerialiseData();
+		LatestDataToSave.Version = 100;
+        LatestDataToSave.Components = new List<SaveableComponent.ComponentSaveBase>();
+
+        foreach (SaveableComponent o in Savers.Values)
+        {
+            LatestDataToSave.Components.Add(o.m_CompData);
+        }
+
+        Saver.WaitForSaveComplete();
+
+        string path = Application.persistentDataPath;
+        path += "\\" + Application.loadedLevelName;
+
+        Debug.Log(path);
+
+        // create main dir if it doesn't exist
+        if (!Directory.Exists(path))
+        {
+            Directory.CreateDirectory(path);
+        }
+
+        // check path still isn't valid
+        if (!Directory.Exists(path))
+        {
+            return;
+        }
+
+        Saver.StartSaving(LatestDataToSave, path + "\\MainSaveFile.xml");
+    }
+
+    public void CreateDevSave(string name)
+    {
+        string path = Application.persistentDataPath;
+
+        if (name == "")
+        {
+            int index = 0;
+            while (File.Exists(path + "MainSaveFile" + index + ".xml"))
+                index++;
+
+            name = path + "MainSaveFile" + index + ".xml";
+        }
+        else
+        {
+            Debug.LogError("Creating dev save end with a double underscore to not overwite another dev save");
+        }
+
+        SerialiseData LatestDataToSave = new SerialiseData();
+		LatestDataToSave.Version = 100;
+        LatestDataToSave.Components = new List<SaveableComponent.ComponentSaveBase>();
+
+        foreach (SaveableComponent o in Savers.Values)
+        {
+            LatestDataToSave.Components.Add(o.m_CompData);
+        }
+
+        Saver.WaitForSaveComplete();
+        Saver.StartSaving(LatestDataToSave, name);
+    }
+
+    public void DeleteAllSaveGames(string sceneName)
+    {
+        string path = Application.persistentDataPath;
+        path += "\\" + sceneName;
+
+        if (!Directory.Exists(path))
+        {
+            return;
+        }
+        
+        // get file paths
+        string MainPath = path + "\\MainSaveFile.xml";
+        
+        //check main file exists
+        if (File.Exists(MainPath))
+        {
+            File.Delete(MainPath);
+        }
+
+        //Delete dev saves
+        DirectoryInfo info = new DirectoryInfo(path);
+        FileInfo[] files = info.GetFiles("*.xml");
+
+        foreach (FileInfo file in files)
+            File.Delete(file.FullName);
+    }
+
+    public void OnDestroy()
+    {
+        Saver.WaitForSaveComplete();
+    }
+
+    public void OnApplicationPause()
+    {
+        RequestSave();
+        SaveIfRequested();
+    }
+}

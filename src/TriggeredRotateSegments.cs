@@ -1,0 +1,104 @@
+using UnityEngine;
+using System.Xml.Serialization;
+
+[AddComponentMenu("BoxGame/Puzzle Items/Triggered Rotate Segments")]
+public class TriggeredRotateSegments : PuzzleItemBase
+{
+    public class TriggeredRotateSegmentSaveData : PuzzleItemBase.PuzzleItemSaveData
+    {
+        public int CurrentTargetSegment;
+    }
+
+    //Settings
+    public int NumSegments;
+    public int InitialSegment;
+    public int SolvedSegment;
+    public int RotateDirection;
+    public float LerpSpeed;
+    public AudioClip RotateClip;
+
+    float CurrentAngle;
+    int CurrentTargetSegment;
+
+    protected override void Start()
+    {
+        base.Start();
+
+        // 360 / NumSegments is integer division; e.g. 7 gives 51 degrees per step, and 0 throws
+        // DivideByZeroException.
+        RotateToAngle(InitialSegment * (360 / NumSegments));
+        CurrentTargetSegment = InitialSegment;
+    }
+
+    private void RotateToAngle(float angle)
+    {
+        CurrentAngle = angle;
+        // Transform.Rotate applies the angle on top of the current rotation rather than setting
+        // it.
+        properties.transform.Rotate(Vector3.up, CurrentAngle);
+    }
+
+    public void TriggerRotation()
+    {
+        // RotateDirection's sign and size set the step; physics is off while turning and comes
+        // back once the turn settles.
+        CurrentTargetSegment += RotateDirection;
+
+        properties.rigidbody.isKinematic = true;
+        properties.collider.enabled = false;
+
+        RotateClip.Play(properties.transform.position);
+    }
+
+    void Update()
+    {
+        float target = CurrentTargetSegment * (360 / NumSegments);
+
+        // Wraps the target into 0..360; e.g. segment -2 of 4 gives -180 and becomes 180.
+        while (target < 0)
+            target += 360;
+
+        while (target > 360)
+            target -= 360;
+
+        // Within 0.01 degrees counts as arrived: physics is restored and the solved segment is
+        // checked every frame.
+        if (Mathf.Abs(target - CurrentAngle) > 0.01f)
+        {
+            CurrentAngle = Mathf.LerpAngle(CurrentAngle, target, LerpSpeed * Time.deltaTime);
+
+            RotateToAngle(CurrentAngle);
+        }
+        else
+        {
+            if (!properties.collider.enabled)
+                properties.collider.enabled = true;
+
+            if (properties.rigidbody.isKinematic)
+                properties.rigidbody.isKinematic = false;
+
+            if(CurrentTargetSegment == SolvedSegment)
+            {
+                Solved(this, null);
+            }
+        }
+    }
+
+    protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)
+    {
+        TriggeredRotateSegmentSaveData customData = baseData as TriggeredRotateSegmentSaveData;
+
+        base.SaveData(baseData);
+
+        customData.CurrentTargetSegment = CurrentTargetSegment;
+    }
+
+    public override void LoadData(SaveableComponent.ComponentSaveBase baseData, int version)
+    {
+        TriggeredRotateSegmentSaveData customData = baseData as TriggeredRotateSegmentSaveData;
+        base.LoadData(baseData, version);
+
+        // Only the target is restored; Update then turns toward it.
+        CurrentTargetSegment = customData.CurrentTargetSegment;
+    }
+}
