@@ -50,6 +50,30 @@ public class AnimationSaver : SaveableComponent
 		}
 	}
 	
+	/// <summary>
+	/// Poses the animation at its start (front) or end (back) and records it so a load shows the
+	/// same pose.
+	/// </summary>
+	public void LoadAnimationToFront(string anim)
+	{
+		LoadAnimationTo(anim, false);
+	}
+
+	public void LoadAnimationToBack(string anim)
+	{
+		LoadAnimationTo(anim, true);
+	}
+
+	void LoadAnimationTo(string anim, bool back)
+	{
+		Animation animation = GetComponent<Animation>();
+		animation[anim].normalizedTime = back ? 1.0f : 0.0f;
+		animation.Sample();
+
+		SetStoppedAnim(anim);
+		SetPlayedAnim(anim, back, animation[anim].wrapMode);
+	}
+
 	protected override ComponentSaveBase CreateSaveData()
 	{
 		return new AnimationSaveData();
@@ -58,8 +82,8 @@ public class AnimationSaver : SaveableComponent
     protected override void SaveData(ComponentSaveBase baseData)
     {
         AnimationSaveData data = baseData as AnimationSaveData;
-		// The save stores a reference to this list, not a copy.
-		data.AnimList = this.AnimList;
+		// A copy: the list is written out on the save thread while the game goes on.
+		data.AnimList = new List<AnimSaveEntry>(this.AnimList);
     }
 	
 	public override void LoadData(ComponentSaveBase baseData, int version)
@@ -71,11 +95,12 @@ public class AnimationSaver : SaveableComponent
 		// load new anims
 		foreach(AnimSaveEntry a in data.AnimList)
 		{
-			// Names with no matching state are skipped; only the wrap mode is restored, not the
-			// time.
+			// Names with no matching state are skipped; an animation played forwards is shown at
+			// its end, one played backwards at its start.
 			if(anim[ a.AnimName ] != null)
 			{
 				anim[ a.AnimName ].wrapMode = a.eWrapMode;
+				anim[ a.AnimName ].normalizedTime = a.Forward ? 1.0f : 0.0f;
 				anim.Sample();
 			}
 		}

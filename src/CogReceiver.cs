@@ -73,9 +73,15 @@ public class CogReceiver : PuzzleItemReceiveInventory
         Inventory.Show();
 	}
     
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new PuzzleItemCogReceiverSaveData();
+    }
+    
     protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)
     {
         PuzzleItemCogReceiverSaveData data = baseData as PuzzleItemCogReceiverSaveData;
+        base.SaveData(baseData);
         
         // An empty name stands for "no cog".
         data.CurrentCogName = (CurrentCog == null ? "" : CurrentCog.gameObject.name);

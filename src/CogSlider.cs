@@ -19,6 +19,7 @@ public partial class CogSlider : ICogDriven
     
     bool TestLimit = false;
 	
+	public delegate void CogSliderHitLimitEvent(object sender, System.EventArgs args);
 	public event CogSliderHitLimitEvent OnHitTopLimit;
 	public event CogSliderHitLimitEvent OnHitBottomLimit;
 	
@@ -40,10 +41,35 @@ public partial class CogSlider : ICogDriven
         //go up or down depending on rotation direction of parent, based on angle between teethTrack and CennectedCog
 		try { if(CogEnabled) transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y, Mathf.Clamp(transform.localPosition.z + Time.deltaTime * MoveDistance * (360f/numTeeth)/45f, Mathf.Min(0f, MoveDistance), Mathf.Max(0f, MoveDistance))); }
 		catch(System.Exception e) {}
+		
+		// The slider only travels towards MoveDistance, so the top limit is reported once on arrival.
+		CurrentPosition = transform.localPosition.z / MoveDistance;
+		if(TestLimit && CurrentPosition >= 1f)
+		{
+			TestLimit = false;
+			if(OnHitTopLimit != null)
+				OnHitTopLimit(this, System.EventArgs.Empty);
+		}
 	}
+	
+	/// <summary>
+	/// How far the parent cog can still turn, in its degrees, before the slider reaches the top.
+	/// The parent turns 360/45 degrees in the time the slider moves MoveDistance * (360/numTeeth)/45.
+	/// </summary>
+	public override float GetRotationLimit(float numTeeth)
+	{
+		return (1f - CurrentPosition) * numTeeth;
+	}
+	
+	protected override ComponentSaveBase CreateSaveData()
+	{
+		return new PuzzleItemCogSliderSaveData();
+	}
+
 	protected override void SaveData (SaveableComponent.ComponentSaveBase baseData)
 	{
 		PuzzleItemCogSliderSaveData data = baseData as PuzzleItemCogSliderSaveData;
+		base.SaveData(baseData);
 		data.CurrentPosition = CurrentPosition;
 	}
 	
@@ -53,6 +79,7 @@ public partial class CogSlider : ICogDriven
 			return;
 		
 		PuzzleItemCogSliderSaveData data = baseData as PuzzleItemCogSliderSaveData;
+		base.LoadData(baseData, version);
 		// The saved fraction places Z by lerping from 0 to MoveDistance. X and Y come from the
 		// saved Position.
 		CurrentPosition = data.CurrentPosition;

@@ -6,11 +6,15 @@ public class CreditsScreen : MonoBehaviour
 	public GameObject ScrollingText = null;
 
     public GameObject MainMenuObject = null;
+
+    // The roll moves the scroll value down by this much each second.
+    public float ScrollSpeed = 0.04f;
 	/// <summary>
 	/// sets up the screen
 	/// </summary>
 	public void SetupScreen()
 	{
+        enabled = true;
 		//this basically stops the spring panel storing it pitot point as an offset when the screen is disabled,
 		//and deactivated text labels getting offset and never coming back
 		foreach (SpringPanel sp in ScrollingText.GetComponentsInChildren<SpringPanel>())
@@ -40,6 +44,7 @@ public class CreditsScreen : MonoBehaviour
     void Update()
     {
          UIScrollBar scrollBar = ScrollingText.GetComponent<UIScrollBar>();
+         scrollBar.scrollValue -= ScrollSpeed * Time.deltaTime;
          if (scrollBar.scrollValue < 0.035f)
          {
             MainMenu mm = MainMenuObject.GetComponent<MainMenu>();
@@ -48,10 +53,11 @@ public class CreditsScreen : MonoBehaviour
             ti.OnTouchSimpleSlash -= OnTouch;
             // Sent by message name, so MainMenu must keep a method named CreditsFinished.
             mm.SendMessage("CreditsFinished");
+            enabled = false;
          }
     }
 
-    void OnTouch()
+    void OnTouch(ControlManagerBase.TouchInfo touch)
     {
         UIScrollBar scrollBar = ScrollingText.GetComponent<UIScrollBar>();
         scrollBar.scrollValue += 0.012f;

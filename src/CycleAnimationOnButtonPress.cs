@@ -15,9 +15,17 @@ public class CycleAnimationOnButtonPress : MonoBehaviour
 
     void Start()
     {
+        Button.OnButtonPressed += OnButtonPressed;
     }
 
+    /// <summary>
+    /// Each press plays the next animation in turn, wrapping round, with a random rotate sound.
+    /// </summary>
     void OnButtonPressed(object obj, EventArgs args)
     {
+        animation.Play(AnimNames[NextAnimation]);
+        if (RotateClips.Count > 0)
+            AudioSource.PlayClipAtPoint(RotateClips[UnityEngine.Random.Range(0, RotateClips.Count)], transform.position);
+        NextAnimation = (NextAnimation + 1) % AnimNames.Length;
     }
 }

@@ -18,6 +18,7 @@ public partial class DrivenCog : ICogDriven
 	DrivenCog CogToAlign;
 	float AlignSpeed;
 	
+	public delegate void CogHitZeroRotationEvent();
 	public event CogHitZeroRotationEvent OnHitZero;
 	
 	// Use this for initialization
@@ -57,6 +58,8 @@ public partial class DrivenCog : ICogDriven
         //should potentially apply to local z or world z, as local z can tilt, i.e. teeth then won;t be in alignment properly
         try{ if(CogEnabled) transform.Rotate(0f, 0f, -(360f / NumTeeth) * numTeeth / 45f * Time.deltaTime); }
         catch(System.Exception e){}
+        try{ if(CogEnabled) foreach(ICogDriven driven in DrivenObjects) driven.ParentRotated(NumTeeth); }
+        catch(System.Exception e){}
 		
 		// TotalRotation keeps counting even while CogEnabled is false. For example, 8 teeth here
 		// and numTeeth 8 adds 8 degrees per second.
@@ -66,6 +69,18 @@ public partial class DrivenCog : ICogDriven
 		// pitch.
 		if(OnHitZero != null && TotalRotation.RoundTo(0.1f) % (360f / NumTeeth) <= 0.1f)
 			OnHitZero();
+	}
+	
+	/// <summary>
+	/// A cog turns freely; only what it drives limits it. A limit in this cog's degrees is worth
+	/// NumTeeth / numTeeth of that in the parent's.
+	/// </summary>
+	public override float GetRotationLimit(float numTeeth)
+	{
+		float limit = Mathf.Infinity;
+		foreach(ICogDriven driven in DrivenObjects)
+			limit = Mathf.Min(limit, driven.GetRotationLimit(NumTeeth) * NumTeeth / numTeeth);
+		return limit;
 	}
 	
 	public void AlignToCog(DrivenCog cog)
@@ -82,9 +97,15 @@ public partial class DrivenCog : ICogDriven
 		AlignSpeed = 360f / cog.NumTeeth / 0.75f;
 	}
 	
+	protected override ComponentSaveBase CreateSaveData()
+	{
+		return new PuzzleItemDrivenCogSaveData();
+	}
+	
 	protected override void SaveData (SaveableComponent.ComponentSaveBase baseData)
 	{
 		PuzzleItemDrivenCogSaveData data = baseData as PuzzleItemDrivenCogSaveData;
+		base.SaveData(baseData);
 		// Only local Y is saved. On load, X comes from the base Rotation and Z is kept.
 		data.CurrentRotation = transform.localEulerAngles.y;
 	}
@@ -95,6 +116,7 @@ public partial class DrivenCog : ICogDriven
 			return;
 		
 		PuzzleItemDrivenCogSaveData data = baseData as PuzzleItemDrivenCogSaveData;
+		base.LoadData(baseData, version);
 		transform.localEulerAngles = new Vector3(data.Rotation.x, data.CurrentRotation, transform.localEulerAngles.z);
 	}
 	

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Keeps references to a driver, the driver's root and a local root. Runs in edit mode as well as
-/// in play mode.
+/// Holds this object in the pose relative to LocalRoot that Driver has relative to DriverRoot. Runs
+/// in edit mode as well as in play mode.
 /// </summary>
 [AddComponentMenu("BoxGame/Misc/Driven Relative Transform")]
 [ExecuteInEditMode]
@@ -14,5 +14,7 @@ public class DrivenRelativeTransform : MonoBehaviour
 	
 	void Update ()
 	{
+		transform.position = LocalRoot.TransformPoint(DriverRoot.InverseTransformPoint(Driver.position));
+		transform.rotation = LocalRoot.rotation * Quaternion.Inverse(DriverRoot.rotation) * Driver.rotation;
 	}
 }

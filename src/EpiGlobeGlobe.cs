@@ -131,6 +131,14 @@ public partial class EpiGlobeGlobe : MonoBehaviour
 		}
 	}
 	
+	/// <summary>
+	/// The slider is being dragged along this globe, so any automatic turn gives way to it.
+	/// </summary>
+	public void SliderFollowing()
+	{
+		DoingAutoRotate = false;
+	}
+	
 	public void TurnBackToStart()
 	{
 		//play clip - we'll need to track the previous target angle to do an angular displacement measurement

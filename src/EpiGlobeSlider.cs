@@ -201,6 +201,18 @@ public partial class EpiGlobeSlider : MonoBehaviour
 			SlideSource.Stop();
 	}
 	
+	/// <summary>
+	/// The globe whose centre is closest to the slider, or null when there is none.
+	/// </summary>
+	EpiGlobeGlobe FindNearestGlobe()
+	{
+		EpiGlobeGlobe nearest = null;
+		foreach(EpiGlobeGlobe globe in FindObjectsOfType(typeof(EpiGlobeGlobe)))
+			if(nearest == null || Vector3.SqrMagnitude(globe.transform.position - transform.position) < Vector3.SqrMagnitude(nearest.transform.position - transform.position))
+				nearest = globe;
+		return nearest;
+	}
+	
 	public void ReturnToStart()
 	{
 		// The initial points go in swapped, so the slider sits on InitialPoint1 as the target.

@@ -15,7 +15,7 @@ public class EpiGlobesTurnPath : MonoBehaviour
 	
 	State CurrentState = State.Hidden;
 	
-	bool IsSolved = false;
+	public bool IsSolved = false;
 	public delegate void SolvedChangedDelegate();
 	public event SolvedChangedDelegate OnSolvedChanged;
 	

@@ -10,15 +10,28 @@ public class EpiRotateMazeCorner : MonoBehaviour
 	
 	public List<EpiRotateMazeCorner> FixedConnections;
 	
-	EpiRotateMazeCorner DynamicLink;
+	public EpiRotateMazeCorner DynamicLink;
 	
 	public bool IsOpen;
 	
 	void Start ()
 	{
+		// Fixed links run both ways.
+		foreach(EpiRotateMazeCorner corner in FixedConnections)
+			if(!corner.FixedConnections.Contains(this))
+				corner.FixedConnections.Add(this);
 	}
 	
+	/// <summary>
+	/// An open corner links to the other open corner lying on it, if any.
+	/// </summary>
 	public void UpdateConnections(List<EpiRotateMazeCorner> globalOpenCorners)
 	{
+		DynamicLink = null;
+		if(!IsOpen)
+			return;
+		foreach(EpiRotateMazeCorner corner in globalOpenCorners)
+			if(corner != this && Vector3.SqrMagnitude(corner.transform.position - transform.position) <= MaxLinkDistSqr)
+				DynamicLink = corner;
 	}
 }

@@ -20,7 +20,8 @@ public class FrontEndGameController : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-
+        ControlManager = ControlManagerBase.Instance;
+        camControl = CameraControllers.GetControllerInstance();
     }
 
 	void CinematicEnded()

@@ -20,14 +20,27 @@ public class FullScreenAlphaThreshold : MonoBehaviour
 
     void Awake()
     {
+        CreateMaterial();
     }
 
     void CreateMaterial()
     {
+        if (ThresholdShader != null)
+            ThresholdMaterial = new Material(ThresholdShader);
     }
 
     void Update()
     {
+        if (ThresholdMaterial == null)
+            return;
+
+        ThresholdMaterial.SetFloat("_MinMainThreshold", MinMainThreshold);
+        ThresholdMaterial.SetFloat("_MaxMainThreshold", MaxMainThreshold);
+        ThresholdMaterial.SetFloat("_MinFlareThreshold", MinFlareThreshold);
+        ThresholdMaterial.SetFloat("_MaxFlareThreshold", MaxFlareThreshold);
+        ThresholdMaterial.SetFloat("_MinRadialThreshold", MinRadialThreshold);
+        ThresholdMaterial.SetFloat("_MaxRadialThreshold", MaxRadialThreshold);
+        ThresholdMaterial.SetTexture("_FlareTex", FlareTex);
     }
 
     /// <summary>
@@ -35,5 +48,9 @@ public class FullScreenAlphaThreshold : MonoBehaviour
     /// </summary>
     void OnGUI()
     {
+        if (ThresholdMaterial != null && AlphaTex != null && Event.current.type == EventType.Repaint)
+        {
+            Graphics.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), AlphaTex, ThresholdMaterial);
+        }
     }
 }

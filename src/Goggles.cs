@@ -63,6 +63,16 @@ public partial class Goggles : SaveableComponent
 	/// </summary>
 	public event GogglesNULLNoiseComplete OnGogglesNULLNoiseComplete;
 
+	/// <summary>
+	/// Carries the name of the lens the event is about.
+	/// </summary>
+	public class GoggleEventArgs : EventArgs
+	{
+		public string Lens;
+		public GoggleEventArgs(string lens) { Lens = lens; }
+	}
+	public delegate void GogglesDelegate(object sender, GoggleEventArgs args);
+
 	public event GogglesDelegate OnActivated;
 	public event GogglesDelegate OnDeactivated;
 	public event GogglesDelegate OnLensEnabled;
@@ -91,6 +101,9 @@ public partial class Goggles : SaveableComponent
 	
 	private bool					Active;
 
+	public bool IsActive { get { return Active; } }
+	public string CurrentLensName { get { return Lenses[CurrentLens].name; } }
+
 	public static Goggles			Instance = null;
 
     private bool DoNullNoise = false;
@@ -112,6 +125,11 @@ public partial class Goggles : SaveableComponent
     /// <summary>
     /// Lenses are saved by name. Renaming a lens makes older saves lose it.
     /// </summary>
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new GogglesSaveData();
+    }
+
     protected override void SaveData(ComponentSaveBase baseData)
     {
         GogglesSaveData data = (GogglesSaveData)baseData;
@@ -178,6 +196,7 @@ public partial class Goggles : SaveableComponent
         }
 
         DofShader = GetComponent<SimpleDofCircle>();
+        PostFX = GetComponents<GogglesFX>();
         CreateMaterials();
 
         // Goggles are granted automatically once the back destruction stage has started, even
@@ -267,6 +286,8 @@ public partial class Goggles : SaveableComponent
             // Activating and deactivating use 15 noise frames; a lens change uses only 1.
             TriggerGogglesNoise(15);
 		    Active = true;
+		    if (OnActivated != null)
+		        OnActivated(this, new GoggleEventArgs(Lenses[CurrentLens].name));
 		}
 	}
 
@@ -332,6 +353,8 @@ public partial class Goggles : SaveableComponent
             DoNullNoise = true;
 
         	Active = false;
+        	if (OnDeactivated != null)
+        	    OnDeactivated(this, new GoggleEventArgs(Lenses[CurrentLens].name));
         }
 	}
 
@@ -401,6 +424,8 @@ public partial class Goggles : SaveableComponent
 	
 	private void ChangeLens(int newLens)
 	{
+		if (OnLensDisabled != null)
+			OnLensDisabled(this, new GoggleEventArgs(Lenses[CurrentLens].name));
 		CurrentLens = newLens;
         PersistentVars.GogglesCurrentLens = CurrentLens;
 
@@ -423,6 +448,9 @@ public partial class Goggles : SaveableComponent
             DofShader.DofFadeInTime = 0.0f;
             DofShader.TryEnable(false);
         }
+
+		if (OnLensEnabled != null)
+			OnLensEnabled(this, new GoggleEventArgs(Lenses[CurrentLens].name));
 	}
 
     public void TriggerGogglesNoise(int numNoiseFramesToUse)
@@ -555,5 +583,24 @@ public partial class Goggles : SaveableComponent
         SetDistortion(0.0f);
         SetChromaticDistortion(0.0f);
 		DistortionEnabled = false;
+	}
+
+	/// <summary>
+	/// Lifts the goggles' light dimming (used under a white flash).
+	/// </summary>
+	public static void ForceLight()
+	{
+		if (Instance == null || Instance.PostFX == null)
+			return;
+
+		foreach (GogglesFX fx in Instance.PostFX)
+		{
+			fx.LightRatio = 1.0f;
+		}
+	}
+
+	public static void CalcOutlineOnObject(GameObject obj)
+	{
+		throw new System.NotImplementedException();
 	}
 }

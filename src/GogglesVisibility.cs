@@ -11,21 +11,54 @@ public class GogglesVisibility : MonoBehaviour
     public bool     IncludeChildren;
 
     private bool    AllowedVisible;
+    private bool    GogglesAllowVisible;
 
     void Awake()
     {
+        AllowedVisible = true;
+        GogglesAllowVisible = !VisibleWithGoggles;
     }
 
+    /// <summary>
+    /// Follows the goggles from here on, starting from their present state.
+    /// </summary>
     void Start()
     {
+        Goggles goggles = Goggles.Instance;
+        goggles.OnActivated += GogglesActiveDelegate;
+        goggles.OnLensEnabled += GogglesActiveDelegate;
+        goggles.OnDeactivated += GogglesInactiveDelegate;
+        goggles.OnLensDisabled += GogglesInactiveDelegate;
+
+        if (goggles.IsActive)
+            GogglesActiveDelegate(goggles, new Goggles.GoggleEventArgs(goggles.CurrentLensName));
+        else
+            GogglesInactiveDelegate(goggles, null);
     }
 
+    void OnDestroy()
+    {
+        if (Goggles.Instance != null)
+        {
+            Goggles.Instance.OnActivated -= GogglesActiveDelegate;
+            Goggles.Instance.OnLensEnabled -= GogglesActiveDelegate;
+            Goggles.Instance.OnDeactivated -= GogglesInactiveDelegate;
+            Goggles.Instance.OnLensDisabled -= GogglesInactiveDelegate;
+        }
+    }
+
+    /// <summary>
+    /// With no Lens set any lens counts; otherwise only the named one.
+    /// </summary>
     void GogglesActiveDelegate(object goggles, Goggles.GoggleEventArgs args)
     {
+        bool lensMatches = string.IsNullOrEmpty(Lens) || args.Lens == Lens;
+        SetVisible(lensMatches == VisibleWithGoggles);
     }
 
     void GogglesInactiveDelegate(object goggles, Goggles.GoggleEventArgs args)
     {
+        SetVisible(!VisibleWithGoggles);
     }
 
     /// <summary>
@@ -33,9 +66,17 @@ public class GogglesVisibility : MonoBehaviour
     /// </summary>
     void OnSetVisible(VisibilitySaver.SetVisibleParams visParams)
     {
+        AllowedVisible = visParams.Visible;
+        SetVisible(GogglesAllowVisible);
     }
 
     void SetVisible(bool visible)
     {
+        GogglesAllowVisible = visible;
+        Renderer[] renderers = IncludeChildren ? GetComponentsInChildren<Renderer>() : GetComponents<Renderer>();
+        foreach (Renderer rend in renderers)
+        {
+            rend.enabled = visible && AllowedVisible;
+        }
     }
 }

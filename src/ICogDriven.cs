@@ -54,6 +54,8 @@ public abstract class ICogDriven : SaveableComponent
 		PuzzleItemICogDrivenSaveData data = baseData as PuzzleItemICogDrivenSaveData;
 		data.CogEnabled = CogEnabled;
         data.ComponentEnabled = enabled;
+		data.Rotation = transform.localEulerAngles;
+		data.Position = transform.localPosition;
 	}
 	
 	public override void LoadData(ComponentSaveBase baseData, int version)
@@ -70,5 +72,7 @@ public abstract class ICogDriven : SaveableComponent
 	{
 		public bool CogEnabled;
         public bool ComponentEnabled;
+		public Vector3 Rotation;
+		public Vector3 Position;
 	}
 }

@@ -19,6 +19,11 @@ public partial class LightBeamPuzzle_Mirror : PuzzleItemBase
 	
 	public int CurrentNotch;
 	
+	/// <summary>
+	/// Set by the beams: true while a lit beam falls on this mirror at its notch.
+	/// </summary>
+	public bool EnableMirror;
+	
 	// Use this for initialization
 	protected override void Start ()
 	{
@@ -36,6 +41,10 @@ public partial class LightBeamPuzzle_Mirror : PuzzleItemBase
 	// Update is called once per frame
 	void Update ()
 	{
+		// The mirror stays on its slide.
+		Vector3 pos = transform.localPosition;
+		pos.x = Mathf.Clamp(pos.x, 0f, SlideLimit);
+		transform.localPosition = pos;
 	}
 	
 	void TouchStart(ControlManagerBase.TouchInfo touch)
@@ -45,20 +54,52 @@ public partial class LightBeamPuzzle_Mirror : PuzzleItemBase
 			return;
 	}
 	
+	/// <summary>
+	/// On release the mirror snaps to the nearest of NotchPositions (local X).
+	/// </summary>
 	void TouchEnd(ControlManagerBase.TouchInfo touch)
 	{
+		if(State != PuzzleStates.Running)
+			return;
+		
+		SlideSource.volume = 0f;
+		Vector3 pos = transform.localPosition;
+		for(int i = 0; i < NotchPositions.Length; ++i)
+			if(Mathf.Abs(NotchPositions[i] - pos.x) < Mathf.Abs(NotchPositions[CurrentNotch] - pos.x))
+				CurrentNotch = i;
+		pos.x = NotchPositions[CurrentNotch];
+		transform.localPosition = pos;
 	}
 	
+	/// <summary>
+	/// The mirror follows the finger along its local X, like the notched slider.
+	/// </summary>
 	void TouchMove(ControlManagerBase.TouchInfo touch)
 	{
+		if(State != PuzzleStates.Running)
+			return;
+		
+		Vector3 move = Vector3.Project(FingerPosition - TouchStartPosition, Vector3.right);
+		TouchStartPosition = FingerPosition;
+		transform.localPosition += transform.localRotation * move;
+		
+		if(Time.deltaTime > 0f)
+			SlideSource.volume = Mathf.Clamp01(move.magnitude / Time.deltaTime / SpeedForMaxAudio);
+	}
+	
+	protected override ComponentSaveBase CreateSaveData()
+	{
+		return new LightBeamMirrorSliderSaveData();
 	}
 	
 	protected override void SaveData (SaveableComponent.ComponentSaveBase baseData)
 	{
+		base.SaveData(baseData);
 	}
 	
 	public override void LoadData (ComponentSaveBase baseData, int version)
 	{
+		base.LoadData(baseData, version);
 	}
 	
 	public class LightBeamMirrorSliderSaveData : PuzzleItemSaveData

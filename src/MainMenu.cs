@@ -193,7 +193,7 @@ public class MainMenu : MonoBehaviour
         TouchInterface ti = MenuCam.gameObject.GetComponent<TouchInterface>();
         ti.OnTouchStart += TapToStartPressed;
     }
-    void TapToStartPressed()
+    void TapToStartPressed(ControlManagerBase.TouchInfo touch)
     {
 
         ControlManagerParams cmParams = FEGameControl.FrontEndFace.gameObject.GetComponent<ControlManagerParams>();
@@ -403,6 +403,7 @@ public class MainMenu : MonoBehaviour
         }
 
         TransState = eTransitionState.FadingOut;
+        RequestedScreen = screen;
 
         //fade out old screen
         if (CurrentScreen != eScreen.None)
@@ -416,11 +417,13 @@ public class MainMenu : MonoBehaviour
             {
                 TransState = eTransitionState.None;
                 SetScreenEnabled(CurrentScreen, false);
+                FadeOutFinished(null);
             }            
         }
         else
         {
             TransState = eTransitionState.None;
+            FadeOutFinished(null);
         }
 
         RequestedScreen = screen;
@@ -428,8 +431,10 @@ public class MainMenu : MonoBehaviour
 
     void FadeOutFinished(System.Object param)
     {
+        SetScreenEnabled(CurrentScreen, false);
         CurrentScreen = RequestedScreen;
         TransState = eTransitionState.FadingIn;
+        Invoke("FadeInFinished", FadeTime);
 
         Debug.Log("fadeout finished " + RequestedScreen);
 
@@ -506,6 +511,11 @@ public class MainMenu : MonoBehaviour
 
             Room2Controller.ResetTargetVignetteIntensity();
         }
+    }
+
+    void FadeInFinished()
+    {
+        TransState = eTransitionState.None;
     }
 
     // Update is called once per frame

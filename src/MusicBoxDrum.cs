@@ -134,6 +134,11 @@ public class MusicBoxDrum : SaveableComponent
 		}
 	}
 	
+	protected override ComponentSaveBase CreateSaveData()
+	{
+		return new MusicBoxDrumSaveData();
+	}
+
 	protected override void SaveData (SaveableComponent.ComponentSaveBase baseData)
 	{
 		MusicBoxDrumSaveData data = baseData as MusicBoxDrumSaveData;

@@ -1703,10 +1703,10 @@ using UnityEngine;
       }
       
       /// <summary>
-      /// The notch handler receives PuzzleItemNotchedSlider.StoppedOnNotchArgs and shares suffix 3
+      /// The notch handler receives PuzzleItemNotchedSlider.StoppedOnNotchEventArgs and shares suffix 3
       /// with the Notch event field.
       /// </summary>
-      private void Instance_OnStoppedOnNotch_3(object o, PuzzleItemNotchedSlider.StoppedOnNotchArgs e)
+      private void Instance_OnStoppedOnNotch_3(object o, PuzzleItemNotchedSlider.StoppedOnNotchEventArgs e)
       {
       }
       

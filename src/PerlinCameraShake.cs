@@ -27,11 +27,12 @@ public class PerlinCameraShake : MonoBehaviour
 	
 	public void EnableShake()
 	{
-		
+		enabled = true;
 	}
 	
 	public void DisableShake()
 	{
-		
+		enabled = false;
+		transform.localEulerAngles = Vector3.zero;
 	}
 }

@@ -35,7 +35,12 @@ public abstract partial class PuzzleItemBase : SaveableComponent
     {
         Hidden,
         Inactive,
-        Active
+        Active,
+        Running,
+        Available,
+        Solved,
+        Unsolved,
+        AnimatedAndSolved
     }
 
     /// <summary>
@@ -89,6 +94,18 @@ public abstract partial class PuzzleItemBase : SaveableComponent
             {
                 gameObject.AddComponent<AudioSource>();
             }
+        }
+
+        if (properties == null)
+            properties = gameObject;
+
+        // The finger data is kept up to date before the subclasses' own handlers run.
+        TouchInterface touchInt = GetComponentInChildren<TouchInterface>();
+        if (touchInt != null)
+        {
+            touchInt.OnTouchStart += FingerDown;
+            touchInt.OnTouchMove += FingerMoved;
+            touchInt.OnTouchEnd += FingerUp;
         }
 	}
 
@@ -232,6 +249,7 @@ public abstract partial class PuzzleItemBase : SaveableComponent
 
         saveData.Solved = Solved;
         saveData.State = PuzzleState;
+        saveData.Enabled = enabled;
         saveData.CurrentHintSet = CurrentHintSet;
         saveData.HintAvailable = HintAvailable;
     }
@@ -243,6 +261,7 @@ public abstract partial class PuzzleItemBase : SaveableComponent
         base.LoadData(baseData, version);
 
         Solved = saveData.Solved;
+        enabled = saveData.Enabled;
         // SetState only runs on a change. HintAvailable is restored after it because SetState can
         // clear it.
         if (PuzzleState != saveData.State)
@@ -251,5 +270,128 @@ public abstract partial class PuzzleItemBase : SaveableComponent
         }
         CurrentHintSet = saveData.CurrentHintSet;
         HintAvailable = saveData.HintAvailable;
+    }
+
+    public bool IsSolved { get { return Solved; } }
+    public PuzzleStates State { get { return PuzzleState; } }
+
+    // The object that is the puzzle's body (transform, audio, rigidbody, children); this object unless set.
+    public GameObject properties = null;
+    public PuzzleSettings settings = new PuzzleSettings();
+
+    // FingerPosition: where the finger points, on the plane through the grab point that faces the camera.
+    // FingerSwipe: the finger's movement this frame as a world direction, sized in screen pixels per second.
+    public Vector3 FingerPosition;
+    public Vector3 TouchStartPosition;
+    public Vector3 FingerSwipe;
+    protected ControlManagerBase.TouchInfo FingerTouch = null;
+    Plane FingerPlane;
+
+    // Velocity records that it was set, so a subclass that drives it can be told from one that does not.
+    protected Vector3 m_Velocity;
+    protected bool VelocitySet = false;
+    public Vector3 Velocity
+    {
+        get { return m_Velocity; }
+        set { m_Velocity = value; VelocitySet = true; }
+    }
+
+    protected bool IsOnPuzzle(RaycastHit hit)
+    {
+        return hit.collider != null && hit.collider.transform.IsChildOf(transform);
+    }
+
+    void FingerDown(ControlManagerBase.TouchInfo touch)
+    {
+        FingerTouch = touch;
+        Vector3 grab = transform.position;
+        foreach (RaycastHit hit in touch.RayHits)
+        {
+            if (IsOnPuzzle(hit))
+            {
+                grab = hit.point;
+                break;
+            }
+        }
+        FingerPlane = new Plane(-touch.TouchRay.direction, grab);
+        FingerPosition = grab;
+        TouchStartPosition = grab;
+        FingerSwipe = Vector3.zero;
+    }
+
+    void FingerMoved(ControlManagerBase.TouchInfo touch)
+    {
+        float enter;
+        Vector3 last = FingerPosition;
+        FingerTouch = touch;
+        if (FingerPlane.Raycast(touch.TouchRay, out enter))
+            FingerPosition = touch.TouchRay.GetPoint(enter);
+
+        float pixels = (touch.ScreenPosition - touch.PreviousScreenPosition).magnitude;
+        if (FingerPosition == last || Time.deltaTime <= 0.0f)
+            FingerSwipe = Vector3.zero;
+        else
+            FingerSwipe = (FingerPosition - last).normalized * (pixels / Time.deltaTime);
+    }
+
+    void FingerUp(ControlManagerBase.TouchInfo touch)
+    {
+        FingerTouch = null;
+        FingerSwipe = Vector3.zero;
+    }
+
+    // Tells the hint manager whether this puzzle offers a hint now.
+    protected void ApplyHintState()
+    {
+        if (HintManager.Instance == null)
+            return;
+
+        if (HintAvailable && PuzzleState != PuzzleStates.Hidden)
+            HintManager.Instance.AddHintItem(gameObject);
+        else
+            HintManager.Instance.RemoveHintItem(gameObject);
+    }
+
+    public virtual void ForceSolve()
+    {
+        Solved = true;
+        ItemSolved();
+    }
+
+    public virtual void Reset()
+    {
+        Solved = false;
+        ItemUnsolved();
+    }
+
+    // A tap counts on what is drawn as a solid object; materials in the transparent queue and above (highlights,
+    // outlines) are only shown.
+    public bool CheckTapInHighlight(int renderQueue)
+    {
+        return renderQueue < 3000;
+    }
+
+    // Restarts the named coroutine of this puzzle with the value, stopping a run of it still going.
+    public void SmartStartCoroutine(string methodName, float value)
+    {
+        StopCoroutine(methodName);
+        StartCoroutine(methodName, value);
+    }
+
+    // The Animation on the object or its children, else the nearest on its parents.
+    protected Animation FindAnimation(GameObject obj)
+    {
+        for (Transform t = obj.transform; t != null; t = t.parent)
+        {
+            Animation anim = t.GetComponentInChildren<Animation>();
+            if (anim != null)
+                return anim;
+        }
+        return null;
+    }
+
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new PuzzleItemSaveData();
     }
 }

@@ -61,6 +61,11 @@ public class PuzzleItemClock : PuzzleItemRotateBase
 		}
 	}
 
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new PuzzleItemClockSaveData();
+    }
+
     protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)
     {
         PuzzleItemClockSaveData saveData = (PuzzleItemClockSaveData)baseData;

@@ -91,8 +91,16 @@ public class PuzzleItemEpiGlobes : PuzzleItemBase
 			CurrentTurnPath.Reveal();
 	}
 	
+	/// <summary>
+	/// The puzzle is solved once every turn path is.
+	/// </summary>
 	void PathSolvedChanged()
 	{
+		if(!Solved && TurnPaths.Find(a => !a.IsSolved) == null)
+		{
+			Solved = true;
+			ItemSolved();
+		}
 	}
 	
 	void SliderFinishedAutomove()

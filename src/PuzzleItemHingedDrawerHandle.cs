@@ -65,34 +65,140 @@ public class PuzzleItemHingedDrawerHandle : PuzzleItemBase
         }
     }
 
+    /// <summary>
+    /// The handle turns about its local X axis (the hinge) and the drawer slides along its own
+    /// forward axis, from 0 (closed) to DrawerMoveLimit. Pulling it past DrawerMinSolvedPosition
+    /// solves the puzzle.
+    /// </summary>
     void Update()
     {
+        UpdateSleeping();
+        if (SleepTimer >= SleepTime)
+        {
+            return;
+        }
+
+        SimGravity(1.0f, HandleCom.position);
+        AngularVelocity -= AngularVelocity * Mathf.Clamp01(AngularDamping * Time.deltaTime);
+        LinearVelocity -= LinearVelocity * Mathf.Clamp01(LinearDamping * Time.deltaTime);
+        ApplyLimits();
+
+        transform.Rotate(Vector3.right, AngularVelocity * Time.deltaTime);
+        TotalRotation += AngularVelocity * Time.deltaTime;
+        Drawer.localPosition += Drawer.localRotation * Vector3.forward * (LinearVelocity * Time.deltaTime);
+        TotalLinearMovement += LinearVelocity * Time.deltaTime;
+
+        if (!Solved && TotalLinearMovement >= DrawerMinSolvedPosition)
+        {
+            Solved = true;
+            ItemSolved();
+        }
+
+        if (RotateAudio != null)
+        {
+            RotateAudio.volume = Mathf.Clamp01(Mathf.Abs(AngularVelocity) / AngVelocityForMaxAudio);
+            if (!RotateAudio.isPlaying)
+                RotateAudio.Play();
+        }
+        if (SlideAudio != null)
+        {
+            SlideAudio.volume = Mathf.Clamp01(Mathf.Abs(LinearVelocity) / LinVelocityForMaxAudio);
+            if (!SlideAudio.isPlaying)
+                SlideAudio.Play();
+        }
     }
 
+    /// <summary>
+    /// Caps the turning speed and keeps the drawer's next step between closed and
+    /// DrawerMoveLimit; a drawer that is not moveable does not slide.
+    /// </summary>
     private void ApplyLimits()
     {
+        AngularVelocity = Mathf.Clamp(AngularVelocity, -MaxAngularVelocity, MaxAngularVelocity);
+
+        if (!DrawerMoveable)
+        {
+            LinearVelocity = 0.0f;
+        }
+        float next = TotalLinearMovement + LinearVelocity * Time.deltaTime;
+        if (Time.deltaTime > 0.0f && (next < 0.0f || next > DrawerMoveLimit))
+        {
+            LinearVelocity = (Mathf.Clamp(next, 0.0f, DrawerMoveLimit) - TotalLinearMovement) / Time.deltaTime;
+        }
     }
 
+    /// <summary>
+    /// Gravity pulling at com turns the handle towards hanging below its hinge.
+    /// </summary>
     protected void SimGravity(float gravScale, Vector3 com)
     {
+        Vector3 lever = (com - transform.position).normalized;
+        AngularVelocity += Vector3.Dot(Vector3.Cross(lever, Vector3.down), transform.right) * gravScale * 180.0f * Time.deltaTime;
     }
 
     private void TouchStart(ControlManagerBase.TouchInfo touch)
     {
+        // Drags are measured on a plane facing the touch ray through the handle's centre of mass.
+        TouchPlane = new Plane(-touch.TouchRay.direction, HandleCom.position);
+        SleepTimer = 0.0f;
     }
 
+    /// <summary>
+    /// The finger's movement on the touch plane turns the handle about the hinge, and the part of
+    /// it along the drawer's axis pulls the drawer.
+    /// </summary>
     private void TouchMove(ControlManagerBase.TouchInfo touch)
     {
+        if (Time.deltaTime <= 0.0f)
+        {
+            return;
+        }
+        Ray previous = Camera.main.ScreenPointToRay(new Vector3(touch.PreviousScreenPosition.x, touch.PreviousScreenPosition.y, 0.0f));
+        float distNow, distBefore;
+        TouchPlane.Raycast(touch.TouchRay, out distNow);
+        TouchPlane.Raycast(previous, out distBefore);
+        Vector3 delta = touch.TouchRay.GetPoint(distNow) - previous.GetPoint(distBefore);
+
+        Vector3 lever = HandleCom.position - transform.position;
+        AngularVelocity = Vector3.Dot(Vector3.Cross(lever, delta), transform.right) / lever.sqrMagnitude * Mathf.Rad2Deg / Time.deltaTime;
+        LinearVelocity = Vector3.Dot(delta, Drawer.forward) / Time.deltaTime;
+        SleepTimer = 0.0f;
     }
 
+    /// <summary>
+    /// After SleepTime below MinAwakeVelocity the handle and drawer stop and fall silent.
+    /// </summary>
     private void UpdateSleeping()
     {
+        if (Mathf.Abs(AngularVelocity) < MinAwakeVelocity && Mathf.Abs(LinearVelocity) < MinAwakeVelocity)
+        {
+            SleepTimer += Time.deltaTime;
+        }
+        else
+        {
+            SleepTimer = 0.0f;
+        }
+
+        if (SleepTimer >= SleepTime)
+        {
+            AngularVelocity = 0.0f;
+            LinearVelocity = 0.0f;
+            if (RotateAudio != null)
+                RotateAudio.Stop();
+            if (SlideAudio != null)
+                SlideAudio.Stop();
+        }
     }
 
     public void SetDrawerMoveable(bool moveable)
     {
         // This flag is saved and restored with the drawer position.
         DrawerMoveable = moveable;
+    }
+
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new PuzzleItemHingedDrawerHandleSaveData();
     }
 
     protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)
@@ -110,7 +216,7 @@ public class PuzzleItemHingedDrawerHandle : PuzzleItemBase
         PuzzleItemHingedDrawerHandleSaveData saveData = (PuzzleItemHingedDrawerHandleSaveData)baseData;
         base.LoadData(baseData, version);
 
-        // Restores the movement value only. The Drawer transform is not moved here.
+        Drawer.localPosition += Drawer.localRotation * Vector3.forward * (saveData.DrawerPosition - TotalLinearMovement);
         TotalLinearMovement = saveData.DrawerPosition;
         DrawerMoveable = saveData.DrawerMoveable;
     }

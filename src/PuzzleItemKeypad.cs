@@ -199,6 +199,11 @@ public class PuzzleItemKeypad : PuzzleItemBase
 		}
 	}
 
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new KeypadSaveData();
+    }
+
     protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)
     {
         KeypadSaveData saveData = (KeypadSaveData)baseData;

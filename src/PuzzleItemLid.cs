@@ -37,6 +37,11 @@ public class PuzzleItemLid : PuzzleItemRotateBase
 		}
 	}
 
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new PuzzleItemLidSaveData();
+    }
+
     protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)
     {
         PuzzleItemLidSaveData saveData = (PuzzleItemLidSaveData)baseData;

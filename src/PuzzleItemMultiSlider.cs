@@ -260,6 +260,11 @@ public class PuzzleItemMultiSlider : PuzzleItemBase
         }
 	}
 	
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new MultiSliderSaveData();
+    }
+
     protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)
     {
         MultiSliderSaveData saveData = (MultiSliderSaveData)baseData;

@@ -17,10 +17,26 @@ public class PuzzleItemNotchedSlider : PuzzleItemBase
     public bool ReleaseToSolve = false;
 	
 	private float NotchDistance = 0;
+
+    /// <summary>
+    /// The slide position as a fraction of SlideLimit, and the lowest fraction it has reached.
+    /// </summary>
+    public float CurrentPos { get { return transform.localPosition.x / SlideLimit; } }
+    public float MinPointReached = 0;
 	
 	private TouchInterface TouchInter;
 	
 	private AudioSource SlideSource;
+
+    public class StoppedOnNotchEventArgs : EventArgs
+    {
+        public int Notch;
+
+        public StoppedOnNotchEventArgs(int notch)
+        {
+            Notch = notch;
+        }
+    }
 
     public delegate void StoppedOnNotchEvent(object sender, StoppedOnNotchEventArgs args);
 
@@ -46,6 +62,7 @@ public class PuzzleItemNotchedSlider : PuzzleItemBase
 		// Notches count from x = 0, so notch 3 of 4 sits at SlideLimit.
 		New.x = NotchDistance * InitialNotch;
         transform.localPosition = New;
+        MinPointReached = CurrentPos;
 		
 		TouchInter = GetComponentInChildren<TouchInterface>();
 		TouchInter.OnTouchStart += TouchStart;
@@ -93,6 +110,8 @@ public class PuzzleItemNotchedSlider : PuzzleItemBase
 			
 			transform.localPosition = Pos;
 		}
+
+		MinPointReached = Mathf.Min(MinPointReached, CurrentPos);
 	}
 	
 	private void TouchStart(ControlManagerBase.TouchInfo touch)
@@ -225,6 +244,11 @@ public class PuzzleItemNotchedSlider : PuzzleItemBase
             else
 			    SetState(PuzzleStates.Inactive);
 		}
+    }
+
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new PuzzleItemNotchedSliderSaveData();
     }
 
     protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)

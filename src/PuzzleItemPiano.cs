@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 using System.Collections.Generic;
 
 [AddComponentMenu("BoxGame/Puzzle Items/Piano/Piano")]
@@ -330,6 +331,32 @@ public class PuzzleItemPiano : PuzzleItemBase
 
 		SmartStartCoroutine("DrumInsertCoinPhrase", Drum.PlaySpeed);
 	}
+
+	/// <summary>
+	/// Plays the insert-coin phrase on the keys, MidKeyPause per key, then after EndPause waits
+	/// for a coin.
+	/// </summary>
+	private IEnumerator DrumInsertCoinPhrase(float playSpeed)
+	{
+		foreach (PianoKey key in InsertCoinPhrase.Keys)
+		{
+			key.OnPressed();
+			yield return new WaitForSeconds(InsertCoinPhrase.MidKeyPause);
+			key.OnReleased();
+		}
+		yield return new WaitForSeconds(InsertCoinPhrase.EndPause);
+		
+		CurrentState = PianoState.WaitingForCoin;
+		if (OnInsertCoinPhraseFinished != null)
+		{
+			OnInsertCoinPhraseFinished();
+		}
+	}
+
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new PuzzleItemPianoSaveData();
+    }
 
     protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)
     {

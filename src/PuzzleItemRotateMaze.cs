@@ -54,12 +54,17 @@ public class PuzzleItemRotateMaze : PuzzleItemBase
     {
         // Solved is called every frame while either end of the slider sits on Solution.
         if (Slider.CurrentPoint1 == Solution || Slider.CurrentPoint2 == Solution)
-            Solved(this, EventArgs.Empty);
+            Solved = true; ItemSolved();
     }
 
     void TouchStart(ControlManagerBase.TouchInfo touch)
     {
         Corners[UnityEngine.Random.Range(0, Corners.Count - 1)].gameObject.SetActive(false);
+    }
+
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new PuzzleItemRotateMazeSaveData();
     }
 
     protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)
@@ -69,6 +74,7 @@ public class PuzzleItemRotateMaze : PuzzleItemBase
 
         customData.SliderPoint1Name = Slider.CurrentPoint1.name;
         customData.SliderPoint2Name = Slider.CurrentPoint2.name;
+        customData.SliderDist = Slider.CurrentDist;
 
         base.SaveData(baseData);
     }

@@ -25,7 +25,7 @@ public class PuzzleItemTurnKey : PuzzleItemRotateBase
 			if(LeftSolved || RightSolved)
 			{
 				CurrAngularVel.y = 0.0f;
-				Solved(null, null);
+				Solved = true; ItemSolved();
 			}
 		}
 	}

@@ -27,6 +27,7 @@ public partial class PuzzleItemTwoWaySwitch : PuzzleItemRotateBase
         }
 	}
 	
+	public delegate void TwoWaySwitchChanged(object sender, EventArgs args);
 	public event TwoWaySwitchChanged OnTwoWaySwitchChanged;
 	
 	protected override void Start()
@@ -106,7 +107,7 @@ public partial class PuzzleItemTwoWaySwitch : PuzzleItemRotateBase
 						OnTwoWaySwitchChanged(this, EventArgs.Empty);
 					}
 					PreviousPosition = 1;
-					Solved(null, null);
+					Solved = true; ItemSolved();
 				}
 				else if(TargetAngle <= -MaxAngle)
 				{
@@ -115,7 +116,7 @@ public partial class PuzzleItemTwoWaySwitch : PuzzleItemRotateBase
 						OnTwoWaySwitchChanged(this, EventArgs.Empty);
 					}
 					PreviousPosition = -1;
-					Solved(null, null);
+					Solved = true; ItemSolved();
 				}
 			}
 			
@@ -140,6 +141,11 @@ public partial class PuzzleItemTwoWaySwitch : PuzzleItemRotateBase
     /// baseData must be the switch's own save type; base fields are written first, then
     /// PreviousPosition.
     /// </summary>
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new PuzzleItemTwoWaySwitchSaveData();
+    }
+
     protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)
     {
 		PuzzleItemTwoWaySwitchSaveData customData = baseData as PuzzleItemTwoWaySwitchSaveData;

@@ -24,7 +24,7 @@ public class PuzzleItemUnscrew : PuzzleItemRotateBase
 			
 			if(Solv1 || Solv2)
 			{
-				Solved(null, null);
+				Solved = true; ItemSolved();
 				CurrAngularVel.y = 0.0f;
 			}
 		}

@@ -25,14 +25,15 @@ public partial class PuzzleItemViewFromAngle : PuzzleItemBase
 	float				solvedTimer = 0.0f;
 	float				LerpTimer = 0.0f;
 	
+	public delegate void FadeInFinishedDelegate(object sender, System.EventArgs args);
 	public event FadeInFinishedDelegate OnFadeInFinished;
 	
 	protected override void Start()
 	{
 		base.Start();
 		
-		// The handlers cast sender to this type and toggle its enabled flag, so Update only runs
-		// while the face has focus.
+		// The handlers toggle this item's enabled flag, so Update only runs while the face has
+		// focus.
 		TargetFace.OnFaceFocus += OnFaceFocus;
 		TargetFace.OnFaceUnfocus += OnFaceUnfocus;
 		CameraControllers.GetControllerInstance().LookModeChangeCheck(0);
@@ -40,13 +41,13 @@ public partial class PuzzleItemViewFromAngle : PuzzleItemBase
 	
 	private void OnFaceFocus(object sender, System.EventArgs args)
 	{
-		PuzzleItemViewFromAngle obj = (PuzzleItemViewFromAngle)sender;
+		PuzzleItemViewFromAngle obj = this;
 		obj.enabled = true;
 	}
 	
 	private void OnFaceUnfocus(object sender, System.EventArgs args)
 	{
-		PuzzleItemViewFromAngle obj = (PuzzleItemViewFromAngle)sender;
+		PuzzleItemViewFromAngle obj = this;
 		obj.enabled = false;
 	}
 	
@@ -59,7 +60,8 @@ public partial class PuzzleItemViewFromAngle : PuzzleItemBase
 	
 	private void FadeInFinishedHandler()
 	{
-		Solved(null, null);
+		Solved = true;
+		ItemSolved();
 	}
 	
 	private void Update()
@@ -79,6 +81,7 @@ public partial class PuzzleItemViewFromAngle : PuzzleItemBase
 				// end of the line!
 				HijackedCamera = false;
 				solvedTimer 	= 0;
+				ControlManagerBase.Instance.ReleaseHijack(ControlHijackHandler);
 				
 				// The flash path re-flashes and restores look mode; the other path hands the view
 				// back over 1.5 s when a cinematic was used.
@@ -150,6 +153,7 @@ public partial class PuzzleItemViewFromAngle : PuzzleItemBase
 					// countdown ends.
 					HijackedCamera = true;
 					solvedTimer = 1.5f;
+					ControlManagerBase.Instance.HijackTouch(ControlHijackHandler);
 					
 					// The flash path reaches FadeInFinishedHandler (Solved) after a 0.1 s fade;
 					// the other path starts the cinematic look after 0.25 s.
@@ -201,5 +205,6 @@ public partial class PuzzleItemViewFromAngle : PuzzleItemBase
 	
 	private void ControlHijackHandler(Vector2 position)
 	{
+		// Taps are swallowed while the camera is hijacked.
 	}
 }

@@ -108,7 +108,7 @@ public class PuzzleItemWindAnimation : PuzzleItemRotateBase
 			}
 			else
 			{
-				Solved(null, null);
+				Solved = true; ItemSolved();
 				CurrAngularVel.y = 0.0f;
 			}
 			
@@ -150,6 +150,11 @@ public class PuzzleItemWindAnimation : PuzzleItemRotateBase
 		DontSetAnimOnLoad = true;
 	}
 	
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new PuzzleItemWindAnimSaveData();
+    }
+
     protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)
     {
 		PuzzleItemWindAnimSaveData customData = baseData as PuzzleItemWindAnimSaveData;

@@ -117,7 +117,7 @@ public class PuzzleItemWindMultipleAnimations : PuzzleItemRotateBase
 			}
 			else
 			{
-				Solved(null, null);
+				Solved = true; ItemSolved();
 				CurrAngularVel.y = 0.0f;
 			}
 			

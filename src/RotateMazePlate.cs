@@ -6,6 +6,19 @@ public class RotateMazePlate : PuzzleItemRotateSegments
 {
     public List<AudioClip> RotateClicks;
 
+    /// <summary>
+    /// The plate counts as solved once its maze is, which makes it settle on a segment.
+    /// </summary>
+    public void SetParentPuzzle(PuzzleItemRotateMaze puzzle)
+    {
+        puzzle.SolvedEventHandler += ParentPuzzleSolved;
+    }
+
+    void ParentPuzzleSolved(object sender, EventArgs args)
+    {
+        Solved = true;
+    }
+
     public override void Update()
     {
         //Do base Stuff

@@ -10,6 +10,7 @@ public class SaveManager : MonoBehaviour
     public static SaveManager Instance = null;
 	
     private bool SaveRequested = false;
+    private bool MainSaveLoaded = false;
 
     public class SerialiseData
     {
@@ -28,6 +29,33 @@ public class SaveManager : MonoBehaviour
         Saver = new SaveThread();
     }
 
+    // The scene's savers are registered when it starts, and its main save is put back once every
+    // object has started; a requested save is written at the end of the frame.
+    void Start()
+    {
+        RegisterSavers();
+    }
+
+    void Update()
+    {
+        if (!MainSaveLoaded)
+        {
+            MainSaveLoaded = true;
+            LoadMainSave(Application.loadedLevelName);
+        }
+    }
+
+    void LateUpdate()
+    {
+        SaveIfRequested();
+    }
+
+    // Savers are keyed by object and component, so several savers on one GameObject each keep their record.
+    static string SaverKey(string objectName, string componentName)
+    {
+        return objectName + "/" + componentName;
+    }
+
     public void RequestSave()
     {
         SaveRequested = true;
@@ -41,9 +69,9 @@ public class SaveManager : MonoBehaviour
 
         foreach (SaveableComponent o in Stuff)
         {
-            if (!Savers.ContainsKey(o.name))
+            if (!Savers.ContainsKey(SaverKey(o.name, o.GetType().Name)))
 			{
-                Savers.Add(o.name, o);
+                Savers.Add(SaverKey(o.name, o.GetType().Name), o);
                 o.OnRegisterSavers();
 			}
         }
@@ -51,7 +79,7 @@ public class SaveManager : MonoBehaviour
 
     public void RegisterSaver(SaveableComponent saver)
     {
-        Savers.Add(saver.name, saver);
+        Savers.Add(SaverKey(saver.name, saver.GetType().Name), saver);
         saver.OnRegisterSavers();
     }
 
@@ -64,7 +92,7 @@ public class SaveManager : MonoBehaviour
 #endif
 
 		string path = Application.persistentDataPath;
-        path += "\\" + sceneName;
+        path += "/" + sceneName;
 
         // check main path exists
         if (!Directory.Exists(path))
@@ -73,7 +101,7 @@ public class SaveManager : MonoBehaviour
         }
         
         // get file paths
-        string MainPath = path + "\\MainSaveFile.xml";
+        string MainPath = path + "/MainSaveFile.xml";
         
         //check main file exists
         if (!File.Exists(MainPath))
@@ -108,8 +136,8 @@ public class SaveManager : MonoBehaviour
 
         foreach (SaveableComponent.ComponentSaveBase o in LatestDataLoaded.Components)
         {
-            if (Savers.ContainsKey(o.ObjectName))
-                Savers[o.ObjectName].LoadData(o, LatestDataLoaded.Version);
+            if (Savers.ContainsKey(SaverKey(o.ObjectName, o.ComponentName)))
+                Savers[SaverKey(o.ObjectName, o.ComponentName)].LoadData(o, LatestDataLoaded.Version);
             else
                 Debug.LogError("Load Error: Cannot find " + o.ObjectName);
         }
@@ -151,8 +179,8 @@ public class SaveManager : MonoBehaviour
 
         foreach (SaveableComponent.ComponentSaveBase o in LatestDataLoaded.Components)
         {
-            if (Savers.ContainsKey(o.ObjectName))
-                Savers[o.ObjectName].LoadData(o, LatestDataLoaded.Version);
+            if (Savers.ContainsKey(SaverKey(o.ObjectName, o.ComponentName)))
+                Savers[SaverKey(o.ObjectName, o.ComponentName)].LoadData(o, LatestDataLoaded.Version);
             else
                 Debug.LogError("Load Error: Cannot find " + o.ObjectName);
         }
@@ -185,9 +213,11 @@ public class SaveManager : MonoBehaviour
         }
 
         Saver.WaitForSaveComplete();
+        foreach (SaveableComponent o in Savers.Values)
+            o.UpdateSaveData();
 
         string path = Application.persistentDataPath;
-        path += "\\" + Application.loadedLevelName;
+        path += "/" + Application.loadedLevelName;
 
         Debug.Log(path);
 
@@ -203,7 +233,7 @@ public class SaveManager : MonoBehaviour
             return;
         }
 
-        Saver.StartSaving(LatestDataToSave, path + "\\MainSaveFile.xml");
+        Saver.StartSaving(LatestDataToSave, path + "/MainSaveFile.xml");
     }
 
     public void CreateDevSave(string name)
@@ -213,10 +243,10 @@ public class SaveManager : MonoBehaviour
         if (name == "")
         {
             int index = 0;
-            while (File.Exists(path + "MainSaveFile" + index + ".xml"))
+            while (File.Exists(path + "/MainSaveFile" + index + ".xml"))
                 index++;
 
-            name = path + "MainSaveFile" + index + ".xml";
+            name = path + "/MainSaveFile" + index + ".xml";
         }
         else
         {
@@ -233,13 +263,15 @@ public class SaveManager : MonoBehaviour
         }
 
         Saver.WaitForSaveComplete();
+        foreach (SaveableComponent o in Savers.Values)
+            o.UpdateSaveData();
         Saver.StartSaving(LatestDataToSave, name);
     }
 
     public void DeleteAllSaveGames(string sceneName)
     {
         string path = Application.persistentDataPath;
-        path += "\\" + sceneName;
+        path += "/" + sceneName;
 
         if (!Directory.Exists(path))
         {
@@ -247,7 +279,7 @@ public class SaveManager : MonoBehaviour
         }
         
         // get file paths
-        string MainPath = path + "\\MainSaveFile.xml";
+        string MainPath = path + "/MainSaveFile.xml";
         
         //check main file exists
         if (File.Exists(MainPath))

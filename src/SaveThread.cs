@@ -12,6 +12,7 @@ public class SaveThread
     EventWaitHandle ewh;
     bool IsSaving;
     Mutex IsSavingMutex;
+    volatile bool SavePending = false;
 
     /// <summary>
     /// Writes SerialiseData as XML on a background thread; StartSaving hands over the data and
@@ -25,8 +26,9 @@ public class SaveThread
 
         ewh = new AutoResetEvent(false);
 
-        // Takes the first of two named mutexes it can get without waiting; names are system-wide,
-        // so if both are held IsSaving stays false and the loop never runs.
+        // Picks the first of two named mutexes it can get without waiting (names are system-wide)
+        // and lets it go at once: a mutex is released by the thread that took it, and the worker
+        // takes it for each save.
         for(int i = 0; i < 2; ++i )
         {
             IsSaving = false;
@@ -35,6 +37,7 @@ public class SaveThread
             if (IsSavingMutex.WaitOne(0))
             {
                 IsSaving = true;
+                IsSavingMutex.ReleaseMutex();
                 break;
             }
         }
@@ -46,22 +49,32 @@ public class SaveThread
     {
         SavePath = path;
         DataToSave = data;
+        SavePending = true;
         ewh.Set();
     }
 
     public void WaitForSaveComplete()
     {
+        while (SavePending && IsSaving)
+            Thread.Sleep(1);
         IsSavingMutex.WaitOne();
+        IsSavingMutex.ReleaseMutex();
     }
 
     private void ThreadFunc()
     {
+        // Nothing is written before the first request has set a path.
+        ewh.WaitOne();
+        IsSavingMutex.WaitOne();
+
         while(IsSaving)
         {
             FileStream Stream;
 
             try
             {
+                SavePending = false;
+
                 //create the save file - delete the existing one if necessary
                 Stream = File.Create(SavePath);
 

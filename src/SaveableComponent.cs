@@ -66,8 +66,11 @@ public abstract partial class SaveableComponent : MonoBehaviour
     /// plus the file's version.
     /// </summary>
     protected abstract ComponentSaveBase CreateSaveData(); 
-    protected abstract void SaveData(ComponentSaveBase data);
-	public abstract void LoadData(ComponentSaveBase data, int version);
+    protected virtual void SaveData(ComponentSaveBase data) { }
+	public virtual void LoadData(ComponentSaveBase data, int version) { }
+
+    // The record this saver's state is written into; created once by OnRegisterSavers.
+    public ComponentSaveBase m_CompData = null;
 
     /// <summary>
     /// Save data is created once and reused for every later save.
@@ -76,5 +79,15 @@ public abstract partial class SaveableComponent : MonoBehaviour
     {
         if (m_CompData == null)
             m_CompData = CreateSaveData();
+    }
+
+    /// <summary>
+    /// Writes the current state into m_CompData under the names it is loaded back by.
+    /// </summary>
+    public void UpdateSaveData()
+    {
+        m_CompData.ObjectName = name;
+        m_CompData.ComponentName = GetType().Name;
+        SaveData(m_CompData);
     }
 }

@@ -14,8 +14,8 @@ public class SetActiveWhenOtherSolved : MonoBehaviour
 
         // The object is shown once Other solves and hidden when this puzzle unsolves; its initial
         // state mirrors Other.IsSolved.
-        Other.Solved += SolvedCallback;
-        ThisPuzz.UnSolved += UnsolvedCallback;
+        Other.SolvedEventHandler += SolvedCallback;
+        ThisPuzz.UnSolvedEventHandler += UnsolvedCallback;
 
         gameObject.SetActive(Other.IsSolved);
     }

@@ -7,6 +7,8 @@ public partial class ShowFullScreenTexture : MonoBehaviour
     /// </summary>
     enum eState { None, TransitionIn, Displaying, TransitionOut }
 
+    public delegate void ShowTextureFinished();
+
     public Texture[]    Textures;
 
     private eState      State;
@@ -22,20 +24,43 @@ public partial class ShowFullScreenTexture : MonoBehaviour
     {
     }
 
+    // A tap while the texture is shown fades it away.
     void TouchHandler(Vector2 pos)
     {
+        if (State != eState.Displaying)
+        {
+            return;
+        }
+        ControlManagerBase.Instance.ReleaseHijack(TouchHandler);
+        State = eState.TransitionOut;
+        RenderFade.Instance.FullScreen(FadeTime, FadeInFinishedHandler);
     }
 
     void FadeOutFinishedHandler()
     {
+        State = eState.Displaying;
+        ControlManagerBase.Instance.HijackTouch(TouchHandler);
     }
 
     void FadeInFinishedHandler()
     {
+        State = eState.None;
+        if (FinishedHandler != null)
+        {
+            FinishedHandler();
+        }
     }
 
+    /// <summary>
+    /// Fades through the colour to the texture, which stays until a tap fades it away.
+    /// </summary>
     public void ShowTexture(int texIndex, Color fadeColour, float fadeTime)
     {
+        ShowingTexture = texIndex;
+        FadeTime = fadeTime;
+        State = eState.TransitionIn;
+        RenderFade.HelperColourSwitch = fadeColour;
+        RenderFade.Instance.FullScreen(fadeTime, FadeOutFinishedHandler);
     }
 
     /// <summary>
@@ -43,5 +68,9 @@ public partial class ShowFullScreenTexture : MonoBehaviour
     /// </summary>
     void OnGUI()
     {
+        if (State == eState.Displaying || State == eState.TransitionOut)
+        {
+            GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), Textures[ShowingTexture]);
+        }
     }
 }

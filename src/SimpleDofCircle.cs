@@ -25,22 +25,56 @@ public class SimpleDofCircle : MonoBehaviour
 
     void Awake()
     {
+        TheCamera = GetComponent<Camera>();
     }
 
     void Start()
     {
+        if (DofShader != null)
+            DofMaterial = new Material(DofShader);
     }
 
     void OnEnable()
     {
+        DofStrength = 0.0f;
     }
 
     void OnDisable()
     {
+        if (blurTexHor != null)
+            RenderTexture.ReleaseTemporary(blurTexHor);
+        if (blurTexVert != null)
+            RenderTexture.ReleaseTemporary(blurTexVert);
+        blurTexHor = null;
+        blurTexVert = null;
     }
 
+    /// <summary>
+    /// Blurs horizontally, then vertically, then mixes the blur in outside the focus band, scaled
+    /// by the faded strength.
+    /// </summary>
     void OnRenderImage(RenderTexture source, RenderTexture dest)
     {
+        if (DofMaterial == null || DofStrength <= 0.0f)
+        {
+            Graphics.Blit(source, dest);
+            return;
+        }
+
+        if (blurTexHor == null)
+        {
+            blurTexHor = RenderTexture.GetTemporary(source.width / 2, source.height / 2);
+            blurTexVert = RenderTexture.GetTemporary(source.width / 2, source.height / 2);
+        }
+
+        DofMaterial.SetFloat("_FocusDist", FocusDist / TheCamera.farClipPlane);
+        DofMaterial.SetFloat("_FocusRange", FocusRange / TheCamera.farClipPlane);
+        DofMaterial.SetFloat("_Intensity", intensity * DofStrength);
+        DofMaterial.SetFloat("_Visualise", Visualise ? 1.0f : 0.0f);
+        Graphics.Blit(source, blurTexHor, DofMaterial, 0);
+        Graphics.Blit(blurTexHor, blurTexVert, DofMaterial, 1);
+        DofMaterial.SetTexture("_BlurTex", blurTexVert);
+        Graphics.Blit(source, dest, DofMaterial, 2);
     }
 
     /// <summary>
@@ -48,6 +82,7 @@ public class SimpleDofCircle : MonoBehaviour
     /// </summary>
     public void TryEnable(bool enable)
     {
+        EnabledIfNotBlocked = enable;
     }
 
     /// <summary>
@@ -55,9 +90,18 @@ public class SimpleDofCircle : MonoBehaviour
     /// </summary>
     public void SetBlock(bool block)
     {
+        DofBlocked = block;
     }
 
     void Update()
     {
+        if (EnabledIfNotBlocked && !DofBlocked)
+        {
+            DofStrength = (DofFadeInTime > 0.0f) ? Mathf.MoveTowards(DofStrength, 1.0f, Time.deltaTime / DofFadeInTime) : 1.0f;
+        }
+        else
+        {
+            DofStrength = 0.0f;
+        }
     }
 }

@@ -4,10 +4,22 @@ using UnityEngine;
 public class TimerPuzzleNeedle : MonoBehaviour
 {
 	public float FullDeflectionAngle = 30f;
+	
+	float FullTime = 0f;
 
 	// Use this for initialization
 	void Start () {
 	
+	}
+	
+	/// <summary>
+	/// Shows the time left as a fraction of the longest time this needle has been given, which is
+	/// the time limit of a full timer.
+	/// </summary>
+	public void DoTick (float timeRemaining)
+	{
+		FullTime = Mathf.Max(FullTime, timeRemaining);
+		SetDeflection(FullTime > 0f ? timeRemaining / FullTime : 0f);
 	}
 	
 	/// <summary>

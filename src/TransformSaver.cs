@@ -4,10 +4,13 @@ using UnityEngine;
 public class TransformSaver : SaveableComponent 
 {
     /// <summary>
-    /// No extra fields: only the names round-trip, and save and load change nothing.
+    /// The local pose of the object; an object with PreventTransformRevert keeps its pose on load.
     /// </summary>
     public class TransformSaveData : ComponentSaveBase
     {
+        public Vector3 Position;
+        public Quaternion Rotation;
+        public Vector3 Scale;
     }
 
     protected override ComponentSaveBase CreateSaveData()
@@ -18,10 +21,18 @@ public class TransformSaver : SaveableComponent
     protected override void SaveData(ComponentSaveBase baseData)
     {
         TransformSaveData data = baseData as TransformSaveData;
+        data.Position = transform.localPosition;
+        data.Rotation = transform.localRotation;
+        data.Scale = transform.localScale;
     }
 
     public override void LoadData(ComponentSaveBase baseData, int version)
     {
         TransformSaveData data = baseData as TransformSaveData;
+        if (GetComponent<PreventTransformRevert>() != null)
+            return;
+        transform.localPosition = data.Position;
+        transform.localRotation = data.Rotation;
+        transform.localScale = data.Scale;
     }
 }

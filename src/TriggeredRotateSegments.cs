@@ -32,10 +32,9 @@ public class TriggeredRotateSegments : PuzzleItemBase
 
     private void RotateToAngle(float angle)
     {
+        // Transform.Rotate is relative, so it turns by the change from the current angle.
+        properties.transform.Rotate(Vector3.up, angle - CurrentAngle);
         CurrentAngle = angle;
-        // Transform.Rotate applies the angle on top of the current rotation rather than setting
-        // it.
-        properties.transform.Rotate(Vector3.up, CurrentAngle);
     }
 
     public void TriggerRotation()
@@ -63,11 +62,11 @@ public class TriggeredRotateSegments : PuzzleItemBase
 
         // Within 0.01 degrees counts as arrived: physics is restored and the solved segment is
         // checked every frame.
-        if (Mathf.Abs(target - CurrentAngle) > 0.01f)
+        if (Mathf.Abs(Mathf.DeltaAngle(CurrentAngle, target)) > 0.01f)
         {
-            CurrentAngle = Mathf.LerpAngle(CurrentAngle, target, LerpSpeed * Time.deltaTime);
+            float nextAngle = Mathf.LerpAngle(CurrentAngle, target, LerpSpeed * Time.deltaTime);
 
-            RotateToAngle(CurrentAngle);
+            RotateToAngle(nextAngle);
         }
         else
         {
@@ -79,9 +78,14 @@ public class TriggeredRotateSegments : PuzzleItemBase
 
             if(CurrentTargetSegment == SolvedSegment)
             {
-                Solved(this, null);
+                Solved = true; ItemSolved();
             }
         }
+    }
+
+    protected override ComponentSaveBase CreateSaveData()
+    {
+        return new TriggeredRotateSegmentSaveData();
     }
 
     protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)

@@ -18,9 +18,25 @@ public class Vignette : MonoBehaviour
 
     void Start()
     {
+        if (vignetteShader != null)
+            vignetteMaterial = new Material(vignetteShader);
     }
 
+    /// <summary>
+    /// The shader may be given after Start, so the material is made when first needed.
+    /// </summary>
     void OnRenderImage(RenderTexture source, RenderTexture dest)
     {
+        if (vignetteMaterial == null && vignetteShader != null)
+            vignetteMaterial = new Material(vignetteShader);
+
+        if (vignetteMaterial == null || intensity <= 0.0f)
+        {
+            Graphics.Blit(source, dest);
+            return;
+        }
+
+        vignetteMaterial.SetFloat("_Intensity", intensity);
+        Graphics.Blit(source, dest, vignetteMaterial);
     }
 }

@@ -24,6 +24,8 @@ public class VisibilitySaver : SaveableComponent
     public bool VisibleAtStart = true;
     public bool IncludeChildren = false;
     public bool RespectParentInvisble;
+    // Played by whoever hides the object with an animation.
+    public Animation HideAnimation;
 
     //internal
     bool VisibleIfParentVisible;
@@ -37,6 +39,8 @@ public class VisibilitySaver : SaveableComponent
     void Start()
 	{
 		CollectRenderers();
+		// From now on a load may replace the start visibility.
+		m_VisibleAtStart = true;
 
 		if (VisibleAtStart)
         {
@@ -77,6 +81,9 @@ public class VisibilitySaver : SaveableComponent
 
         foreach (Renderer o in AffectedRenderers)
             o.enabled = Visible;
+
+        // Other components on the object (portals, goggles-only objects) follow the change.
+        SendMessage("OnSetVisible", new SetVisibleParams() { Visible = Visible }, SendMessageOptions.DontRequireReceiver);
     }
 
     /// <summary>
@@ -137,7 +144,7 @@ public class VisibilitySaver : SaveableComponent
 
         VisibilitySaveData data = baseData as VisibilitySaveData;
 
-		// Saved visibility is applied only when m_VisibleAtStart is set.
+		// Saved visibility is applied once Start has set the start visibility.
 		if (m_VisibleAtStart)
 		{
 		    Visible = data.Visible;

@@ -70,8 +70,12 @@ public class uScriptStateSaver : SaveableComponent
 
         uScriptLogic[] UscriptObjects = GetComponentsInChildren<uScriptLogic>();
 
-        // Entries are tagged with the logic's GameObject name, but load matches against this
-        // saver's name, so only logic on a GameObject with that name is restored.
+        // The record is reused from save to save, so it is refilled.
+        data.BoolValues.Clear();
+        data.StringValues.Clear();
+        data.IntValues.Clear();
+
+        // Entries are tagged with the logic's GameObject name, and load matches them the same way.
         foreach (uScriptLogic logic in UscriptObjects)
             SerialiseUscriptLogic(logic, name, data);
     }
@@ -100,7 +104,7 @@ public class uScriptStateSaver : SaveableComponent
 
         foreach (uScriptLogic logic in UscriptObjects)
         {
-            DeserialiseUscriptLogic(logic, name, data);
+            DeserialiseUscriptLogic(logic, logic.gameObject.name, data);
 
             // Raised after each logic object has its values applied.
             if (OnUScriptLoaded != null)

@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// Touch input through the control manager: a game camera at the origin looking along +z, and
+// collider-carrying objects 10 units in front of it.
+public class InputTests
+{
+    // Records the drag it is handed by name (it subscribes to nothing).
+    public class DragReceiver : MonoBehaviour
+    {
+        public int Moves = 0;
+        public Vector2 LastPosition;
+
+        void TouchMove(ControlManagerBase.TouchInfo touch)
+        {
+            Moves++;
+            LastPosition = touch.ScreenPosition;
+        }
+    }
+
+    static readonly Vector3 Centre = new Vector3(512, 384, 0);
+
+    static ControlManager Setup()
+    {
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "boxgame-input-tests"));
+        EngineHost.Reset();
+        GameObject cam = new GameObject("GameCamera");
+        cam.tag = "MainCamera";
+        cam.AddComponent<Camera>();
+        return new GameObject("Services").AddComponent<ControlManager>();
+    }
+
+    static PuzzleItemButton Button(out bool[] pressedReleased)
+    {
+        GameObject go = new GameObject("Button_A");
+        go.transform.position = new Vector3(0, 0, 10);
+        go.AddComponent<BoxCollider>();
+        PuzzleItemButton button = go.AddComponent<PuzzleItemButton>();
+        bool[] flags = new bool[2];
+        button.OnButtonPressed += delegate { flags[0] = true; };
+        button.OnButtonReleased += delegate { flags[1] = true; };
+        pressedReleased = flags;
+        return button;
+    }
+
+    static void Mouse(Vector3 position, bool down)
+    {
+        EngineHost.SetMousePosition(position);
+        EngineHost.SetMouseButton(0, down);
+        EngineHost.RunFrame(0.02f);
+    }
+
+    [Fact]
+    public void TapPushesButtonAndReleaseLiftsIt()
+    {
+        Setup();
+        bool[] events;
+        PuzzleItemButton button = Button(out events);
+
+        Mouse(Centre, true);
+        Assert.True(events[0]);
+        Assert.False(events[1]);
+        Assert.Equal(-0.2f, button.transform.position.y, 3);
+
+        Mouse(Centre, false);
+        Assert.True(events[1]);
+        Assert.Equal(0.0f, button.transform.position.y, 3);
+    }
+
+    [Fact]
+    public void DragReachesTouchMoveByName()
+    {
+        Setup();
+        GameObject go = new GameObject("Slider");
+        go.transform.position = new Vector3(0, 0, 10);
+        go.AddComponent<BoxCollider>();
+        go.AddComponent<TouchInterface>();
+        DragReceiver receiver = go.AddComponent<DragReceiver>();
+
+        Mouse(Centre, true);
+        Mouse(Centre + new Vector3(40, 0, 0), true);
+        Mouse(Centre + new Vector3(80, 0, 0), true);
+        Mouse(Centre + new Vector3(80, 0, 0), false);
+
+        Assert.Equal(2, receiver.Moves);
+        Assert.Equal(592.0f, receiver.LastPosition.x, 3);
+    }
+
+    [Fact]
+    public void TapOnNothingReachesNobody()
+    {
+        Setup();
+        bool[] events;
+        PuzzleItemButton button = Button(out events);
+
+        Mouse(new Vector3(20, 20, 0), true);
+        Mouse(new Vector3(20, 20, 0), false);
+
+        Assert.False(events[0]);
+        Assert.False(events[1]);
+        Assert.Equal(0.0f, button.transform.position.y, 3);
+    }
+
+    [Fact]
+    public void ControlsOffDeliverNothing()
+    {
+        ControlManager controls = Setup();
+        bool[] events;
+        PuzzleItemButton button = Button(out events);
+
+        controls.ControlsEnabled = false;
+        Mouse(Centre, true);
+        Mouse(Centre, false);
+        Assert.False(events[0]);
+        Assert.False(events[1]);
+
+        controls.ControlsEnabled = true;
+        ControlManager.StopAllControlForSeconds(0.5f);
+        Mouse(Centre, true);
+        Mouse(Centre, false);
+        Assert.False(events[0]);
+
+        EngineHost.RunSeconds(0.5f, 0.02f);
+        Mouse(Centre, true);
+        Assert.True(events[0]);
+    }
+}
