@@ -158,7 +158,7 @@ public partial class EpiRotateMazeSlider : SaveableComponent
 					OnHitSolution(this, System.EventArgs.Empty);
 			}
 		}
-		if((atStart && wanted < 0f) || (atEnd && wanted > 0f))
+		if(atStart || atEnd)
 			CalculateNewCorners(touchPoint, transform.position);
 	}
 	

@@ -68,9 +68,20 @@ public class GameStateManager : MonoBehaviour
         File.WriteAllLines(StatePath, lines.ToArray());
     }
 
+    /// <summary>
+    /// Also deletes each unlocked room's own save, which SaveManager would otherwise load when the room starts.
+    /// </summary>
     public static void DeleteGameState()
     {
         File.Delete(StatePath);
+        foreach (string room in PersistentRoomState.UserRooms)
+        {
+            string roomSave = Path.Combine(Path.Combine(Application.persistentDataPath, room), "MainSaveFile.xml");
+            if (File.Exists(roomSave))
+            {
+                File.Delete(roomSave);
+            }
+        }
         PersistentRoomState.UserRooms = new List<string>();
     }
 

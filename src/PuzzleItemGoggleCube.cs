@@ -121,6 +121,7 @@ public class PuzzleItemGoggleCube : PuzzleItemBase {
         }
         if (FullCount == EmptyCount)
         {
+            Solved = true;
             ItemSolved();
         }
 

@@ -62,6 +62,7 @@ public class PuzzleItemGyro : PuzzleItemBase
                 float Diff = Mathf.Abs(transform.localRotation.x - ControlManagerBase.Instance.gyroscope.inverseAttitude.x);
                 if (Diff < Tolerance)
                 {
+                    Solved = true;
                     ItemSolved();
                 }
 

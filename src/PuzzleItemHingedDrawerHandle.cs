@@ -144,8 +144,8 @@ public class PuzzleItemHingedDrawerHandle : PuzzleItemBase
     }
 
     /// <summary>
-    /// The finger's movement on the touch plane turns the handle about the hinge, and the part of
-    /// it along the drawer's axis pulls the drawer.
+    /// The finger's movement on the touch plane turns the handle the way its centre of mass
+    /// moves, and pulls the drawer the way its axis runs, as the plane shows those directions.
     /// </summary>
     private void TouchMove(ControlManagerBase.TouchInfo touch)
     {
@@ -160,9 +160,24 @@ public class PuzzleItemHingedDrawerHandle : PuzzleItemBase
         Vector3 delta = touch.TouchRay.GetPoint(distNow) - previous.GetPoint(distBefore);
 
         Vector3 lever = HandleCom.position - transform.position;
-        AngularVelocity = Vector3.Dot(Vector3.Cross(lever, delta), transform.right) / lever.sqrMagnitude * Mathf.Rad2Deg / Time.deltaTime;
-        LinearVelocity = Vector3.Dot(delta, Drawer.forward) / Time.deltaTime;
+        Vector3 turn = OnTouchPlane(Vector3.Cross(transform.right, lever).normalized, 1.0f);
+        AngularVelocity = Vector3.Dot(delta, turn) / lever.magnitude * Mathf.Rad2Deg / Time.deltaTime;
+        LinearVelocity = Vector3.Dot(delta, OnTouchPlane(Drawer.forward, -1.0f)) / Time.deltaTime;
         SleepTimer = 0.0f;
+    }
+
+    /// <summary>
+    /// A unit direction as the touch plane shows it. One that runs mostly along the view is shown
+    /// as up the screen (down for towardsCameraUp -1) when it comes towards the camera.
+    /// </summary>
+    private Vector3 OnTouchPlane(Vector3 dir, float towardsCameraUp)
+    {
+        Vector3 shown = dir - Vector3.Project(dir, TouchPlane.normal);
+        if (shown.sqrMagnitude < 0.25f)
+        {
+            shown = Camera.main.transform.up * towardsCameraUp * Vector3.Dot(dir, TouchPlane.normal);
+        }
+        return shown;
     }
 
     /// <summary>

@@ -54,7 +54,9 @@ public class PuzzleItemRotateMaze : PuzzleItemBase
     {
         // Solved is called every frame while either end of the slider sits on Solution.
         if (Slider.CurrentPoint1 == Solution || Slider.CurrentPoint2 == Solution)
+        {
             Solved = true; ItemSolved();
+        }
     }
 
     void TouchStart(ControlManagerBase.TouchInfo touch)

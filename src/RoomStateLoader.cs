@@ -26,6 +26,12 @@ public class RoomStateLoader : MonoBehaviour
     public void SwapRoom(string roomName, bool saveCurrentRoom, bool loadCheckpoint)
     {
         Debug.Log("swapping to room " + roomName);
+        // A room that is entered is unlocked: it is kept in the saved game state.
+        if (roomName != FrontEndScene && !PersistentRoomState.UserRooms.Contains(roomName))
+        {
+            PersistentRoomState.UserRooms.Add(roomName);
+            GameStateManager.SaveGameState();
+        }
         StartCoroutine(SwapWhenCovered(roomName));
     }
 

@@ -112,7 +112,7 @@ public class RotateMazeSlider : MonoBehaviour
         if (step != 0f && (CurrentDist <= 0f || CurrentDist >= path.magnitude) && HitEndClip.Count > 0)
             AudioSource.PlayClipAtPoint(HitEndClip[Random.Range(0, HitEndClip.Count)], transform.position);
 
-        if ((CurrentDist <= 0f && target < 0f) || (CurrentDist >= path.magnitude && target > path.magnitude))
+        if (CurrentDist <= 0f || CurrentDist >= path.magnitude)
             CalculateNewCorners(touchPoint, transform.position);
     }
 

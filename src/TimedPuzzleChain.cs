@@ -119,7 +119,7 @@ public class TimedPuzzleChain : SaveableComponent
         next.PreviousInChain = this;
 
         NextInChain = next;
-        NextInChain.TimedOutDelegate += PreviousTimedOut;
+        NextInChain.TimedOutDelegate += NextInChain.PreviousTimedOut;
 
         NextInChain.Door.Closing += NextPuzzleSolved;
     }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// While the pointer is over the button, hoverSprite shows texture (loaded from texturePath) instead of its own.
+/// While the pointer is over the button, hoverSprite shows texture (loaded from texturePath), when there is one, instead of its own.
 /// </summary>
 [AddComponentMenu("BoxGame/UI/Button Hover")]
 public class UIButtonHover : MonoBehaviour
@@ -14,7 +14,7 @@ public class UIButtonHover : MonoBehaviour
 
     void OnHover(bool isOver)
     {
-        if (!enabled || hoverSprite == null)
+        if (!enabled || hoverSprite == null || texture == null)
         {
             return;
         }

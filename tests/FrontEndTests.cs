@@ -74,7 +74,8 @@ public class FrontEndTests
         EngineHost.RunSeconds(2.0f, Frame);
 
         Assert.Equal("BigRoom", Application.loadedLevelName);
-        Assert.False(GameStateManager.GameStateExists);
+        Assert.Equal(new List<string> { "BigRoom" }, PersistentRoomState.UserRooms);
+        Assert.True(GameStateManager.GameStateExists);
     }
 
     [Fact]

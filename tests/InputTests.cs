@@ -7,19 +7,6 @@ using Xunit;
 // collider-carrying objects 10 units in front of it.
 public class InputTests
 {
-    // Records the drag it is handed by name (it subscribes to nothing).
-    public class DragReceiver : MonoBehaviour
-    {
-        public int Moves = 0;
-        public Vector2 LastPosition;
-
-        void TouchMove(ControlManagerBase.TouchInfo touch)
-        {
-            Moves++;
-            LastPosition = touch.ScreenPosition;
-        }
-    }
-
     static readonly Vector3 Centre = new Vector3(512, 384, 0);
 
     static ControlManager Setup()
@@ -73,19 +60,22 @@ public class InputTests
     public void DragReachesTouchMoveByName()
     {
         Setup();
-        GameObject go = new GameObject("Slider");
+        // The mirror declares TouchStart/TouchMove/TouchEnd and subscribes none of them.
+        GameObject go = new GameObject("Mirror_1");
         go.transform.position = new Vector3(0, 0, 10);
         go.AddComponent<BoxCollider>();
-        go.AddComponent<TouchInterface>();
-        DragReceiver receiver = go.AddComponent<DragReceiver>();
+        LightBeamPuzzle_Mirror mirror = go.AddComponent<LightBeamPuzzle_Mirror>();
+        mirror.PuzzleState = PuzzleItemBase.PuzzleStates.Running;
+        mirror.SlideLimit = 5.0f;
+        mirror.NotchPositions = new float[] { 0.0f, 1.0f, 2.0f };
 
         Mouse(Centre, true);
         Mouse(Centre + new Vector3(40, 0, 0), true);
         Mouse(Centre + new Vector3(80, 0, 0), true);
-        Mouse(Centre + new Vector3(80, 0, 0), false);
+        Assert.InRange(go.transform.position.x, 1.1f, 1.3f);
 
-        Assert.Equal(2, receiver.Moves);
-        Assert.Equal(592.0f, receiver.LastPosition.x, 3);
+        Mouse(Centre + new Vector3(80, 0, 0), false);
+        Assert.Equal(1.0f, go.transform.position.x, 3);
     }
 
     [Fact]

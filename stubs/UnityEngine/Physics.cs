@@ -250,9 +250,6 @@ namespace UnityEngine
 
         public Rigidbody() { useGravity = true; mass = 1f; angularDrag = 0.05f; }
 
-        public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-        public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
-
         public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
         public void AddForce(Vector3 force, ForceMode mode)
         {
