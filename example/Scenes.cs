@@ -8,5 +8,10 @@ public static class Scenes
     public static void Register()
     {
         EngineHost.RegisterScene(FrontEnd, FrontEndScene.Build);
+        // Every room name the menu loads builds the same room.
+        foreach (string room in new string[] { "BigRoom", "LightsOutRoom" })
+        {
+            EngineHost.RegisterScene(room, RoomScene.Build);
+        }
     }
 }

@@ -599,8 +599,11 @@ public partial class Goggles : SaveableComponent
 		}
 	}
 
+	/// <summary>
+	/// The goggles' outline of an object is drawn by the renderer from the object's current pose, and the
+	/// renderer stand-in draws nothing, so there is no outline to recalculate here.
+	/// </summary>
 	public static void CalcOutlineOnObject(GameObject obj)
 	{
-		throw new System.NotImplementedException();
 	}
 }

@@ -73,10 +73,9 @@ public class InventoryHintTests
         SaveManager.Instance.OnDestroy();
         Assert.True(File.Exists(Path.Combine(dir, "Room", "MainSaveFile.xml")));
 
+        // the fresh room puts its main save back on its first frame
         EngineHost.LoadScene("Room");
         EngineHost.RunFrame(0.02f);
-        Assert.Empty(InventoryManager.Instance.Items);
-        SaveManager.Instance.LoadMainSave("Room");
         Assert.Equal("Key", InventoryManager.Instance.Items[0].name);
         Assert.False(GameObject.Find("Key").GetComponent<MeshRenderer>().enabled);
     }

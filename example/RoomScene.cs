@@ -1,0 +1,59 @@
+// Builds, in code, a room scene: the managers a room holds and a few of the game's puzzle objects, seen by the
+// game camera at the origin looking along +z (the scenes themselves are not written).
+using System.Collections.Generic;
+using UnityEngine;
+
+public static class RoomScene
+{
+    public static void Build()
+    {
+        GameObject camObject = new GameObject("GameCamera");
+        camObject.tag = "MainCamera";
+        Camera cam = camObject.AddComponent<Camera>();
+        camObject.AddComponent<AudioSource>();
+        camObject.AddComponent<CameraController>()._cam = cam;
+        GogglesFX gogglesFX = camObject.AddComponent<GogglesFX>();
+        gogglesFX.LightsToDim = new List<Light>();
+        Goggles goggles = camObject.AddComponent<Goggles>();
+        goggles.Lenses = new List<Goggles.LensProperties>();
+        foreach (string lens in new string[] { "Normal", "Transparent", "Heat" })
+        {
+            Goggles.LensProperties properties = new Goggles.LensProperties();
+            properties.name = lens;
+            properties.available = true;
+            goggles.Lenses.Add(properties);
+        }
+        gogglesFX.GogglesComp = goggles;
+
+        GameObject managers = new GameObject("Managers");
+        managers.AddComponent<ControlManager>();
+        managers.AddComponent<SaveManager>();
+        managers.AddComponent<HintManager>().HintTimes = new float[] { 30.0f, 60.0f, 90.0f, 60.0f };
+        managers.AddComponent<InventoryManager>();
+        managers.AddComponent<TextManager>();
+        managers.AddComponent<FoundInventoryHud>();
+        managers.AddComponent<AudioSource>();
+        MessageBox box = managers.AddComponent<MessageBox>();
+        box.MainText = new GameObject("MessageText").AddComponent<UILabel>();
+        box.ContinueText = new GameObject("MessageContinue").AddComponent<UILabel>();
+
+        GameObject button = Body("Button", new Vector3(-3, 0, 10));
+        button.AddComponent<PuzzleItemButton>();
+
+        GameObject slider = Body("Slider", new Vector3(0, -2, 10));
+        slider.AddComponent<PuzzleItemNotchedSlider>();
+
+        GameObject key = Body("Key", new Vector3(3, 0, 10));
+        key.AddComponent<InventoryItemPickup>();
+        key.GetComponent<InventoryItem>().BigIconName = "Icons/KeyBig";
+    }
+
+    static GameObject Body(string name, Vector3 position)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.position = position;
+        go.AddComponent<MeshRenderer>();
+        go.AddComponent<BoxCollider>();
+        return go;
+    }
+}
