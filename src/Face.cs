@@ -74,4 +74,21 @@ public class Face : SaveableComponent
     {
         State = ((FaceSaveData)data).State;
     }
+
+    /// <summary>
+    /// Locks or unlocks each face for interaction: touches reach the touch interfaces on the face and
+    /// its children only while it is unlocked.
+    /// </summary>
+    public static void SetLocked(GameObject[] faces, bool locked)
+    {
+        if (faces == null)
+            return;
+        foreach (GameObject face in faces)
+        {
+            if (face == null)
+                continue;
+            foreach (TouchInterface touch in face.GetComponentsInChildren<TouchInterface>())
+                touch.HandlingEnabled = !locked;
+        }
+    }
 }

@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// uScript action: locks each target face for interaction: no touch reaches the touch interfaces
-/// on the face and its children.
+/// uScript action: locks each target face for interaction.
 /// </summary>
 public class LockFaceAction : uScriptLogic
 {
@@ -11,16 +10,7 @@ public class LockFaceAction : uScriptLogic
     /// </summary>
     public bool In(GameObject[] Target)
     {
-        if (Target != null)
-        {
-            foreach (GameObject target in Target)
-            {
-                if (target == null)
-                    continue;
-                foreach (TouchInterface touch in target.GetComponentsInChildren<TouchInterface>())
-                    touch.HandlingEnabled = false;
-            }
-        }
+        Face.SetLocked(Target, true);
         return false;
     }
 }

@@ -15,9 +15,13 @@ public class Prism_Scipts : MonoBehaviour
         Instance = this;
     }
 
+    /// <summary>
+    /// Turns the prism about its up axis to the target angle.
+    /// </summary>
     public bool StartAutoMove(float target)
     {
-        throw new System.NotImplementedException();
+        iTween.RotateTo(gameObject, new Vector3(0.0f, target, 0.0f), FocusTime);
+        return false;
     }
 
     /// <summary>

@@ -72,7 +72,6 @@ public class PuzzleItem_EpiSlider : PuzzleItemBase
 	
 	void CalculatePlaneNormal ()
 	{
-		throw new System.NotImplementedException();
 	}
 	
 	/// <summary>

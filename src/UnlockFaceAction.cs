@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// uScript action: unlocks each target face for interaction: touches reach the touch interfaces
-/// on the face and its children again.
+/// uScript action: unlocks each target face for interaction.
 /// </summary>
 public class UnlockFaceAction : uScriptLogic
 {
@@ -11,16 +10,7 @@ public class UnlockFaceAction : uScriptLogic
     /// </summary>
     public bool In(GameObject[] Target)
     {
-        if (Target != null)
-        {
-            foreach (GameObject target in Target)
-            {
-                if (target == null)
-                    continue;
-                foreach (TouchInterface touch in target.GetComponentsInChildren<TouchInterface>())
-                    touch.HandlingEnabled = true;
-            }
-        }
+        Face.SetLocked(Target, false);
         return false;
     }
 }

@@ -36,7 +36,7 @@ public class iTween : MonoBehaviour
     {
         if (!args.Contains("onupdate") || !args.Contains("from") || !args.Contains("to"))
         {
-            Debug.LogError("iTween Error: ValueTo() requires an 'onupdate' callback function and a 'from' and 'to' property.  The supplied 'onupdate' callback must accept a single argument that is the same type as the supplied 'from' and 'to' properties!");
+            Debug.LogError("iTween.ValueTo needs from, to and onupdate values; nothing is tweened.");
             return;
         }
         Launch(target, Kind.Value, args);
