@@ -48,7 +48,8 @@ public static class RoomScene
         key.GetComponent<InventoryItem>().BigIconName = "Icons/KeyBig";
     }
 
-    static GameObject Body(string name, Vector3 position)
+    // A visible, touchable object standing at the position.
+    public static GameObject Body(string name, Vector3 position)
     {
         GameObject go = new GameObject(name);
         go.transform.position = position;

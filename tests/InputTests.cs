@@ -2,13 +2,12 @@ using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
+using static Pointer;
 
 // Touch input through the control manager: a game camera at the origin looking along +z, and
 // collider-carrying objects 10 units in front of it.
 public class InputTests
 {
-    static readonly Vector3 Centre = new Vector3(512, 384, 0);
-
     static ControlManager Setup()
     {
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "boxgame-input-tests"));
@@ -30,13 +29,6 @@ public class InputTests
         button.OnButtonReleased += delegate { flags[1] = true; };
         pressedReleased = flags;
         return button;
-    }
-
-    static void Mouse(Vector3 position, bool down)
-    {
-        EngineHost.SetMousePosition(position);
-        EngineHost.SetMouseButton(0, down);
-        EngineHost.RunFrame(0.02f);
     }
 
     [Fact]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
+using static Pointer;
 
 // Inventory pick-up, hints and goggles as a room joins them: a game camera at the origin looking
 // along +z, the managers, and the objects 10 units in front of the camera.
@@ -10,23 +11,12 @@ public class InventoryHintTests
 {
     public class HintedPuzzle : PuzzleItemBase { }
 
-    static readonly Vector3 Centre = new Vector3(512, 384, 0);
-
     static string Fresh()
     {
         string dir = Path.Combine(Path.GetTempPath(), "boxgame-inventory-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dir);
         EngineHost.Reset();
         return dir;
-    }
-
-    static void Tap(Vector3 position)
-    {
-        EngineHost.SetMousePosition(position);
-        EngineHost.SetMouseButton(0, true);
-        EngineHost.RunFrame(0.02f);
-        EngineHost.SetMouseButton(0, false);
-        EngineHost.RunFrame(0.02f);
     }
 
     static void BuildRoom()

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
+using static Pointer;
 
 // The life-cycle every puzzle runs through (PuzzleItemBase) and the rotate-by-finger base. A game
 // camera sits at the origin looking along +z; puzzles stand 10 units in front of it.
@@ -27,8 +28,6 @@ public class PuzzleItemBaseTests
         protected override void OnAwake() { Wakes++; }
     }
 
-    static readonly Vector3 Centre = new Vector3(512, 384, 0);
-
     static void Fresh()
     {
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "boxgame-puzzle-" + Guid.NewGuid().ToString("N")));
@@ -47,13 +46,6 @@ public class PuzzleItemBaseTests
         go.AddComponent<BoxCollider>();
         go.AddComponent<TouchInterface>();
         return go.AddComponent<T>();
-    }
-
-    static void Mouse(Vector3 position, bool down)
-    {
-        EngineHost.SetMousePosition(position);
-        EngineHost.SetMouseButton(0, down);
-        EngineHost.RunFrame(0.02f);
     }
 
     [Fact]

@@ -2,14 +2,14 @@ using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
+using static Pointer;
+using static RoomScene;
 
 // Puzzle items, cogs and the timed chain, joined as a scene would join them. A game camera sits at
 // the origin looking along +z; the items stand 10 units in front of it, so the screen centre is on
 // them.
 public class PuzzleItemTests
 {
-    static readonly Vector3 Centre = new Vector3(512, 384, 0);
-
     static void Fresh()
     {
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "boxgame-items-" + Guid.NewGuid().ToString("N")));
@@ -18,22 +18,6 @@ public class PuzzleItemTests
         cam.tag = "MainCamera";
         cam.AddComponent<Camera>();
         new GameObject("Services").AddComponent<ControlManager>();
-    }
-
-    static GameObject Body(string name, Vector3 position)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.position = position;
-        go.AddComponent<MeshRenderer>();
-        go.AddComponent<BoxCollider>();
-        return go;
-    }
-
-    static void Mouse(Vector3 position, bool down)
-    {
-        EngineHost.SetMousePosition(position);
-        EngineHost.SetMouseButton(0, down);
-        EngineHost.RunFrame(0.02f);
     }
 
     [Fact]
