@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -352,12 +353,45 @@ namespace UnityEngine
                         if (!c.m_destroyed && (!(c is Behaviour) || ((Behaviour)c).m_enabled)) c.EngineTick(Time.deltaTime);
                 }
                 Phase(all, "LateUpdate");
+                Render();
                 Phase(all, "OnGUI");
                 RunCoroutines(true);
                 ProcessDestroys();
             }
             finally { s_inFrame = false; }
             LoadPending();
+        }
+
+        // Each enabled camera, in depth order, hands its image through its scripts' OnRenderImage, one into the next;
+        // the last writes to the camera's target (null: the screen).
+        static void Render()
+        {
+            List<Camera> cams = new List<Camera>(Camera.allCameras);
+            cams.Sort(delegate(Camera a, Camera b) { return a.depth.CompareTo(b.depth); });
+            foreach (Camera cam in cams)
+            {
+                List<KeyValuePair<MonoBehaviour, MethodInfo>> effects = new List<KeyValuePair<MonoBehaviour, MethodInfo>>();
+                foreach (Component c in cam.gameObject.m_components.ToArray())
+                {
+                    MonoBehaviour b = c as MonoBehaviour;
+                    if (b == null || !b.m_started || !Running(b)) continue;
+                    for (Type t = b.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+                    {
+                        MethodInfo m = t.GetMethod("OnRenderImage", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, new Type[] { typeof(RenderTexture), typeof(RenderTexture) }, null);
+                        if (m != null) { effects.Add(new KeyValuePair<MonoBehaviour, MethodInfo>(b, m)); break; }
+                    }
+                }
+                RenderTexture source = RenderTexture.GetTemporary(Screen.width, Screen.height);
+                for (int i = 0; i < effects.Count; i++)
+                {
+                    RenderTexture dest = i == effects.Count - 1 ? cam.targetTexture : RenderTexture.GetTemporary(Screen.width, Screen.height);
+                    try { effects[i].Value.Invoke(effects[i].Key, new object[] { source, dest }); }
+                    catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+                    RenderTexture.ReleaseTemporary(source);
+                    source = dest;
+                }
+                if (effects.Count == 0) RenderTexture.ReleaseTemporary(source);
+            }
         }
 
         static void Phase(List<MonoBehaviour> all, string message)
