@@ -13,7 +13,7 @@ public static class Program
         Scenes.Register();
         EngineHost.LoadScene(Scenes.FrontEnd);
         EngineHost.RunFrames(2, Frame);
-        Console.WriteLine("ready: tap NAME | tap X Y | drag X1 Y1 X2 Y2 [FRAMES] | key NAME | wait SECONDS | where NAME | quit");
+        Console.WriteLine("ready: tap NAME | tap X Y | drag X1 Y1 X2 Y2 [FRAMES] | key NAME | wait SECONDS | where NAME | look | quit");
         string line;
         while ((line = Console.ReadLine()) != null)
         {
@@ -68,6 +68,9 @@ public static class Program
                 Vector3 s = ScreenPositionOf(string.Join(" ", w, 1, w.Length - 1));
                 Console.WriteLine(w[1] + " at " + s.x.ToString("0") + " " + s.y.ToString("0") + " in scene " + Application.loadedLevelName);
                 break;
+            case "look":
+                Look();
+                break;
             default:
                 Console.WriteLine("unknown command: " + w[0]);
                 break;
@@ -88,6 +91,27 @@ public static class Program
         }
         EngineHost.SetMouseButton(0, false);
         EngineHost.RunFrames(2, Frame);
+    }
+
+    // What the last frame showed: what the GUI drew, then the enabled NGUI labels on a camera's screen.
+    static void Look()
+    {
+        foreach (string drawn in EngineHost.GuiDrawn())
+        {
+            Console.WriteLine("gui " + drawn);
+        }
+        foreach (UILabel label in UnityEngine.Object.FindObjectsOfType<UILabel>())
+        {
+            foreach (Camera cam in Camera.allCameras)
+            {
+                Vector3 s = cam.WorldToScreenPoint(label.transform.position);
+                if (label.enabled && (cam.cullingMask & (1 << label.gameObject.layer)) != 0 && s.z > 0 && s.x >= 0 && s.x <= Screen.width && s.y >= 0 && s.y <= Screen.height)
+                {
+                    Console.WriteLine("label \"" + label.text + "\" at " + s.x.ToString("0") + " " + s.y.ToString("0"));
+                    break;
+                }
+            }
+        }
     }
 
     // The screen point of a named object, seen through the first camera whose culling mask holds its layer.

@@ -137,4 +137,19 @@ public class InventoryHintTests
         Assert.Equal(1.0f, cam.GetComponents<GogglesFX>()[0].LightRatio);
         PersistentVars.VisibleWithoutGoggles = 0;
     }
+
+    [Fact]
+    public void FoundItemPopupShowsTheBigIconUntilTheNextTap()
+    {
+        Fresh();
+        EngineHost.RegisterScene("Room", BuildRoom);
+        EngineHost.LoadScene("Room");
+        EngineHost.RunFrame(0.02f);
+
+        Tap(Centre);
+        Assert.Equal(new[] { "texture KeyBig at 320 192 384x384" }, EngineHost.GuiDrawn());
+
+        Tap(Centre);
+        Assert.Empty(EngineHost.GuiDrawn());
+    }
 }

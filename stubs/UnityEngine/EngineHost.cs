@@ -34,6 +34,8 @@ namespace UnityEngine
         public static void SetScreenSize(int w, int h) { Screen.SetSize(w, h); }
         // The application goes to or comes back from the background: OnApplicationPause(paused) to every script.
         public static void Pause(bool paused) { EngineLoop.SendToAll("OnApplicationPause", paused); }
+        // What the last frame's OnGUI drew: text or texture name, with the rectangle (left top width x height, origin top left).
+        public static string[] GuiDrawn() { return GUI.s_drawn.ToArray(); }
     }
 
     internal static class EngineLoop
@@ -354,6 +356,7 @@ namespace UnityEngine
                 }
                 Phase(all, "LateUpdate");
                 Render();
+                GUI.s_drawn.Clear();
                 Phase(all, "OnGUI");
                 RunCoroutines(true);
                 ProcessDestroys();
@@ -417,6 +420,7 @@ namespace UnityEngine
             s_pendingOp = null;
             s_inFrame = false;
             s_deferring = 0;
+            GUI.s_drawn.Clear();
             Time.Reset();
             Input.Reset();
             Screen.SetSize(1024, 768);

@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace UnityEngine
 {
@@ -274,12 +275,12 @@ namespace UnityEngine
         public static void ReleaseTemporary(RenderTexture temp) { if (temp != null && !s_pool.Contains(temp)) s_pool.Add(temp); }
     }
 
-    // Drawing calls: there is no screen to draw on.
+    // Drawing calls: there is no screen to draw on (DrawTexture is recorded as GUI's are).
     public static class Graphics
     {
         public static void Blit(Texture source, RenderTexture dest) { }
         public static void Blit(Texture source, RenderTexture dest, Material mat, int pass = -1) { }
-        public static void DrawTexture(Rect screenRect, Texture texture, Material mat) { }
+        public static void DrawTexture(Rect screenRect, Texture texture, Material mat) { GUI.DrawTexture(screenRect, texture); }
     }
 
     public enum EventType { Repaint = 7, Layout = 8 }
@@ -291,11 +292,17 @@ namespace UnityEngine
         public EventType type { get; set; }
     }
 
+    // Nothing is drawn; what the frame's OnGUI draws is recorded (text or texture name, with the rectangle) for the host.
     public static class GUI
     {
+        internal static List<string> s_drawn = new List<string>();
         public static Color color { get; set; } = Color.white;
-        public static void DrawTexture(Rect position, Texture image) { }
-        public static void Label(Rect position, string text) { }
+        public static void DrawTexture(Rect position, Texture image) { Record("texture " + (image == null ? "none" : image.name), position); }
+        public static void Label(Rect position, string text) { Record("label \"" + text + "\"", position); }
+        static void Record(string what, Rect r)
+        {
+            s_drawn.Add(string.Format(CultureInfo.InvariantCulture, "{0} at {1:0} {2:0} {3:0}x{4:0}", what, r.x, r.y, r.width, r.height));
+        }
     }
 
     public enum LightType { Spot = 0, Directional = 1, Point = 2 }
