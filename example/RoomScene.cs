@@ -28,6 +28,7 @@ public static class RoomScene
         GameObject managers = new GameObject("Managers");
         managers.AddComponent<ControlManager>();
         managers.AddComponent<SaveManager>();
+        managers.AddComponent<RoomStateLoader>();
         managers.AddComponent<HintManager>().HintTimes = new float[] { 30.0f, 60.0f, 90.0f, 60.0f };
         managers.AddComponent<InventoryManager>();
         managers.AddComponent<TextManager>();

@@ -28,6 +28,8 @@ public class MainMenu : MonoBehaviour
 
     public int              MainCamCullMask     = 0;
 
+    public static bool      ShowCompleteScreen  = false;   //set when a room is completed: the front end opens on GameComplete
+
     bool PlayingTeaser = false;
 
     int TeaserCountdown;  //delay time between menu fadeout and camera spinning
@@ -110,7 +112,8 @@ public class MainMenu : MonoBehaviour
 #endif
 
         vignette.intensity = 0.0f;
-        TransitionToScreen(eScreen.SelectGame, true);
+        TransitionToScreen(ShowCompleteScreen ? eScreen.GameComplete : eScreen.SelectGame, true);
+        ShowCompleteScreen = false;
     }
 
     void Room2TeaserFinishedCallback()
@@ -240,7 +243,7 @@ public class MainMenu : MonoBehaviour
 
         StartCoroutine(TransitionManager.Instance.FadeOutToTexture(1.0f, texture.mainTexture, null));
 
-        string levelname = PersistentRoomState.UserRooms[LastRoomCompleted.Instance.LastCompletedRoomIndex];
+        string levelname = PersistentRoomState.UserRooms[Mathf.Min(LastRoomCompleted.Instance.LastCompletedRoomIndex + 1, PersistentRoomState.UserRooms.Count - 1)];
         RoomStateLoader.Instance.SwapRoom(levelname, false, false);
     }
     void NewGamePressed()
@@ -346,6 +349,12 @@ public class MainMenu : MonoBehaviour
 
 	void LevelCompleteContinuePressed()
 	{
+        if (LastRoomCompleted.Instance.LastCompletedRoomIndex + 1 >= PersistentRoomState.UserRooms.Count)
+        {
+            TransitionToScreen(eScreen.SelectGame, true);   //no next room unlocked: back to the menu
+            return;
+        }
+
 		GameObject blackScreen = new GameObject();
 		SpriteRoot sprRoot = blackScreen.AddComponent<SpriteRoot>();
 		UITexture texture = blackScreen.AddComponent<UITexture>();

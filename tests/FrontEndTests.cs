@@ -4,7 +4,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The front end driven by taps on its buttons: the scene of FrontEndScene, rooms as empty scenes.
+// The front end driven by taps on its buttons: the scene of FrontEndScene, rooms as empty scenes that hold their loader.
 public class FrontEndTests
 {
     const float Frame = 0.05f;
@@ -17,7 +17,7 @@ public class FrontEndTests
         foreach (string room in new string[] { "BigRoom", "SecondRoom" })
         {
             string name = room;
-            EngineHost.RegisterScene(name, delegate { new GameObject(name + "Floor"); });
+            EngineHost.RegisterScene(name, delegate { new GameObject(name + "Floor").AddComponent<RoomStateLoader>(); });
         }
         EngineHost.LoadScene(FrontEndScene.Name);
         EngineHost.RunSeconds(1.0f, Frame);
@@ -28,14 +28,24 @@ public class FrontEndTests
         return Path.Combine(Path.GetTempPath(), "boxgame-frontend-" + Guid.NewGuid().ToString("N"));
     }
 
-    // An earlier run that has unlocked two rooms and completed some.
-    static void EarlierRunSaved(int lastCompleted)
+    // New Game: the first room is entered.
+    static void NewGame()
+    {
+        Tap("NewGame");
+        EngineHost.RunSeconds(2.0f, Frame);
+    }
+
+    // An earlier run that completed the first room, its room graph calling LevelCompleteAction. No room of the game
+    // follows BigRoom, so SecondRoom is written in as unlocked by hand.
+    static void EarlierRunCompletedTheFirstRoom()
     {
         string dataPath = FreshData();
         NewRun(dataPath);
-        PersistentRoomState.UserRooms = new List<string>(new string[] { "BigRoom", "SecondRoom" });
+        NewGame();
+        new LevelCompleteAction().In();
+        EngineHost.RunSeconds(1.0f, Frame);
+        PersistentRoomState.UserRooms.Add("SecondRoom");
         GameStateManager.SaveGameState();
-        LastRoomCompleted.Instance.LastCompletedRoomIndex = lastCompleted;
         NewRun(dataPath);
     }
 
@@ -79,20 +89,60 @@ public class FrontEndTests
     }
 
     [Fact]
-    public void ContinueLoadsTheLastCompletedRoomOfAnEarlierRun()
+    public void ContinueAfterANewGameEntersTheFirstRoom()
     {
-        EarlierRunSaved(1);
+        string dataPath = FreshData();
+        NewRun(dataPath);
+        NewGame();
+        NewRun(dataPath);
         Assert.True(Shown("Continue"));
 
         Tap("Continue");
 
-        Assert.Equal("SecondRoom", Application.loadedLevelName);
+        Assert.Equal("BigRoom", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void CompletingARoomOpensTheCompleteScreenWhoseContinueGoesBackToTheMenu()
+    {
+        NewRun(FreshData());
+        NewGame();
+
+        new LevelCompleteAction().In();
+        EngineHost.RunSeconds(1.0f, Frame);
+
+        Assert.Equal(FrontEndScene.Name, Application.loadedLevelName);
+        Assert.Equal(0, LastRoomCompleted.Instance.LastCompletedRoomIndex);
+        Assert.True(Shown("GameComplete"));
+        Assert.False(Shown("SelectGame"));
+        // BigRoom is the only unlocked room: there is no next one to go on to.
+        Tap("LevelCompleteContinue");
+        Assert.True(Shown("Continue"));
+        Assert.False(Shown("GameComplete"));
+    }
+
+    [Fact]
+    public void AFrenchLocaleGivesTheFrenchMenu()
+    {
+        string locale = Environment.GetEnvironmentVariable("LC_ALL");
+        Environment.SetEnvironmentVariable("LC_ALL", "fr_FR.UTF-8");
+        try
+        {
+            NewRun(FreshData());
+            Assert.Equal("Nouvelle partie", GameObject.Find("NewGame").GetComponent<UILabel>().text);
+            Assert.Equal("Salle 2", GameObject.Find("Room2").GetComponent<UILabel>().text);
+            Assert.False(Shown("VignetteText"));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("LC_ALL", locale);
+        }
     }
 
     [Fact]
     public void LevelSelectPlaysAnUnlockedRoomAndNotALockedOne()
     {
-        EarlierRunSaved(0);
+        EarlierRunCompletedTheFirstRoom();
         Tap("LevelSelect");
         Assert.True(Shown("Level2"));
         Assert.False(Shown("SelectGame"));
@@ -109,7 +159,7 @@ public class FrontEndTests
     [Fact]
     public void ResetAsksFirstAndClearsTheSaveOnlyWhenConfirmed()
     {
-        EarlierRunSaved(0);
+        EarlierRunCompletedTheFirstRoom();
         Tap("Reset");
         Tap("ResetNo");
         Assert.True(Shown("Continue"));
@@ -144,7 +194,7 @@ public class FrontEndTests
     [Fact]
     public void EpilogueCanBeCancelledOrPlayed()
     {
-        EarlierRunSaved(0);
+        EarlierRunCompletedTheFirstRoom();
         Tap("Epilogue");
         Tap("EpilogueCancel");
         Assert.True(Shown("NewGame"));

@@ -169,6 +169,8 @@ namespace UnityEngine
         WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13
     }
 
+    public enum SystemLanguage { English, French, German, Italian, Portuguese, Spanish, Unknown }
+
     public static class Application
     {
         // The folder named by UNITY_PERSISTENT_DATA_PATH, else BoxGame under the user's local data folder; created on use.
@@ -204,6 +206,26 @@ namespace UnityEngine
                 if (OperatingSystem.IsWindows()) return RuntimePlatform.WindowsPlayer;
                 if (OperatingSystem.IsMacOS()) return RuntimePlatform.OSXPlayer;
                 return RuntimePlatform.LinuxPlayer;
+            }
+        }
+        // From the environment's locale (LC_ALL, else LC_MESSAGES, else LANG), for example fr_FR.UTF-8: its language code.
+        public static SystemLanguage systemLanguage
+        {
+            get
+            {
+                string locale = null;
+                foreach (string v in new[] { "LC_ALL", "LC_MESSAGES", "LANG" })
+                    if (string.IsNullOrEmpty(locale)) locale = Environment.GetEnvironmentVariable(v);
+                switch ((locale ?? "").Split('_', '-', '.', '@')[0].ToLowerInvariant())
+                {
+                    case "en": return SystemLanguage.English;
+                    case "fr": return SystemLanguage.French;
+                    case "de": return SystemLanguage.German;
+                    case "it": return SystemLanguage.Italian;
+                    case "pt": return SystemLanguage.Portuguese;
+                    case "es": return SystemLanguage.Spanish;
+                    default: return SystemLanguage.Unknown;
+                }
             }
         }
         public static bool isEditor { get { return false; } }
