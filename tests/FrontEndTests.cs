@@ -35,8 +35,8 @@ public class FrontEndTests
         EngineHost.RunSeconds(2.0f, Frame);
     }
 
-    // An earlier run that completed the first room, its room graph calling LevelCompleteAction. No room of the game
-    // follows BigRoom, so SecondRoom is written in as unlocked by hand.
+    // An earlier run that completed the first room, its room graph calling LevelCompleteAction, then entered a second
+    // room (no room of the game follows BigRoom, so SecondRoom is one of the test's own).
     static void EarlierRunCompletedTheFirstRoom()
     {
         string dataPath = FreshData();
@@ -44,8 +44,8 @@ public class FrontEndTests
         NewGame();
         new LevelCompleteAction().In();
         EngineHost.RunSeconds(1.0f, Frame);
-        PersistentRoomState.UserRooms.Add("SecondRoom");
-        GameStateManager.SaveGameState();
+        RoomStateLoader.Instance.SwapRoom("SecondRoom", false, false);
+        EngineHost.RunSeconds(1.0f, Frame);
         NewRun(dataPath);
     }
 
