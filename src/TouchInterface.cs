@@ -6,7 +6,7 @@ using UnityEngine;
 /// <summary>
 /// Receives the touches the control manager routes to this object. Subscribers of the events get
 /// them; components on this object that only declare TouchStart/TouchMove/TouchEnd(TouchInfo) get
-/// them by name.
+/// them by name. A touch that starts on an Inactive puzzle on this object is its locked touch.
 /// </summary>
 [AddComponentMenu("BoxGame/Controls/Touch Interface")]
 public class TouchInterface : MonoBehaviour
@@ -82,6 +82,11 @@ public class TouchInterface : MonoBehaviour
 
     internal void TouchStarted(ControlManagerBase.TouchInfo touch)
     {
+        PuzzleItemBase puzzle = GetComponent<PuzzleItemBase>();
+        if (puzzle != null && puzzle.State == PuzzleItemBase.PuzzleStates.Inactive)
+        {
+            puzzle.InactiveTouch();
+        }
         Raise("TouchStart", OnTouchStart, touch);
     }
 

@@ -176,8 +176,8 @@ public class VisibilitySaver : SaveableComponent
     }
 
 	/// <summary>
-	/// Showing sets this object's state before messaging; hiding messages first. SendMessage also
-	/// reaches this object's own VisibilitySaver.
+	/// Showing sets this object's state before messaging; hiding messages first. BroadcastMessage
+	/// reaches this object's own VisibilitySaver and its children's.
 	/// </summary>
 	public static void SetObjectVisibility(GameObject obj, bool visible)
 	{
@@ -194,12 +194,12 @@ public class VisibilitySaver : SaveableComponent
                 vis.SetVisibility(visible);
 
 			// fire off a message to set this state
-			obj.SendMessage("OnParentSetVisible", new SetVisibleParams() { Visible = visible, DontSetRenderer = false }, SendMessageOptions.DontRequireReceiver);
+			obj.BroadcastMessage("OnParentSetVisible", new SetVisibleParams() { Visible = visible, DontSetRenderer = false }, SendMessageOptions.DontRequireReceiver);
 		}
 		else
 		{
 			// fire off a message first
-			obj.SendMessage("OnParentSetVisible", new SetVisibleParams() { Visible = visible, DontSetRenderer = false }, SendMessageOptions.DontRequireReceiver);
+			obj.BroadcastMessage("OnParentSetVisible", new SetVisibleParams() { Visible = visible, DontSetRenderer = false }, SendMessageOptions.DontRequireReceiver);
 
 		    // set the visible state on this object
 		    if (vis != null)

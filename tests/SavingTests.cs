@@ -269,4 +269,49 @@ public class SavingTests
         thread.WaitForSaveComplete();
         Assert.Contains("<Version>101</Version>", File.ReadAllText(path));
     }
+
+    [Fact]
+    public void HiddenParentKeepsItsChildHiddenAfterAReload()
+    {
+        Fresh();
+        EngineHost.RegisterScene("Room", delegate
+        {
+            new GameObject("Managers").AddComponent<SaveManager>();
+            GameObject lid = RoomScene.Body("Lid", Vector3.zero);
+            lid.AddComponent<VisibilitySaver>().IncludeChildren = true;
+            GameObject latch = RoomScene.Body("Latch", Vector3.zero);
+            latch.transform.parent = lid.transform;
+            latch.AddComponent<VisibilitySaver>().RespectParentInvisble = true;
+        });
+        EngineHost.LoadScene("Room");
+        EngineHost.RunFrame(0.02f);
+
+        new ToggleVisibility().TurnOff(new GameObject[] { GameObject.Find("Lid") });
+        SaveNow();
+
+        Reload("Room");
+        Assert.False(Get<MeshRenderer>("Lid").enabled);
+        Assert.False(Get<MeshRenderer>("Latch").enabled);
+    }
+
+    [Fact]
+    public void TapOnALockedPuzzleIsReportedOnce()
+    {
+        Fresh();
+        GameObject cam = new GameObject("GameCamera");
+        cam.tag = "MainCamera";
+        cam.AddComponent<Camera>();
+        new GameObject("Managers").AddComponent<ControlManager>();
+        GameObject lockBody = RoomScene.Body("Lock", new Vector3(0, 0, 10));
+        PuzzleItemDoNothing puzzle = lockBody.AddComponent<PuzzleItemDoNothing>();
+        int locked = 0;
+        puzzle.LockedTouchEventHandler += delegate { locked++; };
+        EngineHost.RunFrame(0.02f);
+
+        Pointer.Tap(Pointer.Centre);
+        Assert.Equal(0, locked);
+        new SetPuzzleStateAction().In(PuzzleItemBase.PuzzleStates.Inactive, new GameObject[] { lockBody });
+        Pointer.Tap(Pointer.Centre);
+        Assert.Equal(1, locked);
+    }
 }
