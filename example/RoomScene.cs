@@ -46,6 +46,20 @@ public static class RoomScene
         GameObject key = Body("Key", new Vector3(3, 0, 10));
         key.AddComponent<InventoryItemPickup>();
         key.GetComponent<InventoryItem>().BigIconName = "Icons/KeyBig";
+
+        // The inventory bar along the bottom of the view, and a cog to place in its socket.
+        InventoryManager inventory = managers.GetComponent<InventoryManager>();
+        inventory.InventoryEnabled = true;
+        inventory.ItemBar = new GameObject("InventoryBar").AddComponent<Canvas_Inventory>();
+        inventory.ItemBar.transform.parent = camObject.transform;
+        inventory.ItemBar.transform.localPosition = new Vector3(0, -3.5f, 8);
+        GameObject cog = Body("Cog", new Vector3(3, 2, 10));
+        cog.AddComponent<InventoryItemPickup>();
+        cog.GetComponent<InventoryItem>().BigIconName = "Icons/CogBig";
+        CogReceiver socket = Body("Socket", new Vector3(-3, 2, 10)).AddComponent<CogReceiver>();
+        socket.ValidCogs = new List<InventoryItem> { cog.GetComponent<InventoryItem>() };
+        socket.InventoryPrefab = Resources.Load<GameObject>("Prefabs/CogInventory");
+        socket.InventoryPrefab.AddComponent<Canvas_Inventory>();
     }
 
     // A visible, touchable object standing at the position.

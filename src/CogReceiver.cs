@@ -35,6 +35,10 @@ public class CogReceiver : PuzzleItemReceiveInventory
 	
 	public override void ReceiveItem(InventoryItem item)
 	{
+		// Only the socket's own cogs fit; any other item is refused and stays in the inventory.
+		if(item != null && !ValidCogs.Contains(item))
+			return;
+
         if(PlayAudio != null)
 			PlayAudio(PlaceItemClip);
 		

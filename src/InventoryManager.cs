@@ -11,6 +11,7 @@ public partial class InventoryManager : SaveableComponent
     public AudioClip            ItemCollectedNoise;
     public AudioClip            EnterExaminationNoise;
     public AudioClip            ExitExaminationNoise;
+    public Canvas_Inventory     ItemBar;
 
     private TouchInterface      TouchInt;
     private Goggles             GogglesComp;
@@ -18,7 +19,7 @@ public partial class InventoryManager : SaveableComponent
     private BoxGame             FaceManager;
     private bool                ExaminationEnabled;
     private bool                BackEnabled;
-    private bool                Shown;
+    private bool                Shown = true;
     private InventoryItem       EquippedItem;
 
     /// <summary>
@@ -72,10 +73,14 @@ public partial class InventoryManager : SaveableComponent
     }
 
     /// <summary>
-    /// The back key leaves the examined item when going back is allowed.
+    /// The bar shows the items while the inventory is shown and enabled. The back key leaves the
+    /// examined item when going back is allowed.
     /// </summary>
     public void Update()
     {
+        if (ItemBar != null)
+            ItemBar.gameObject.SetActive(Shown && InventoryEnabled);
+
         if (ItemBeingViewed != null && BackEnabled && Input.GetKeyDown(KeyCode.Escape))
         {
             InventoryBackClicked();

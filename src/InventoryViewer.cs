@@ -19,6 +19,15 @@ public class InventoryViewer : MonoBehaviour
         Instance = this;
     }
 
+    /// <summary>
+    /// The body mesh of the entry being shown stays visible until the viewer closes.
+    /// </summary>
+    void LateUpdate()
+    {
+        if (BodyMesh != null)
+            BodyMesh.enabled = true;
+    }
+
     public void ShowPickup(InventoryItem item)
     {
         ControlManagerBase.Instance.HijackTouch(TouchHijack);

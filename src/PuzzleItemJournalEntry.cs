@@ -81,6 +81,7 @@ public class PuzzleItemJournalEntry : PuzzleItemBase
 	void OnInventoryDismissed()
 	{
 		// When the viewer closes, its body mesh is cleared and this entry's renderer is hidden.
+		InventoryViewer.Instance.OnPickupDismissed -= OnInventoryDismissed;
 		InventoryViewer.Instance.BodyMesh = null;
 
 		if (ViewerRenderer != null)

@@ -70,6 +70,92 @@ public class InventoryHintTests
         Assert.False(GameObject.Find("Key").GetComponent<MeshRenderer>().enabled);
     }
 
+    static Vector3 OnScreen(string name)
+    {
+        return Camera.main.WorldToScreenPoint(GameObject.Find(name).transform.position);
+    }
+
+    // The room above with the inventory bar below the key, a cog and the cog's socket.
+    static void BuildSocketRoom()
+    {
+        BuildRoom();
+        InventoryManager inventory = GameObject.Find("Inventory").GetComponent<InventoryManager>();
+        inventory.InventoryEnabled = true;
+        inventory.ItemBar = new GameObject("Bar").AddComponent<Canvas_Inventory>();
+        inventory.ItemBar.transform.position = new Vector3(0, -3, 8);
+        GameObject cog = RoomScene.Body("Cog", new Vector3(3, 0, 10));
+        cog.AddComponent<InventoryItemPickup>();
+        CogReceiver socket = RoomScene.Body("Socket", new Vector3(-3, 0, 10)).AddComponent<CogReceiver>();
+        socket.ValidCogs = new List<InventoryItem> { cog.GetComponent<InventoryItem>() };
+        socket.InventoryPrefab = Resources.Load<GameObject>("Prefabs/CogInventory");
+        socket.InventoryPrefab.AddComponent<Canvas_Inventory>();
+    }
+
+    [Fact]
+    public void BarItemsAreExaminedOrGivenAndTheSocketTakesOnlyItsCog()
+    {
+        Fresh();
+        EngineHost.RegisterScene("Room", BuildSocketRoom);
+        EngineHost.LoadScene("Room");
+        EngineHost.RunFrame(0.02f);
+        InventoryManager inventory = InventoryManager.Instance;
+        InventoryItem key = GameObject.Find("Key").GetComponent<InventoryItem>();
+        InventoryItem cog = GameObject.Find("Cog").GetComponent<InventoryItem>();
+        List<string> events = new List<string>();
+        inventory.OnItemExamined += delegate(object s, EventArgs a) { events.Add("examined " + ((InventoryItem)s).name); };
+        GameObject.Find("Socket").GetComponent<CogReceiver>().CogPlaced += delegate { events.Add("placed"); };
+        Vector3 cogAt = OnScreen("Cog");
+        Tap(Centre);
+        Tap(Centre);
+        Tap(cogAt);
+        Tap(cogAt);
+
+        // the room's graph allows examining; a tap on an icon examines its item
+        inventory.SetExaminationEnabled(true);
+        Tap(OnScreen("KeyIcon"));
+        Assert.Equal(new[] { "examined Key" }, events);
+
+        // the key dragged from the bar onto the socket is refused
+        Mouse(OnScreen("KeyIcon"), true);
+        Mouse(OnScreen("Socket"), false);
+        Assert.Equal(new[] { "examined Key" }, events);
+
+        // tapping the socket swaps the bar for its choice, which offers only the cog
+        Tap(OnScreen("Socket"));
+        Assert.Null(GameObject.Find("KeyIcon"));
+        Tap(OnScreen("CogIcon"));
+        Assert.Equal(new[] { "examined Key", "placed" }, events);
+        Assert.Equal(new[] { key }, inventory.Items);
+        Assert.NotNull(GameObject.Find("KeyIcon"));
+    }
+
+    [Fact]
+    public void JournalPageShowsEachTimeTheEntryIsRead()
+    {
+        Fresh();
+        GameObject cam = new GameObject("GameCamera");
+        cam.tag = "MainCamera";
+        cam.AddComponent<Camera>();
+        new GameObject("Controls").AddComponent<ControlManager>();
+        InventoryViewer viewer = new GameObject("Viewer").AddComponent<InventoryViewer>();
+        MeshRenderer page = new GameObject("Page").AddComponent<MeshRenderer>();
+        page.transform.parent = viewer.transform;
+        GameObject entry = RoomScene.Body("Entry", new Vector3(0, 0, 10));
+        entry.AddComponent<PuzzleItemJournalEntry>().ViewerRenderer = page;
+        entry.GetComponent<InventoryItem>().ItemModel = new GameObject("Letter");
+        entry.GetComponent<VisibilitySaver>().HideAnimation = entry.AddComponent<Animation>();
+        EngineHost.RunFrame(0.02f);
+
+        for (int read = 0; read < 2; read++)
+        {
+            Tap(Centre);
+            Assert.True(page.enabled);
+            // the next tap closes the viewer
+            Tap(Centre);
+            Assert.False(page.enabled);
+        }
+    }
+
     [Fact]
     public void HintComesAfterItsTimeAndTheNextAfterThePress()
     {
