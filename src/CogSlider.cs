@@ -14,7 +14,7 @@ public partial class CogSlider : ICogDriven
 	//how many teeth the parent cog has
 	public int  NumTeeth;
 
-	///so we can track what position it's in - 0 is bottom, 1 is top
+	///so we can track what position it's in - 0 is z 0, 1 is the end of the slide (the top, or the bottom when MoveDistance is negative)
 	float CurrentPosition = 0f;
     
     bool TestLimit = false;
@@ -27,6 +27,7 @@ public partial class CogSlider : ICogDriven
 	public void Start ()
 	{
 		CurrentPosition = StartPosition;
+		transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y, Mathf.Lerp(0f, MoveDistance, StartPosition));
         
         TestLimit = true;
 	}
@@ -42,13 +43,15 @@ public partial class CogSlider : ICogDriven
 		try { if(CogEnabled) transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y, Mathf.Clamp(transform.localPosition.z + Time.deltaTime * MoveDistance * (360f/numTeeth)/45f, Mathf.Min(0f, MoveDistance), Mathf.Max(0f, MoveDistance))); }
 		catch(System.Exception e) {}
 		
-		// The slider only travels towards MoveDistance, so the top limit is reported once on arrival.
+		// The slider only travels towards MoveDistance, so its end is reported once on arrival: the
+		// top limit when it moves up, the bottom limit when MoveDistance is negative.
 		CurrentPosition = transform.localPosition.z / MoveDistance;
 		if(TestLimit && CurrentPosition >= 1f)
 		{
 			TestLimit = false;
-			if(OnHitTopLimit != null)
-				OnHitTopLimit(this, System.EventArgs.Empty);
+			CogSliderHitLimitEvent limit = MoveDistance > 0f ? OnHitTopLimit : OnHitBottomLimit;
+			if(limit != null)
+				limit(this, System.EventArgs.Empty);
 		}
 	}
 	

@@ -24,8 +24,9 @@ public partial class DrivenCog : ICogDriven
 	// Use this for initialization
 	void Start ()
 	{
-		// StartToothOffset is measured in teeth. An offset of 1 with 8 teeth gives 45 degrees.
-		transform.localEulerAngles = new Vector3(transform.localEulerAngles.x, StartToothOffset * 360f / NumTeeth, transform.localEulerAngles.z);
+		// StartToothOffset is measured in teeth. An offset of 1 with 8 teeth gives 45 degrees about
+		// local Z, the axis the cog turns on.
+		transform.localEulerAngles = new Vector3(transform.localEulerAngles.x, transform.localEulerAngles.y, StartToothOffset * 360f / NumTeeth);
 	}
 	
 	// Update is called once per frame
@@ -33,23 +34,25 @@ public partial class DrivenCog : ICogDriven
 	{
 		if(CogToAlign != null)
 		{
-			// The remaining misalignment is taken within one tooth pitch of the other cog. With 8
-			// teeth, the pitch is 45.
-			float degToGo = Mathf.Abs(CogToAlign.transform.localEulerAngles.y - transform.localEulerAngles.y) % (360f/CogToAlign.NumTeeth);
-			degToGo = (degToGo > 180f) ? 360f - degToGo : degToGo;
+			// The remaining misalignment is taken to the nearest tooth of the other cog, either way,
+			// so it is within half a pitch. With 8 teeth, the pitch is 45.
+			float pitch = 360f/CogToAlign.NumTeeth;
+			float degToGo = Mathf.DeltaAngle(transform.localEulerAngles.z, CogToAlign.transform.localEulerAngles.z);
+			degToGo -= pitch * Mathf.Round(degToGo / pitch);
 			
-			if(Mathf.Approximately(degToGo, 0f))
+			if(Mathf.Abs(degToGo) < 0.01f)
 			{
 				CogToAlign.SetCogEnabled(true);
+				CogToAlign = null;
 				return;
 			}
 			
 			float adjustToAlign = AlignSpeed * Time.deltaTime;
-			float thisCogRotation = transform.localEulerAngles.y;
+			float thisCogRotation = transform.localEulerAngles.z;
 			
 			// Each step is capped at degToGo so it never passes alignment. The result is kept
 			// below 360.
-			transform.localEulerAngles = new Vector3(transform.localEulerAngles.x, (thisCogRotation + (adjustToAlign > degToGo ? degToGo : adjustToAlign)) % 360f, transform.localEulerAngles.z);
+			transform.localEulerAngles = new Vector3(transform.localEulerAngles.x, transform.localEulerAngles.y, (thisCogRotation + Mathf.Clamp(degToGo, -adjustToAlign, adjustToAlign)) % 360f);
 		}
 	}
 	
@@ -63,11 +66,11 @@ public partial class DrivenCog : ICogDriven
 		
 		// TotalRotation keeps counting even while CogEnabled is false. For example, 8 teeth here
 		// and numTeeth 8 adds 8 degrees per second.
+		float lastTooth = Mathf.Floor(TotalRotation / (360f / NumTeeth));
 		TotalRotation += (360f / NumTeeth) * numTeeth / 45f * Time.deltaTime;
 		
-		// Fires whenever the total, rounded to 0.1, is within 0.1 past a multiple of the tooth
-		// pitch.
-		if(OnHitZero != null && TotalRotation.RoundTo(0.1f) % (360f / NumTeeth) <= 0.1f)
+		// Fires each time the total passes a multiple of the tooth pitch.
+		if(OnHitZero != null && Mathf.Floor(TotalRotation / (360f / NumTeeth)) != lastTooth)
 			OnHitZero();
 	}
 	
@@ -106,8 +109,8 @@ public partial class DrivenCog : ICogDriven
 	{
 		PuzzleItemDrivenCogSaveData data = baseData as PuzzleItemDrivenCogSaveData;
 		base.SaveData(baseData);
-		// Only local Y is saved. On load, X comes from the base Rotation and Z is kept.
-		data.CurrentRotation = transform.localEulerAngles.y;
+		// The turn about local Z is saved. On load, X and Y come from the base Rotation.
+		data.CurrentRotation = transform.localEulerAngles.z;
 	}
 	
 	public override void LoadData (ComponentSaveBase baseData, int version)
@@ -117,7 +120,7 @@ public partial class DrivenCog : ICogDriven
 		
 		PuzzleItemDrivenCogSaveData data = baseData as PuzzleItemDrivenCogSaveData;
 		base.LoadData(baseData, version);
-		transform.localEulerAngles = new Vector3(data.Rotation.x, data.CurrentRotation, transform.localEulerAngles.z);
+		transform.localEulerAngles = new Vector3(data.Rotation.x, data.Rotation.y, data.CurrentRotation);
 	}
 	
 	public class PuzzleItemDrivenCogSaveData : PuzzleItemICogDrivenSaveData

@@ -76,6 +76,22 @@ public class HintManager : SaveableComponent
         manager.AvailableHintItems.Add(newItem);
     }
 
+    /// <summary>
+    /// Takes away a hint list that AddHintToList added.
+    /// </summary>
+    public static void RemoveHintFromList(HintManager manager, List<string> hints)
+    {
+        for (int i = manager.AvailableHintItems.Count - 1; i >= 0; i--)
+        {
+            if (manager.AvailableHintItems[i].Owner == null && manager.AvailableHintItems[i].Hints == hints)
+            {
+                if (manager.AvailableHintItems[i] == manager.CurrentHintItem)
+                    manager.CurrentHintItem = null;
+                manager.AvailableHintItems.RemoveAt(i);
+            }
+        }
+    }
+
     // The owner answers GetHintInfo: a puzzle item fills Source/HintSpeed/Hints, a cog fills speed.
     void FillIn(HintObject item)
     {

@@ -25,7 +25,7 @@ public abstract class ICogDriven : SaveableComponent
 		if(active)
 			HintManager.AddHintToList(Gui.Hints, HintSpeed, Hints);
 		else
-			HintManager.AddHintToList(Gui.Hints, HintSpeed, Hints);
+			HintManager.RemoveHintFromList(Gui.Hints, Hints);
 	}
 	
 	//used to pass information about active and enabled status through to a HintItem

@@ -10,6 +10,8 @@ public class PuzzleItemClock : PuzzleItemRotateBase
 	public float Damping = 1.0f;
 	public bool HasSolution = false;
 
+	float StartYaw;
+
 	public class PuzzleItemClockSaveData : PuzzleItemRotateBase.PuzzleItemRotateSaveData
     {
         public bool HasSolution;
@@ -18,6 +20,7 @@ public class PuzzleItemClock : PuzzleItemRotateBase
 	// Use this for initialization
 	protected override void Start ()
     {
+		StartYaw = transform.localEulerAngles.y;
 		base.Start ();
 		
 		if(HasSolution)
@@ -33,18 +36,26 @@ public class PuzzleItemClock : PuzzleItemRotateBase
 	public override void Update ()
     {
         //clock hands
-        MinuteHand.localRotation = Quaternion.AngleAxis(transform.localRotation.eulerAngles.x, Vector3.right);
-        HourHand.localRotation = Quaternion.AngleAxis(transform.localRotation.eulerAngles.x / MinuteRotateMult + InitialHourOffset, Vector3.right);
+        MinuteHand.localRotation = Quaternion.AngleAxis(BodyAngle(), Vector3.right);
+        HourHand.localRotation = Quaternion.AngleAxis(BodyAngle() / MinuteRotateMult + InitialHourOffset, Vector3.right);
 
         // Skipping base.Update freezes the clock while a solution is set.
         if(HasSolution == false)
 		    base.Update();
 	}
 
+	// The body's angle about its local x. Past 90° eulerAngles folds x back and turns y by 180°
+	// instead, so that is unfolded against the start pose's y.
+	float BodyAngle ()
+	{
+		Vector3 euler = transform.localEulerAngles;
+		return Mathf.Abs(Mathf.DeltaAngle(euler.y, StartYaw)) > 90.0f ? Mathf.Repeat(180.0f - euler.x, 360.0f) : euler.x;
+	}
+
 	public void MoveHandsByRotation (float baseRotation)
 	{
-        MinuteHand.localRotation = Quaternion.AngleAxis(transform.localRotation.eulerAngles.x, Vector3.right);
-		HourHand.localRotation = Quaternion.AngleAxis(transform.localRotation.eulerAngles.x / MinuteRotateMult + InitialHourOffset, Vector3.right);
+        MinuteHand.localRotation = Quaternion.AngleAxis(BodyAngle(), Vector3.right);
+		HourHand.localRotation = Quaternion.AngleAxis(BodyAngle() / MinuteRotateMult + InitialHourOffset, Vector3.right);
 		
 		//this orientation is precalculated and wont change no matter what base to work with
 		transform.localRotation = Quaternion.Euler(170, -90, -90);

@@ -14,6 +14,18 @@ public class PuzzleItemDoor : PuzzleItemRotateBase
 		
         base.Update ();
 		
+        // The door stops at MaxAngle either way, and counts as solved once opened to OpenAngle
+        // (with RequireReleaseToSolve, once the finger has let go there).
+        if (Mathf.Abs(TargetAngle) > MaxAngle)
+        {
+            TargetAngle = Mathf.Clamp(TargetAngle, -MaxAngle, MaxAngle);
+            Velocity = Vector3.zero;
+            ApplyRotation();
+        }
+        if (!IsSolved && Mathf.Abs(TargetAngle) >= OpenAngle && (!RequireReleaseToSolve || Touch == null))
+        {
+            Solved = true; ItemSolved();
+        }
 	}
 	
 	protected override void UpdateVelocity ()

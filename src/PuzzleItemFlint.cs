@@ -17,7 +17,7 @@ public class PuzzleItemFlint : PuzzleItemRotateBase
 	// Update is called once per frame
 	public override void Update ()
 	{
-        // A spark fires when Velocity exceeds MinVelocityForSpark.
+        // A spark fires when Velocity exceeds MinVelocityForSpark, once per touch.
         if (Velocity.magnitude > MinVelocityForSpark && !SparkedThisTouch)
         {
             CreateSpark();
@@ -80,7 +80,12 @@ public class PuzzleItemFlint : PuzzleItemRotateBase
             {
                 SparkEvent();
             }
+    }
 
-            SparkedThisTouch = false;
+    // A new strike may spark again.
+    public override void TouchStart(ControlManagerBase.TouchInfo touch)
+    {
+        base.TouchStart(touch);
+        SparkedThisTouch = false;
     }
 }

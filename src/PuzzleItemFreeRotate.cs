@@ -15,14 +15,14 @@ public class PuzzleItemFreeRotate : PuzzleItemRotateBase
 		if(Gravity)
 		{
 			Vector3 GravLine = Com.position - transform.position;
-			Vector3 ForceDir = Vector3.Cross(Vector3.up, GravLine).normalized;
+			Vector3 ForceDir = Vector3.Cross(GravLine.normalized, Vector3.up);
 			Vector3 GravForce = Vector3.Project(Vector3.down, GravLine.normalized);
-			// The gravity push runs along the horizontal tangent to the centre of mass. If the
-			// centre of mass is straight above or below, the cross product is zero and the radial
+			// The weight at Com turns the item down about its axis, hardest when level with the
+			// pivot. If it is straight above or below, the cross product is zero and the radial
 			// projection is used.
 			if(ForceDir.magnitude > 0)
 			{
-				GravForce = Vector3.Project(Vector3.down, ForceDir.normalized);
+				GravForce = ForceDir;
 			}
 			// Gravity is scaled by 25 × GravScale. With the default of 5 that is 125 per second.
 			Velocity += GravForce * Time.deltaTime * 25 * GravScale;

@@ -33,15 +33,17 @@ public class PuzzleItemLatch : PuzzleItemRotateBase
 	private void ApplyGravity()
 	{
 		Vector3 GravLine = CenterOfMass.position - transform.position;
-		Vector3 ForceDir = Vector3.Cross(Vector3.up, GravLine).normalized;
+		// The weight at CenterOfMass swings the latch about its axis to hang below the pivot,
+		// pulling hardest when level with it.
+		Vector3 ForceDir = Vector3.Cross(GravLine.normalized, Vector3.up);
 		Vector3 GravForce = Vector3.Project(Vector3.down, GravLine.normalized);
 		if(ForceDir.magnitude > 0)
 		{
-			GravForce = Vector3.Project(Vector3.down, ForceDir.normalized);
+			GravForce = ForceDir;
 		}
 		
 		// Gravity is always added, scaled by 75 × GravityScale, which is 375 per second at the
-		// default. CenterOfMass must be set.
+		// default with the weight level. CenterOfMass must be set.
 		Velocity += GravForce * Time.deltaTime * 75 * GravityScale;
 	}
 }

@@ -19,7 +19,18 @@ public class PuzzleItemLid : PuzzleItemRotateBase
 	// Update is called once per frame
 	public override void Update ()
 	{
+        float lastAngle = Mathf.Abs(TargetAngle);
         base.Update();
+
+        // CrossHalfWayClip plays as the lid opens past half of OpenAngle; at OpenAngle it is solved, once.
+        if (CrossHalfWayClip != null && audio != null && lastAngle < OpenAngle * 0.5f && Mathf.Abs(TargetAngle) >= OpenAngle * 0.5f)
+        {
+            audio.PlayOneShot(CrossHalfWayClip);
+        }
+        if (!IsSolved && Mathf.Abs(TargetAngle) >= OpenAngle)
+        {
+            Solved = true; ItemSolved();
+        }
 	}
 
 	protected override void UpdateVelocity ()

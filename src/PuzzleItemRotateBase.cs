@@ -191,7 +191,7 @@ public abstract class PuzzleItemRotateBase : PuzzleItemBase
         return Mathf.DeltaAngle(Mathf.Atan2(from.y, from.x) * Mathf.Rad2Deg, Mathf.Atan2(to.y, to.x) * Mathf.Rad2Deg);
     }
 
-    void ApplyRotation()
+    protected void ApplyRotation()
     {
         if (TargetAngle != AppliedAngle)
         {

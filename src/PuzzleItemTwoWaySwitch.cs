@@ -28,28 +28,22 @@ public partial class PuzzleItemTwoWaySwitch : PuzzleItemRotateBase
 	}
 	
 	public delegate void TwoWaySwitchChanged(object sender, EventArgs args);
-	public event TwoWaySwitchChanged OnTwoWaySwitchChanged;
+	public event TwoWaySwitchChanged OnTwoWaySwitchChanged = delegate { };
 	
 	protected override void Start()
 	{
 		base.Start();
 		
 		// PreviousPosition is -1 at the negative end, 0 in the middle, and 1 at the positive end;
-		// it starts at the negative end.
-		PreviousPosition = -1;
+		// it starts in the middle.
+		PreviousPosition = 0;
 		IsAtLimit = false;
 	}
 	
 	protected override void UpdateVelocity() 
 	{
-		if(!IsSolved)
+		// Changes are reported before and after the switch is solved.
 		{
-			if(PreviousPosition == -1 && (TargetAngle < -MinAngle + 10 || TargetAngle > MinAngle - 10))
-			{
-				PreviousPosition = 0;
-				OnTwoWaySwitchChanged(this, EventArgs.Empty);
-			}
-			
 			// Inside the ±MinAngle band and not latched at a limit, crossing zero away from a set
 			// end resets to the middle and raises a change.
 			if(!IsAtLimit && TargetAngle <= MinAngle && TargetAngle >= -MinAngle)
@@ -96,27 +90,27 @@ public partial class PuzzleItemTwoWaySwitch : PuzzleItemRotateBase
 				IsAtLimit = true;
 			}
 			
-			// Past ±MaxAngle the position latches to that end and solves; the change event fires
-			// only when arriving from the opposite side.
+			// Past ±MaxAngle the position latches to that end, the change event fires when arriving
+			// from elsewhere, and the first end reached solves.
 			if(IsAtLimit)
 			{
 				if(TargetAngle >= MaxAngle)
 				{
-					if(PreviousPosition < 0)
+					if(PreviousPosition != 1)
 					{
 						OnTwoWaySwitchChanged(this, EventArgs.Empty);
 					}
 					PreviousPosition = 1;
-					Solved = true; ItemSolved();
+					if(!IsSolved) { Solved = true; ItemSolved(); }
 				}
 				else if(TargetAngle <= -MaxAngle)
 				{
-					if(PreviousPosition > 0)
+					if(PreviousPosition != -1)
 					{
 						OnTwoWaySwitchChanged(this, EventArgs.Empty);
 					}
 					PreviousPosition = -1;
-					Solved = true; ItemSolved();
+					if(!IsSolved) { Solved = true; ItemSolved(); }
 				}
 			}
 			

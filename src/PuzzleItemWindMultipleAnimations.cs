@@ -114,6 +114,12 @@ public class PuzzleItemWindMultipleAnimations : PuzzleItemRotateBase
 			if(Solv1)
 			{
 				CurrAngularVel.y -= Damping * Time.deltaTime;
+				// the handle springs back no further than where it started
+				if(TargetAngle <= 0.0f && CurrAngularVel.y < 0.0f)
+				{
+					TargetAngle = 0.0f;
+					CurrAngularVel.y = 0.0f;
+				}
 			}
 			else
 			{

@@ -14,17 +14,18 @@ public class RotateAroundPoint : MonoBehaviour
 
     void Update()
     {
-        transform.LookAt(Vector3.up * 100 + transform.forward * 100);
-        // Keeps the body on a circle of Radius around (0, 100, 0) and strips vertical velocity.
+        transform.LookAt(Vector3.up * 100);
+        // Keeps the body on a circle of Radius around (0, 100, 0), facing it, strips vertical velocity
+        // and turns the velocity along the circle at the same speed.
         transform.position = transform.forward * -Radius + Vector3.up * 100;
 
         Vector3 v = rigidbody.velocity;
         v.y = 0;
         rigidbody.velocity = v;
         
-        Vector3 c = rigidbody.velocity;
+        Vector3 c = Vector3.Project(rigidbody.velocity, transform.right);
         c.y = 0;
 
-        rigidbody.velocity = c;
+        rigidbody.velocity = c.normalized * v.magnitude;
     }
 }
