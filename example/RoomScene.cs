@@ -46,6 +46,33 @@ public static class RoomScene
         GameObject key = Body("Key", new Vector3(3, 0, 10));
         key.AddComponent<InventoryItemPickup>();
         key.GetComponent<InventoryItem>().BigIconName = "Icons/KeyBig";
+
+        // The goggles: noise frames, a light each lens dims, an inscription seen only without them, and the
+        // HUD's goggles and lens buttons (children of the goggles, shown while they are held) tapped through NGUI.
+        goggles.NoiseTextures = new Texture[] { new Texture2D(4, 4), new Texture2D(4, 4) };
+        for (int i = 0; i < 16; i++)
+        {
+            goggles.AlternateTextures.Add(null);
+        }
+        gogglesFX.LightsToDim.Add(new GameObject("NormalLight").AddComponent<Light>());
+        foreach (string lens in new string[] { "Transparent", "Heat" })
+        {
+            GogglesFX lensFX = camObject.AddComponent<GogglesFX>();
+            lensFX.GogglesComp = goggles;
+            lensFX.LightsToDim = new List<Light> { new GameObject(lens + "Light").AddComponent<Light>() };
+        }
+        Body("Inscription", new Vector3(0, 2, 10)).AddComponent<GogglesVisibility>();
+        camObject.AddComponent<UICamera>();
+        foreach (string hud in new string[] { "GogglesButton", "LensButton" })
+        {
+            GameObject hudButton = new GameObject(hud);
+            hudButton.transform.parent = camObject.transform;
+            hudButton.transform.localPosition = new Vector3(hud == "GogglesButton" ? 4.0f : 2.5f, -2.8f, 6.0f);
+            hudButton.AddComponent<BoxCollider>();
+            UIButtonMessage message = hudButton.AddComponent<UIButtonMessage>();
+            message.target = camObject;
+            message.functionName = hud + "Clicked";
+        }
     }
 
     // A visible, touchable object standing at the position.

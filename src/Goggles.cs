@@ -156,6 +156,7 @@ public partial class Goggles : SaveableComponent
     {
         GogglesSaveData data = (GogglesSaveData)baseData;
         HasGoggles = data.HasGoggles;
+        HideButton(false);
         
         CurrentLens = data.CurrentLens;
 
@@ -228,8 +229,9 @@ public partial class Goggles : SaveableComponent
 	
 	public void Update()
     {
-        // This reads the singleton's Active flag, not this instance's.
-        if ((HasGoggles && Goggles.Instance.Active) && enabled)
+        // This reads the singleton's Active flag, not this instance's. The switch-off noise runs on
+        // after Deactivate until its cycle ends.
+        if ((HasGoggles && (Goggles.Instance.Active || DoNullNoise)) && enabled)
 	    {
 
             noiseIncrementTimer += Time.deltaTime;
@@ -317,6 +319,8 @@ public partial class Goggles : SaveableComponent
     {         
         GogglesForcedOn = false;
         Active = false;
+
+        Goggles.Instance.PostFX[Goggles.Instance.CurrentLens].LightRatio = 1.0f;
 
         foreach (Camera cam in Camera.allCameras)
         {
@@ -426,6 +430,10 @@ public partial class Goggles : SaveableComponent
 	{
 		if (OnLensDisabled != null)
 			OnLensDisabled(this, new GoggleEventArgs(Lenses[CurrentLens].name));
+		// The dimming moves from the old lens's FX to the new one's.
+		float lightRatio = PostFX[CurrentLens].LightRatio;
+		PostFX[CurrentLens].LightRatio = 1.0f;
+		PostFX[newLens].LightRatio = lightRatio;
 		CurrentLens = newLens;
         PersistentVars.GogglesCurrentLens = CurrentLens;
 

@@ -13,9 +13,10 @@ public class GogglesFX : MonoBehaviour
     public Goggles          GogglesComp;
     public List<Light>      LightsToDim;
     /// <summary>
-    /// Goggles writes this: 0 on Activate, AmbientLightRatio on ForceOn, 1 on Deactivate.
+    /// Goggles writes this: 0 on Activate, AmbientLightRatio on ForceOn, 1 on Deactivate and EndForceOn;
+    /// a lens change moves it to the new lens's FX. The lights are at full strength until then.
     /// </summary>
-    public float            LightRatio;
+    public float            LightRatio = 1.0f;
     public float            MaxDistortion;
 
     private CameraController CameraCont;

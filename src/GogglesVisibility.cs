@@ -20,6 +20,22 @@ public class GogglesVisibility : MonoBehaviour
     }
 
     /// <summary>
+    /// An object seen without the goggles is counted in PersistentVars.VisibleWithoutGoggles while
+    /// it is enabled.
+    /// </summary>
+    void OnEnable()
+    {
+        if (!VisibleWithGoggles)
+            PersistentVars.VisibleWithoutGoggles++;
+    }
+
+    void OnDisable()
+    {
+        if (!VisibleWithGoggles)
+            PersistentVars.VisibleWithoutGoggles--;
+    }
+
+    /// <summary>
     /// Follows the goggles from here on, starting from their present state.
     /// </summary>
     void Start()

@@ -13,7 +13,7 @@ public class PersistentVars : MonoBehaviour
     public static int   BackDestructionStage    = 0;
     public static int   GogglesCurrentLens      = 0;
     public static bool  GogglesEnabled          = false;
-    public static int   VisibleWithoutGoggles   = 0;
+    public static int   VisibleWithoutGoggles   = 0;    // kept by each GogglesVisibility seen without the goggles
 
     public List<AppStoreURLPair> RoomTwoSKU = new List<AppStoreURLPair>();
 

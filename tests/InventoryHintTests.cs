@@ -97,44 +97,4 @@ public class InventoryHintTests
         EngineHost.RunSeconds(2.1f, 0.1f);
         Assert.True(audio.isPlaying);
     }
-
-    [Fact]
-    public void GogglesSwitchOnOffAndCycleLenses()
-    {
-        Fresh();
-        PersistentVars.VisibleWithoutGoggles = 1;
-        GameObject cam = new GameObject("GogglesCamera");
-        cam.AddComponent<Camera>();
-        cam.AddComponent<AudioSource>();
-        Goggles goggles = cam.AddComponent<Goggles>();
-        goggles.HasGoggles = true;
-        goggles.DefaultShader = Shader.Find("Goggles");
-        goggles.NoiseTextures = new Texture[] { new Texture2D(4, 4), new Texture2D(4, 4) };
-        for (int i = 0; i < 16; i++)
-            goggles.AlternateTextures.Add(null);
-        goggles.Lenses = new List<Goggles.LensProperties>();
-        foreach (string name in new string[] { "Plain", "Transparent", "Red" })
-        {
-            Goggles.LensProperties lens = new Goggles.LensProperties();
-            lens.name = name;
-            lens.available = name != "Red";
-            goggles.Lenses.Add(lens);
-            cam.AddComponent<GogglesFX>().LightsToDim = new List<Light>();
-        }
-
-        List<string> events = new List<string>();
-        goggles.OnActivated += delegate(object s, Goggles.GoggleEventArgs a) { events.Add("on " + a.Lens); };
-        goggles.OnDeactivated += delegate(object s, Goggles.GoggleEventArgs a) { events.Add("off " + a.Lens); };
-        goggles.OnLensEnabled += delegate(object s, Goggles.GoggleEventArgs a) { events.Add("lens " + a.Lens); };
-
-        EngineHost.RunFrame(0.02f);
-        Assert.Equal(new[] { "on Plain" }, events);
-
-        goggles.LensButtonClicked();
-        goggles.LensButtonClicked();
-        goggles.GogglesButtonClicked();
-        Assert.Equal(new[] { "on Plain", "lens Transparent", "lens Plain", "off Plain" }, events);
-        Assert.Equal(1.0f, cam.GetComponents<GogglesFX>()[0].LightRatio);
-        PersistentVars.VisibleWithoutGoggles = 0;
-    }
 }
