@@ -46,6 +46,10 @@ public static class RoomScene
         GameObject key = Body("Key", new Vector3(3, 0, 10));
         key.AddComponent<InventoryItemPickup>();
         key.GetComponent<InventoryItem>().BigIconName = "Icons/KeyBig";
+
+        // The box the items sit on; a drag on it (or beside it) turns the view round it.
+        Body("Box", new Vector3(0, 0, 11)).transform.localScale = new Vector3(8, 6, 1);
+        camObject.AddComponent<TouchInterface>();
     }
 
     // A visible, touchable object standing at the position.

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Drives the game camera for the looks the puzzles ask for: turn to a view angle or to a
-/// target, then return to where the look started.
+/// target, then return to where the look started; and turns it round the box by the player's drag.
 /// </summary>
 [AddComponentMenu("BoxGame/Camera/Camera Controller")]
 public class CameraController : MonoBehaviour
@@ -10,10 +10,15 @@ public class CameraController : MonoBehaviour
     public static CameraController Instance = null;
 
     public Camera   _cam = null;
-    // While locked no new look at an angle starts; ReturnView unlocks.
+    // While locked no new look at an angle starts and a drag does not turn the view; ReturnView unlocks.
     public bool     LockMode = false;
     // In look mode 1 the camera keeps facing the target of the last cinematic look.
     public int      LookMode = 0;
+
+    // Free look: a drag that no puzzle item takes turns the camera round the point OrbitDistance
+    // ahead of it (the box), by TurnSpeed degrees a pixel.
+    public float    OrbitDistance = 10.0f;
+    public float    TurnSpeed = 0.25f;
 
     public event System.Action GetViewToAngleFinished;
 
@@ -31,6 +36,7 @@ public class CameraController : MonoBehaviour
     private float       MoveTimer = -1.0f;
     private bool        Returning = false;
     private int         ReturnLookMode = 0;
+    private bool        FreeLook = false;
 
     public Camera GameCamera
     {
@@ -44,6 +50,45 @@ public class CameraController : MonoBehaviour
         {
             _cam = GetComponent<Camera>();
         }
+    }
+
+    /// <summary>
+    /// The touches come from the TouchInterface on the game camera, which the control manager
+    /// hands every touch while its controls are enabled.
+    /// </summary>
+    void Start()
+    {
+        TouchInterface touchInt = _cam.GetComponent<TouchInterface>();
+        if (touchInt != null)
+        {
+            touchInt.OnTouchStart += FreeLookStart;
+            touchInt.OnTouchMove += FreeLookMove;
+        }
+    }
+
+    void FreeLookStart(ControlManagerBase.TouchInfo touch)
+    {
+        FreeLook = true;
+        foreach (RaycastHit hit in touch.RayHits)
+        {
+            if (TouchInterface.FindFor(hit.collider) != null)
+            {
+                FreeLook = false;
+            }
+        }
+    }
+
+    void FreeLookMove(ControlManagerBase.TouchInfo touch)
+    {
+        if (!FreeLook || LockMode || !ControlManagerBase.Instance.ControlsEnabled)
+        {
+            return;
+        }
+        Vector2 drag = touch.ScreenPosition - touch.PreviousScreenPosition;
+        Transform cam = _cam.transform;
+        Vector3 pivot = cam.position + cam.forward * OrbitDistance;
+        cam.RotateAround(pivot, Vector3.up, drag.x * TurnSpeed);
+        cam.RotateAround(pivot, cam.right, -drag.y * TurnSpeed);
     }
 
     void Update()

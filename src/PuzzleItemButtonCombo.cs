@@ -50,9 +50,10 @@ public class PuzzleItemButtonCombo : PuzzleItemBase
     {
         ++CurrentButtons;
 
-        // Solved only while every button is held at once. Any release raises Unsolved.
+        // Solved only while every button is held at once. A release then raises Unsolved.
         if (CurrentButtons == Buttons.Count)
         {
+            Solved = true;
             ItemSolved();
         }
     }
@@ -60,6 +61,10 @@ public class PuzzleItemButtonCombo : PuzzleItemBase
     public void OnButtonReleased(object obj, System.EventArgs args)
     {
         --CurrentButtons;
-        ItemUnsolved();
+        if (Solved)
+        {
+            Solved = false;
+            ItemUnsolved();
+        }
     }
 }

@@ -32,14 +32,14 @@ public class PuzzleItemGyro : PuzzleItemBase
     public override void SetFaceHasFocus(bool hasFocus)
     {
         // Only a real change is acted on. While not Active the flag is stored but control is left
-        // alone.
+        // alone; focus turns control on only while Solveable.
         if (FaceHasFocus != hasFocus)
         {
             FaceHasFocus = hasFocus;
 
             if (PuzzleState == PuzzleStates.Active)
             {
-                if (hasFocus == true)
+                if (hasFocus == true && Solveable)
                 {
                     ControlManagerBase.Instance.EnableGyroscopeControl(true);
                 }

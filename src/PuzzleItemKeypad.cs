@@ -38,6 +38,9 @@ public class PuzzleItemKeypad : PuzzleItemBase
 	
 	void TouchStart(ControlManagerBase.TouchInfo touch)
     {
+		if (Solved)
+			return;
+
 		// Only an Active keypad accepts presses, but the solution is checked on every touch.
 		if (PuzzleState == PuzzleStates.Active)
 		{
@@ -128,8 +131,8 @@ public class PuzzleItemKeypad : PuzzleItemBase
 	private void CheckForSolution()
     {	
 		int buttonMatches = 0;
-		// Order does not matter: every solution button must be pushed. Extra pushed buttons
-		// outside the solution do not block success.
+		// Order does not matter: every solution button must be pushed. Once as many buttons as the
+		// code has are pushed without that, the code has failed.
 		foreach (Transform button in Buttons)
 		{
 			for (int i = 0; i < SolutionButtons.Count; ++i)
@@ -138,9 +141,7 @@ public class PuzzleItemKeypad : PuzzleItemBase
 				{
 					if (!PushedButtons.Contains(button))
 					{
-						// Any unpushed solution button ends the check with neither success nor
-						// failure.
-						return; // the user pushed the wrong button
+						continue; // this code button is not pushed yet
 					}
 					++buttonMatches;
 				}
@@ -160,6 +161,7 @@ public class PuzzleItemKeypad : PuzzleItemBase
 				Debug.Log ("Gonna hide the Keypad now");
 			}
 			// Success does not clear the pushed buttons or change the state.
+			Solved = true;
 			ItemSolved();
 		}
 		else if (PushedButtons.Count >= SolutionButtons.Count)
@@ -175,7 +177,9 @@ public class PuzzleItemKeypad : PuzzleItemBase
                 foreach (Transform child in button)
                     child.GetComponent<Renderer>().enabled = false;
 
-			// clear push list
+			// push the buttons back out and clear push list
+			foreach (Transform button in PushedButtons)
+				button.localPosition -= Vector3.forward * ButtonPushDistance;
 			PushedButtons.Clear ();
 			
 			if (settings.TouchDebugging)

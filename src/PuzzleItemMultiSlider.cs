@@ -67,21 +67,25 @@ public class PuzzleItemMultiSlider : PuzzleItemBase
 	
 	void Update ()
     {
-		foreach (PuzzleItemMultiSlider other in OtherSliders)
+		// Once every slider has been in place together the set stays solved while they slide back.
+		if (!AllSolved)
 		{
-			// Every other slider must have |x| within SolvedTolerance of its SolvedPosition. With
-			// SolvedPosition 0.1 and tolerance 0.01, that means 0.09 to 0.11. With no other
-			// sliders the previous value is kept.
-			if (Mathf.Abs(other.transform.localPosition.x) >= Mathf.Abs(other.SolvedPosition - other.SolvedTolerance)
-                && Mathf.Abs(other.transform.localPosition.x) <= Mathf.Abs(other.SolvedPosition + other.SolvedTolerance))
-            {
-                AllSolved = true;
-            }
-            else
-            {
-                AllSolved = false;
-                break;
-            }
+			foreach (PuzzleItemMultiSlider other in OtherSliders)
+			{
+				// Every other slider must have |x| within SolvedTolerance of its SolvedPosition. With
+				// SolvedPosition 0.1 and tolerance 0.01, that means 0.09 to 0.11. With no other
+				// sliders the previous value is kept.
+				if (Mathf.Abs(other.transform.localPosition.x) >= Mathf.Abs(other.SolvedPosition - other.SolvedTolerance)
+	                && Mathf.Abs(other.transform.localPosition.x) <= Mathf.Abs(other.SolvedPosition + other.SolvedTolerance))
+	            {
+	                AllSolved = true;
+	            }
+	            else
+	            {
+	                AllSolved = false;
+	                break;
+	            }
+			}
 		}
 
         // this isn't an else of the above because the last slider will reach the end first
@@ -100,7 +104,11 @@ public class PuzzleItemMultiSlider : PuzzleItemBase
                     Velocity = Vector3.zero;
 
                     SetState(PuzzleStates.Inactive);                    
-                    ItemSolved();
+                    if (!Solved)
+                    {
+                        Solved = true;
+                        ItemSolved();
+                    }
                 }
             }
             else
@@ -116,10 +124,17 @@ public class PuzzleItemMultiSlider : PuzzleItemBase
                 {
                     Velocity = Vector3.zero;
                     SetState(PuzzleStates.Inactive);
-                    ItemSolved();
+                    if (!Solved)
+                    {
+                        Solved = true;
+                        ItemSolved();
+                    }
                 }
             }
         }
+
+        // The slider moves by its Velocity, in local units per second.
+        transform.localPosition += Velocity * Time.deltaTime;
     }
 	
 	public void ReturnToStart()

@@ -98,18 +98,14 @@ public class PuzzleItemNotchedSlider : PuzzleItemBase
 	
 	void Update ()
 	{
-		// The slider is clamped to 0 to SlideLimit only while unsolved.
-		if (!Solved)
-		{
-			// Clamp our slider!
-			Vector3 Pos = transform.localPosition;
-            if (Pos.x < 0)
-			    Pos.x = 0;
-            if (Pos.x > SlideLimit)
-			    Pos.x = SlideLimit;
-			
-			transform.localPosition = Pos;
-		}
+		// Clamp our slider!
+		Vector3 Pos = transform.localPosition;
+        if (Pos.x < 0)
+		    Pos.x = 0;
+        if (Pos.x > SlideLimit)
+		    Pos.x = SlideLimit;
+		
+		transform.localPosition = Pos;
 
 		MinPointReached = Mathf.Min(MinPointReached, CurrentPos);
 	}
@@ -157,8 +153,12 @@ public class PuzzleItemNotchedSlider : PuzzleItemBase
 				if (NewPos >= (SolvedNotch * NotchDistance) - settings.PositionTolerance
 						&& NewPos <= (SolvedNotch * NotchDistance) + settings.PositionTolerance)
 				{
-					// Solved is only set here, never cleared, and ItemSolved is not raised.
-					Solved = true;
+					// Solved is only set here and never cleared; ItemSolved is raised the first time.
+					if (!Solved)
+					{
+						Solved = true;
+						ItemSolved();
+					}
 					if (DisableWhenSolved)
 					{
 						SetState(PuzzleStates.Inactive);

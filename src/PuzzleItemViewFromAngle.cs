@@ -60,6 +60,8 @@ public partial class PuzzleItemViewFromAngle : PuzzleItemBase
 	
 	private void FadeInFinishedHandler()
 	{
+		if (Solved)
+			return;
 		Solved = true;
 		ItemSolved();
 	}
@@ -78,9 +80,11 @@ public partial class PuzzleItemViewFromAngle : PuzzleItemBase
 			solvedTimer -= Time.deltaTime;
 			if(solvedTimer < 0.0f)
 			{
-				// end of the line!
+				// end of the line! Update stops here, so the trigger is not re-armed while the
+				// solving fade and the returning view run.
 				HijackedCamera = false;
 				solvedTimer 	= 0;
+				enabled = false;
 				ControlManagerBase.Instance.ReleaseHijack(ControlHijackHandler);
 				
 				// The flash path re-flashes and restores look mode; the other path hands the view
@@ -124,7 +128,7 @@ public partial class PuzzleItemViewFromAngle : PuzzleItemBase
 				}
 			}
 			
-			if(!RequireGoggles || UsingGoggles)
+			if(!Solved && (!RequireGoggles || UsingGoggles))
 			{
 				// Vector3.Angle gives 0..180 degrees, so Tolerance is a half-cone; e.g. 20
 				// triggers when the camera is within 20 degrees of ViewDirection.

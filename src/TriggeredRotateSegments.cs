@@ -39,9 +39,9 @@ public class TriggeredRotateSegments : PuzzleItemBase
 
     public void TriggerRotation()
     {
-        // RotateDirection's sign and size set the step; physics is off while turning and comes
-        // back once the turn settles.
-        CurrentTargetSegment += RotateDirection;
+        // RotateDirection's sign and size set the step, wrapped into 0..NumSegments-1; physics is
+        // off while turning and comes back once the turn settles.
+        CurrentTargetSegment = ((CurrentTargetSegment + RotateDirection) % NumSegments + NumSegments) % NumSegments;
 
         properties.rigidbody.isKinematic = true;
         properties.collider.enabled = false;
@@ -60,8 +60,8 @@ public class TriggeredRotateSegments : PuzzleItemBase
         while (target > 360)
             target -= 360;
 
-        // Within 0.01 degrees counts as arrived: physics is restored and the solved segment is
-        // checked every frame.
+        // Within 0.01 degrees counts as arrived: physics is restored and the first arrival at the
+        // solved segment solves it.
         if (Mathf.Abs(Mathf.DeltaAngle(CurrentAngle, target)) > 0.01f)
         {
             float nextAngle = Mathf.LerpAngle(CurrentAngle, target, LerpSpeed * Time.deltaTime);
@@ -76,7 +76,7 @@ public class TriggeredRotateSegments : PuzzleItemBase
             if (properties.rigidbody.isKinematic)
                 properties.rigidbody.isKinematic = false;
 
-            if(CurrentTargetSegment == SolvedSegment)
+            if(CurrentTargetSegment == SolvedSegment && !Solved)
             {
                 Solved = true; ItemSolved();
             }

@@ -29,6 +29,8 @@ public class PuzzleItemTests
         PuzzleItemNotchedSlider slider = go.AddComponent<PuzzleItemNotchedSlider>();
         int notch = -1;
         slider.OnStoppedOnNotch += delegate(object s, PuzzleItemNotchedSlider.StoppedOnNotchEventArgs a) { notch = a.Notch; };
+        int solved = 0;
+        slider.SolvedEventHandler += delegate { solved++; };
         EngineHost.RunFrame(0.02f);
 
         Mouse(Centre, true);
@@ -38,17 +40,26 @@ public class PuzzleItemTests
 
         Assert.Equal(3, notch);
         Assert.True(slider.IsSolved);
+        Assert.Equal(1, solved);
         Assert.Equal(0.2f, slider.transform.localPosition.x, 3);
         Assert.Equal(1.0f, slider.CurrentPos, 3);
+
+        // pushed on past its limit once solved: it stays at the last notch, and solves no second time
+        Drag(Centre + new Vector3(12, 0, 0), Centre + new Vector3(60, 0, 0), 8);
+        Assert.Equal(3, notch);
+        Assert.Equal(0.2f, slider.transform.localPosition.x, 3);
+        Assert.Equal(1, solved);
     }
 
     [Fact]
-    public void KeypadSolvesOnceEveryCodeButtonIsPushed()
+    public void KeypadSolvesOnceOnItsCodeAndResetsOnAWrongOne()
     {
         Fresh();
         GameObject pad = new GameObject("Keypad");
         pad.transform.position = new Vector3(0, 0, 10);
+        pad.AddComponent<AudioSource>();
         PuzzleItemKeypad keypad = pad.AddComponent<PuzzleItemKeypad>();
+        keypad.CodeFailClip = new AudioClip();
         for (int i = 0; i < 3; i++)
         {
             GameObject key = Body("Key" + i, new Vector3(2 * i - 2, 0, 10));
@@ -62,27 +73,36 @@ public class PuzzleItemTests
         EngineHost.RunFrame(0.02f);
         Camera cam = Camera.main;
 
-        foreach (int i in new[] { 0, 1, 2 })
-        {
-            Assert.Equal(0, solved);
-            Vector3 p = cam.WorldToScreenPoint(keypad.Buttons[i].position);
-            Mouse(p, true);
-            Mouse(p, false);
-        }
+        Action<int> press = i => Tap(cam.WorldToScreenPoint(keypad.Buttons[i].position));
 
+        // as many keys as the code has, one of them wrong: the code fails and the keys come back out
+        press(1);
+        press(0);
+        Assert.Same(keypad.CodeFailClip, pad.audio.clip);
+        Assert.True(pad.audio.isPlaying);
+        Assert.Equal(0f, keypad.Buttons[0].localPosition.z, 3);
+        Assert.Equal(0f, keypad.Buttons[1].localPosition.z, 3);
+        Assert.Equal(0, solved);
+
+        press(2);
+        press(0);
+        press(1);
         Assert.Equal(1, solved);
-        Assert.Equal(0.2f, keypad.Buttons[1].localPosition.z, 3);
+        Assert.True(keypad.IsSolved);
+        Assert.Equal(0.2f, keypad.Buttons[2].localPosition.z, 3);
+        Assert.Equal(0f, keypad.Buttons[1].localPosition.z, 3);
     }
 
     [Fact]
-    public void TriggeredSegmentsTurnOneStepEachAndSolveAtTheirSegment()
+    public void TriggeredSegmentsTurnOneStepEachAndSolveOnceAtTheirSegmentPastAFullTurn()
     {
         Fresh();
         GameObject go = Body("Segments", new Vector3(0, 0, 10));
         go.AddComponent<Rigidbody>();
         TriggeredRotateSegments seg = go.AddComponent<TriggeredRotateSegments>();
         seg.NumSegments = 4;
-        seg.SolvedSegment = 2;
+        seg.InitialSegment = 3;
+        seg.SolvedSegment = 1;
         seg.RotateDirection = 1;
         seg.LerpSpeed = 10;
         seg.RotateClip = new AudioClip();
@@ -93,15 +113,207 @@ public class PuzzleItemTests
         seg.TriggerRotation();
         Assert.True(go.rigidbody.isKinematic);
         EngineHost.RunSeconds(3, 0.02f);
-        Assert.True(Quaternion.Angle(go.transform.rotation, Quaternion.Euler(0, 90, 0)) < 0.1f);
+        Assert.True(Quaternion.Angle(go.transform.rotation, Quaternion.identity) < 0.1f);
         Assert.False(go.rigidbody.isKinematic);
         Assert.Equal(0, solved);
 
         seg.TriggerRotation();
         EngineHost.RunSeconds(3, 0.02f);
-        Assert.True(Quaternion.Angle(go.transform.rotation, Quaternion.Euler(0, 180, 0)) < 0.1f);
+        Assert.True(Quaternion.Angle(go.transform.rotation, Quaternion.Euler(0, 90, 0)) < 0.1f);
         Assert.True(seg.IsSolved);
-        Assert.True(solved > 0);
+        Assert.Equal(1, solved);
+    }
+
+    static Touch Finger(int id, Vector3 p, TouchPhase phase)
+    {
+        Touch t = new Touch();
+        t.fingerId = id;
+        t.position = p;
+        t.phase = phase;
+        return t;
+    }
+
+    [Fact]
+    public void ButtonComboIsSolvedWhileAllItsButtonsAreHeldAndCompletesItsGroup()
+    {
+        Fresh();
+        PuzzleItemButtonCombo combo = new GameObject("Combo").AddComponent<PuzzleItemButtonCombo>();
+        PuzzleItemCombo group = new GameObject("Group").AddComponent<PuzzleItemCombo>();
+        group.ExtraChildren.Add(combo);
+        foreach (float x in new[] { -2f, 2f })
+            combo.Buttons.Add(Body("Button" + x, new Vector3(x, 0, 10)).AddComponent<PuzzleItemButton>());
+        int solved = 0, unsolved = 0;
+        combo.SolvedEventHandler += delegate { solved++; };
+        combo.UnSolvedEventHandler += delegate { unsolved++; };
+        EngineHost.RunFrame(0.02f);
+        Vector3 a = Camera.main.WorldToScreenPoint(combo.Buttons[0].transform.position);
+        Vector3 b = Camera.main.WorldToScreenPoint(combo.Buttons[1].transform.position);
+
+        Tap(a);
+        Assert.Equal(0, unsolved);
+        EngineHost.SetTouches(Finger(0, a, TouchPhase.Began));
+        EngineHost.RunFrame(0.02f);
+        Assert.Equal(0, solved);
+        EngineHost.SetTouches(Finger(0, a, TouchPhase.Stationary), Finger(1, b, TouchPhase.Began));
+        EngineHost.RunFrame(0.02f);
+        Assert.Equal(1, solved);
+        Assert.True(combo.IsSolved);
+        Assert.True(group.IsSolved);
+
+        EngineHost.SetTouches(Finger(0, a, TouchPhase.Ended), Finger(1, b, TouchPhase.Stationary));
+        EngineHost.RunFrame(0.02f);
+        EngineHost.SetTouches(Finger(1, b, TouchPhase.Ended));
+        EngineHost.RunFrame(0.02f);
+        Assert.Equal(1, unsolved);
+        Assert.False(combo.IsSolved);
+    }
+
+    [Fact]
+    public void MultiSliderSetDraggedIntoPlaceSlidesBackAndSolvesOnce()
+    {
+        Fresh();
+        // seen from the side: the camera looks along +x, the sliders slide along x
+        Camera.main.transform.rotation = Quaternion.Euler(0, 90, 0);
+        PuzzleItemMultiSlider[] sliders = new PuzzleItemMultiSlider[2];
+        int solved = 0;
+        for (int i = 0; i < 2; i++)
+        {
+            GameObject rail = new GameObject("Rail" + i);
+            rail.transform.position = new Vector3(10, 2 * i - 1, 0);
+            GameObject go = Body("MultiSlider" + i, rail.transform.position);
+            go.transform.parent = rail.transform;
+            sliders[i] = go.AddComponent<PuzzleItemMultiSlider>();
+            sliders[i].SolvedPosition = 0.1f;
+            sliders[i].Damping = 0.01f;
+            sliders[i].SolvedEventHandler += delegate { solved++; };
+        }
+        foreach (PuzzleItemMultiSlider s in sliders)
+            s.OtherSliders.AddRange(sliders);
+        EngineHost.RunFrame(0.02f);
+        Vector3 a = Camera.main.WorldToScreenPoint(sliders[0].transform.position);
+        Vector3 b = Camera.main.WorldToScreenPoint(sliders[1].transform.position);
+
+        Drag(a, a - new Vector3(10, 0, 0), 10);
+        Drag(b, b - new Vector3(5, 0, 0), 5);
+        EngineHost.RunSeconds(1, 0.02f);
+        Assert.Equal(0.1f, sliders[0].transform.localPosition.x, 2);
+        Assert.Equal(0.05f, sliders[1].transform.localPosition.x, 2);
+        Assert.Equal(0, solved);
+
+        Drag(b, b - new Vector3(5, 0, 0), 5);
+        EngineHost.RunSeconds(90, 0.02f);
+        Assert.Equal(2, solved);
+        Assert.True(sliders[0].IsSolved && sliders[1].IsSolved);
+        Assert.Equal(0f, sliders[1].transform.localPosition.x, 2);
+    }
+
+    static PuzzleItemGyro GyroOnFace(bool solveable)
+    {
+        Fresh();
+        GameObject face = new GameObject("Face");
+        face.transform.position = new Vector3(0, 0, 10);
+        face.transform.rotation = Quaternion.Euler(0, 180, 0);
+        face.AddComponent<Face>();
+        PuzzleItemGyro gyro = Body("Gyro", new Vector3(0, 0, 10)).AddComponent<PuzzleItemGyro>();
+        gyro.transform.parent = face.transform;
+        gyro.transform.localRotation = Quaternion.identity;
+        gyro.Solveable = solveable;
+        return gyro;
+    }
+
+    [Fact]
+    public void GyroIsSolvedOnceByTiltingTheDeviceOnlyWhenSolveable()
+    {
+        PuzzleItemGyro locked = GyroOnFace(false);
+        EngineHost.RunFrames(10, 0.02f);
+        Assert.False(ControlManagerBase.Instance.IsGyroscopeEnabled);
+        Assert.False(locked.IsSolved);
+
+        PuzzleItemGyro gyro = GyroOnFace(true);
+        int solved = 0;
+        gyro.SolvedEventHandler += delegate { solved++; };
+        EngineHost.SetGyroAttitude(Quaternion.Euler(30, 0, 0));
+        EngineHost.RunFrames(5, 0.02f);
+        Assert.True(ControlManagerBase.Instance.IsGyroscopeEnabled);
+        Assert.Equal(0, solved);
+
+        EngineHost.SetGyroAttitude(Quaternion.identity);
+        EngineHost.RunFrames(10, 0.02f);
+        Assert.Equal(1, solved);
+        Assert.True(gyro.IsSolved);
+    }
+
+    static void Drag(Vector3 from, Vector3 to, int frames, int hold = 30)
+    {
+        Mouse(from, true);
+        for (int i = 1; i <= frames; i++)
+            Mouse(Vector3.Lerp(from, to, i / (float)frames), true);
+        for (int i = 0; i < hold; i++)
+            Mouse(to, true);
+        Mouse(to, false);
+    }
+
+    static CameraController ViewCamera()
+    {
+        Fresh();
+        Camera.main.gameObject.AddComponent<TouchInterface>();
+        GameObject.Find("Services").AddComponent<RenderFade>();
+        Body("Box", new Vector3(0, 0, 11)).transform.localScale = new Vector3(8, 6, 1);
+        return Camera.main.gameObject.AddComponent<CameraController>();
+    }
+
+    [Fact]
+    public void DragOnTheBoxTurnsTheViewRoundItButADragOnAPuzzleDoesNot()
+    {
+        ViewCamera();
+        Body("Slider", new Vector3(0, -2, 10)).AddComponent<PuzzleItemNotchedSlider>();
+        EngineHost.RunFrame(0.02f);
+        Transform cam = Camera.main.transform;
+        Vector3 slider = Camera.main.WorldToScreenPoint(new Vector3(0, -2, 10));
+
+        Drag(slider, slider + new Vector3(40, 0, 0), 4);
+        Assert.Equal(Vector3.zero, cam.position);
+
+        Drag(Centre + new Vector3(0, 100, 0), Centre + new Vector3(120, 100, 0), 6);
+        Assert.Equal(30f, Vector3.Angle(cam.forward, Vector3.forward), 1);
+        Assert.Equal(10f, (cam.position - new Vector3(0, 0, 10)).magnitude, 2);
+        Assert.Equal(0f, Vector3.Angle(cam.forward, new Vector3(0, 0, 10) - cam.position), 1);
+    }
+
+    [Fact]
+    public void ViewFromAngleLinedUpByADragIsSolvedOnceAndHandsTheViewBack()
+    {
+        CameraController view = ViewCamera();
+        GameObject face = new GameObject("Face");
+        face.transform.position = new Vector3(0, 0, 10);
+        face.transform.rotation = Quaternion.Euler(0, 180, 0);
+        PuzzleItemViewFromAngle puzzle = Body("Eye", new Vector3(0, 0, 10)).AddComponent<PuzzleItemViewFromAngle>();
+        puzzle.TargetFace = face.AddComponent<Face>();
+        puzzle.ViewDirection = new GameObject("ViewDirection").transform;
+        puzzle.ViewDirection.rotation = Quaternion.Euler(0, 30, 0);
+        int solved = 0;
+        puzzle.SolvedEventHandler += delegate { solved++; };
+        EngineHost.RunSeconds(2, 0.02f);
+        Assert.Equal(0, solved);
+
+        // turned towards the angle: the view is taken, turned straight along it and locked; while
+        // it is held still before handing back, a drag does not turn it
+        Drag(Centre + new Vector3(0, 200, 0), Centre + new Vector3(200, 200, 0), 20);
+        EngineHost.RunSeconds(0.7f, 0.02f);
+        Assert.True(view.LockMode);
+        Quaternion held = Camera.main.transform.rotation;
+        Drag(Centre + new Vector3(0, 200, 0), Centre + new Vector3(200, 200, 0), 5, 0);
+        Assert.True(Quaternion.Angle(held, Camera.main.transform.rotation) < 0.01f);
+
+        EngineHost.RunSeconds(8, 0.02f);
+        Assert.Equal(1, solved);
+        Assert.True(puzzle.IsSolved);
+        Assert.False(view.LockMode);
+        held = Camera.main.transform.rotation;
+        Drag(Centre + new Vector3(0, 200, 0), Centre + new Vector3(-200, 200, 0), 20);
+        Assert.Equal(50f, Quaternion.Angle(held, Camera.main.transform.rotation), 1);
+        EngineHost.RunSeconds(8, 0.02f);
+        Assert.Equal(1, solved);
     }
 
     [Fact]
