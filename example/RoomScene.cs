@@ -88,6 +88,10 @@ public static class RoomScene
             message.target = camObject;
             message.functionName = hud + "Clicked";
         }
+
+        // The box the items sit on; a drag on it (or beside it) turns the view round it.
+        Body("Box", new Vector3(0, 0, 11)).transform.localScale = new Vector3(8, 6, 1);
+        camObject.AddComponent<TouchInterface>();
     }
 
     // A visible, touchable object standing at the position.
