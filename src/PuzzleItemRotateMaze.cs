@@ -52,8 +52,8 @@ public class PuzzleItemRotateMaze : PuzzleItemBase
 
     void Update()
     {
-        // Solved is called every frame while either end of the slider sits on Solution.
-        if (Slider.CurrentPoint1 == Solution || Slider.CurrentPoint2 == Solution)
+        // Solved once, when either end of the slider first sits on Solution.
+        if (!Solved && (Slider.CurrentPoint1 == Solution || Slider.CurrentPoint2 == Solution))
         {
             Solved = true; ItemSolved();
         }

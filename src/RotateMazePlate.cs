@@ -48,12 +48,12 @@ public class RotateMazePlate : PuzzleItemRotateSegments
                 properties.audio.PlayOneShot(RotateClicks[UnityEngine.Random.Range(0, RotateClicks.Count)]);
         }
 
-        // Once solved, picks a segment to settle on: the next one along the current velocity,
-        // flipping SegmentAngle's sign if travel opposes it, then the nearest one within half a
-        // segment, until within 1% of a segment.
+        // Once solved, while more than 1% of a segment off one, picks a segment to settle on: the
+        // next one along the current velocity, flipping SegmentAngle's sign if travel opposes it,
+        // then the nearest one within half a segment; the snap then turns the plate onto it.
         if (IsSolved)
         {
-            while (Mathf.Abs(TargetAngle - SegmentAngle * CurrentMovingToSegment) > SegmentAngle / 100.0f)
+            if (Mathf.Abs(TargetAngle - SegmentAngle * CurrentMovingToSegment) > Mathf.Abs(SegmentAngle) / 100.0f)
             {
                 if (Mathf.Approximately(0, CurrAngularVel.y))
                 {
@@ -72,10 +72,10 @@ public class RotateMazePlate : PuzzleItemRotateSegments
                         CurrentMovingToSegment--;
                 }
 
-                while (TargetAngle > SegmentAngle * (CurrentMovingToSegment + 0.5f))
+                while (TargetAngle / SegmentAngle > CurrentMovingToSegment + 0.5f)
                     CurrentMovingToSegment++;
 
-                while (TargetAngle < SegmentAngle * (CurrentMovingToSegment - 0.5f))
+                while (TargetAngle / SegmentAngle < CurrentMovingToSegment - 0.5f)
                     CurrentMovingToSegment--;
             }
         }

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+using static Pointer;
+using static RoomScene;
+
+// The mechanism puzzles (maze, piano, music box, light beam, epilogue globes), joined as a scene
+// would join them. A game camera sits at the origin looking along +z; the puzzles stand about 10
+// units in front of it.
+public class MechanismPuzzleTests
+{
+    static void Fresh()
+    {
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "boxgame-mech-" + Guid.NewGuid().ToString("N")));
+        EngineHost.Reset();
+        GameObject cam = new GameObject("GameCamera");
+        cam.tag = "MainCamera";
+        cam.AddComponent<Camera>();
+        new GameObject("Services").AddComponent<ControlManager>();
+    }
+
+    static Vector3 Screen(Vector3 world)
+    {
+        return Camera.main.WorldToScreenPoint(world);
+    }
+
+    // Presses at from, moves to to in steps (one frame each) and lets go there.
+    static void Drag(Vector3 from, Vector3 to, int steps)
+    {
+        for (int i = 0; i <= steps; i++)
+            Mouse(Vector3.Lerp(from, to, (float)i / steps), true);
+        Mouse(to, false);
+    }
+
+    static T Part<T>(string name, Transform parent, Vector3 position) where T : Component
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent;
+        go.transform.position = position;
+        return go.AddComponent<T>();
+    }
+
+    static RotateMazeCornerPoint Corner(string name, Transform parent, float x, float y)
+    {
+        RotateMazeCornerPoint corner = Part<RotateMazeCornerPoint>(name, parent, new Vector3(x, y, 10));
+        corner.FixedConnections = new List<RotateMazeCornerPoint>();
+        corner.PotentialConnections = new List<RotateMazeCornerPoint>();
+        corner.LinkedNodes = new List<RotateMazeCornerPoint>();
+        return corner;
+    }
+
+    // Turns the plate round the screen centre clockwise by the angle, as a finger would.
+    static void TurnPlate(float degrees)
+    {
+        const int steps = 10;
+        for (int i = 0; i <= steps; i++)
+        {
+            float a = (-90f - degrees * i / steps) * Mathf.Deg2Rad;
+            Mouse(Centre + new Vector3(Mathf.Cos(a), Mathf.Sin(a), 0) * 100, true);
+        }
+        Mouse(Centre + new Vector3(Mathf.Cos((-90f - degrees) * Mathf.Deg2Rad), Mathf.Sin((-90f - degrees) * Mathf.Deg2Rad), 0) * 100, false);
+        EngineHost.RunSeconds(2, 0.02f);
+    }
+
+    [Fact]
+    public void MazeSolvesOnceWhenThePlateLinksTheSliderToTheSolution()
+    {
+        Fresh();
+        GameObject mazeGo = new GameObject("Maze");
+        mazeGo.transform.position = new Vector3(0, 0, 10);
+        PuzzleItemRotateMaze maze = mazeGo.AddComponent<PuzzleItemRotateMaze>();
+        GameObject plateGo = Body("Plate", new Vector3(0, 0, 10.5f));
+        plateGo.transform.parent = mazeGo.transform;
+        plateGo.GetComponent<BoxCollider>().size = new Vector3(6, 6, 0.1f);
+        plateGo.AddComponent<AudioSource>();
+        plateGo.AddComponent<TouchInterface>();
+        RotateMazePlate plate = plateGo.AddComponent<RotateMazePlate>();
+        plate.RotateAxis = Vector3.forward;
+        plate.RotateClicks = new List<AudioClip> { new AudioClip() };
+
+        // B - A on the base; on the plate P (below the centre) leads to the solution S, and a
+        // quarter turn clockwise brings P onto A.
+        RotateMazeCornerPoint b = Corner("B", mazeGo.transform, 1, 0);
+        RotateMazeCornerPoint a = Corner("A", mazeGo.transform, -1, 0);
+        RotateMazeCornerPoint p = Corner("P", plateGo.transform, 0, -1);
+        RotateMazeCornerPoint s = Corner("S", plateGo.transform, 0, -2);
+        b.FixedConnections.Add(a);
+        p.FixedConnections.Add(s);
+        a.PotentialConnections.Add(p);
+        maze.Solution = s;
+
+        GameObject sliderGo = Body("MazeSlider", new Vector3(1, 0, 10));
+        sliderGo.transform.parent = mazeGo.transform;
+        RotateMazeSlider slider = sliderGo.AddComponent<RotateMazeSlider>();
+        slider.CurrentPoint1 = b;
+        slider.CurrentPoint2 = a;
+        slider.MaxVel = 50;
+        slider.HitEndClip = new List<AudioClip>();
+        int solved = 0;
+        maze.SolvedEventHandler += delegate { solved++; };
+        EngineHost.RunFrame(0.02f);
+
+        // Before the plate turns, the slider stops at A.
+        Drag(Screen(b.transform.position), Screen(new Vector3(-3, 0, 10)), 10);
+        Assert.Equal(a.transform.position.x, sliderGo.transform.position.x, 3);
+        Assert.Equal(0, solved);
+
+        TurnPlate(90);
+        Assert.Equal(0f, Vector3.Distance(p.transform.position, a.transform.position), 2);
+        Drag(Screen(a.transform.position), Screen(new Vector3(-3, 0, 10)), 10);
+        Assert.Equal(s.transform.position.x, sliderGo.transform.position.x, 2);
+        EngineHost.RunFrames(30, 0.02f);
+        Assert.Equal(1, solved);
+
+        // Turned back part way after it is solved, the plate settles on a segment again.
+        TurnPlate(-30);
+        Assert.Equal(0f, Mathf.Repeat(plate.TargetAngle + 1f, 90f) - 1f, 1);
+        Assert.Equal(1, solved);
+    }
+}
