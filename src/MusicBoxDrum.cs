@@ -57,10 +57,10 @@ public class MusicBoxDrum : SaveableComponent
 			
 			//see if we're going to undershoot - if so, clamp
 			float targetVel = deltaAngle / TimeLeftInTransition * Time.deltaTime;
-			float targetVelAfterClamp = targetVel.Clamp(-CurrentVelocity, CurrentVelocity);
+			float targetVelAfterClamp = targetVel.Clamp(-Mathf.Abs(CurrentVelocity), Mathf.Abs(CurrentVelocity));
 			
 			//if it was different, then we're about to clamp - determine how much is left and end the transition
-			if(targetVel - targetVelAfterClamp > 0.0001f)
+			if(Mathf.Abs(targetVel - targetVelAfterClamp) > 0.0001f)
 			{
 				CurrentVelocity = 0f;
 				NextTarget = -1;
@@ -90,6 +90,7 @@ public class MusicBoxDrum : SaveableComponent
 		
 		//update rotation and adjust current
 		CurrentRotation += CurrentVelocity * Time.deltaTime;
+		RotateSource.volume = Mathf.Clamp01(Mathf.Abs(CurrentVelocity) / VelocityForMaxAudio);
 		// Rotation is kept in 0..360.
 		while(CurrentRotation < 0f)
 			CurrentRotation += 360f;
@@ -121,9 +122,8 @@ public class MusicBoxDrum : SaveableComponent
 		{
 			//sort out time and aim for a hypothetical velocity (will be clamped later)
 			TimeLeftInTransition = TransitionTime;
-			// The drum starts at full speed. The sign comes from the unwrapped difference, and the
-			// wrapped difference in Update then steers it.
-			CurrentVelocity = Mathf.Sign(NextTarget - CurrentRotation) * 180 / TransitionTime;
+			// The drum starts at full speed the shorter way round, as Update steers it.
+			CurrentVelocity = Mathf.Sign(Mathf.DeltaAngle(CurrentRotation, NextTarget)) * 180 / TransitionTime;
 		}
 		catch(UnityException e)
 		{

@@ -119,4 +119,37 @@ public class MechanismPuzzleTests
         Assert.Equal(0f, Mathf.Repeat(plate.TargetAngle + 1f, 90f) - 1f, 1);
         Assert.Equal(1, solved);
     }
+
+    [Fact]
+    public void MusicBoxDrumTurnsTheShortWayToEachPositionWithTheRotateSoundUp()
+    {
+        Fresh();
+        GameObject go = new GameObject("Drum");
+        go.transform.eulerAngles = new Vector3(0, 90, 0);
+        MusicBoxDrum drum = go.AddComponent<MusicBoxDrum>();
+        drum.ValidPositions = new float[] { 90, 300 };
+        drum.ClipsForPositions = new AudioClip[0];
+        drum.RotateClip = new AudioClip();
+        drum.VelocityForMaxAudio = 90;
+        EngineHost.RunFrame(0.02f);
+        AudioSource sound = go.GetComponentInChildren<AudioSource>();
+
+        // 90 to 300 goes down through 0, and back up through 0 again.
+        foreach (int target in new[] { 2, 1 })
+        {
+            float from = go.transform.eulerAngles.y;
+            float to = drum.ValidPositions[target - 1];
+            drum.MoveToTarget(target);
+            for (int i = 0; i < 100; i++)
+            {
+                EngineHost.RunFrame(0.02f);
+                float turned = Mathf.DeltaAngle(from, go.transform.eulerAngles.y);
+                Assert.True(Mathf.Abs(turned) < 160 && turned * Mathf.DeltaAngle(from, to) >= 0);
+                if (i == 10)
+                    Assert.Equal(1f, sound.volume);
+            }
+            Assert.True(Mathf.Abs(Mathf.DeltaAngle(go.transform.eulerAngles.y, to)) < 5);
+            Assert.Equal(0f, sound.volume);
+        }
+    }
 }
