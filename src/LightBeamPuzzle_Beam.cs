@@ -10,6 +10,8 @@ public class LightBeamPuzzle_Beam : MonoBehaviour
 	
 	VisibilitySaver visSaver;
 	bool Lit = false;
+	
+	public bool IsLit { get { return Lit; } }
 
 	// Use this for initialization
 	void Start ()
@@ -19,6 +21,15 @@ public class LightBeamPuzzle_Beam : MonoBehaviour
 		// A beam with no precursor starts lit.
 		if(Precursor == null)
 			SetLit(true);
+	}
+	
+	void Update ()
+	{
+		// A beam is lit while the beam before it is lit and that beam's mirror sits where it passes
+		// the light on.
+		bool lit = Precursor == null || (Precursor.Lit && Precursor.ViaMirror.CurrentNotch == Precursor.MirrorPosition);
+		if(lit != Lit)
+			SetLit(lit);
 	}
 	
 	void SetLit(bool lit)

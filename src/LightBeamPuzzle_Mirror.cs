@@ -24,6 +24,12 @@ public partial class LightBeamPuzzle_Mirror : PuzzleItemBase
 	/// </summary>
 	public bool EnableMirror;
 	
+	/// <summary>
+	/// The light beam puzzle this mirror belongs to; it sets this at its start.
+	/// </summary>
+	[HideInInspector]
+	public PuzzleItemLightBeam ParentPuzzle;
+	
 	// Use this for initialization
 	protected override void Start ()
 	{
@@ -50,7 +56,7 @@ public partial class LightBeamPuzzle_Mirror : PuzzleItemBase
 	void TouchStart(ControlManagerBase.TouchInfo touch)
 	{
 		// Touches are ignored unless the puzzle is running.
-		if(State != PuzzleStates.Running)
+		if(ParentPuzzle.State != PuzzleStates.Running)
 			return;
 	}
 	
@@ -59,7 +65,7 @@ public partial class LightBeamPuzzle_Mirror : PuzzleItemBase
 	/// </summary>
 	void TouchEnd(ControlManagerBase.TouchInfo touch)
 	{
-		if(State != PuzzleStates.Running)
+		if(ParentPuzzle.State != PuzzleStates.Running)
 			return;
 		
 		SlideSource.volume = 0f;
@@ -76,7 +82,7 @@ public partial class LightBeamPuzzle_Mirror : PuzzleItemBase
 	/// </summary>
 	void TouchMove(ControlManagerBase.TouchInfo touch)
 	{
-		if(State != PuzzleStates.Running)
+		if(ParentPuzzle.State != PuzzleStates.Running)
 			return;
 		
 		Vector3 move = Vector3.Project(FingerPosition - TouchStartPosition, Vector3.right);

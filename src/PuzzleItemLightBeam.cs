@@ -18,6 +18,9 @@ public class PuzzleItemLightBeam : PuzzleItemBase
 		base.Start();
 		
 		ActiveSource = Misc.CreateAudioSource(gameObject, ActiveNoise, true, true);
+		
+		foreach(var a in Mirrors)
+			a.ParentPuzzle = this;
 	}
 	
 	protected override void OnSetState(PuzzleStates state)
@@ -42,9 +45,10 @@ public class PuzzleItemLightBeam : PuzzleItemBase
 	void Update ()
 	{
 		//test if solved
-		if(SolvedBeam != null && SolvedBeam.enabled && Mirrors.Find(a => a.CurrentNotch != a.InitialNotch) == null)
+		if(!Solved && SolvedBeam != null && SolvedBeam.IsLit)
 		{
 			Solved = true;
+			ItemSolved();
 		}
 	}
 }

@@ -152,4 +152,69 @@ public class MechanismPuzzleTests
             Assert.Equal(0f, sound.volume);
         }
     }
+
+    static LightBeamPuzzle_Beam Beam(string name, LightBeamPuzzle_Beam precursor, LightBeamPuzzle_Mirror via, int position)
+    {
+        GameObject go = new GameObject(name);
+        go.AddComponent<MeshRenderer>();
+        go.AddComponent<VisibilitySaver>().VisibleAtStart = precursor == null;
+        LightBeamPuzzle_Beam beam = go.AddComponent<LightBeamPuzzle_Beam>();
+        beam.Precursor = precursor;
+        beam.ViaMirror = via;
+        beam.MirrorPosition = position;
+        return beam;
+    }
+
+    [Fact]
+    public void LightBeamLightsBeamByBeamAsTheRunningMirrorsReachTheirNotches()
+    {
+        Fresh();
+        GameObject go = new GameObject("LightBeam");
+        go.transform.position = new Vector3(0, 0, 10);
+        PuzzleItemLightBeam puzzle = go.AddComponent<PuzzleItemLightBeam>();
+        LightBeamPuzzle_Mirror[] mirrors = new LightBeamPuzzle_Mirror[2];
+        for (int i = 0; i < 2; i++)
+        {
+            GameObject m = Body("Mirror" + i, new Vector3(0, 1.5f - 3 * i, 10));
+            m.transform.parent = go.transform;
+            mirrors[i] = m.AddComponent<LightBeamPuzzle_Mirror>();
+            mirrors[i].SlideLimit = 2;
+            mirrors[i].NotchPositions = new float[] { 0, 1, 2 };
+            mirrors[i].SpeedForMaxAudio = 1;
+        }
+        puzzle.Mirrors = new List<LightBeamPuzzle_Mirror>(mirrors);
+        LightBeamPuzzle_Beam source = Beam("Beam0", null, mirrors[0], 2);
+        LightBeamPuzzle_Beam middle = Beam("Beam1", source, mirrors[1], 1);
+        puzzle.SolvedBeam = Beam("Beam2", middle, mirrors[1], 0);
+        puzzle.Beams = new List<LightBeamPuzzle_Beam> { source, middle, puzzle.SolvedBeam };
+        int solved = 0;
+        puzzle.SolvedEventHandler += delegate { solved++; };
+        EngineHost.RunFrame(0.02f);
+        Func<LightBeamPuzzle_Beam, bool> shown = beam => beam.GetComponent<MeshRenderer>().enabled;
+
+        // Slides the mirror from where it stands to the notch and lets go there.
+        Action<int, int> slide = (i, notch) =>
+        {
+            Transform t = mirrors[i].transform;
+            Drag(Screen(t.position), Screen(t.parent.TransformPoint(new Vector3(notch, t.localPosition.y, 0))), 8);
+            EngineHost.RunFrames(3, 0.02f);
+        };
+
+        slide(0, 2);
+        Assert.Equal(0f, mirrors[0].transform.localPosition.x);
+        Assert.True(shown(source) && !puzzle.IsSolved);
+
+        new SetPuzzleStateAction().In(PuzzleItemBase.PuzzleStates.Running, new[] { go });
+        slide(1, 2);
+        Assert.Equal(2, mirrors[1].CurrentNotch);
+        Assert.False(shown(middle) || shown(puzzle.SolvedBeam));
+        slide(0, 2);
+        Assert.Equal(2f, mirrors[0].transform.localPosition.x);
+        Assert.True(shown(middle) && !shown(puzzle.SolvedBeam));
+        Assert.Equal(0, solved);
+        slide(1, 1);
+        Assert.True(shown(puzzle.SolvedBeam));
+        EngineHost.RunFrames(30, 0.02f);
+        Assert.Equal(1, solved);
+    }
 }
