@@ -55,6 +55,9 @@ public class PuzzleItemPiano : PuzzleItemBase
 	private int CurrentTrialNote;
 	
 	private float UnlockComboTimer;
+	
+	// The drum phrase DrumPhrase plays next.
+	private int CurrentDrumPhrase;
 
 	private float DrumCoverTargetPos;
 	
@@ -124,6 +127,8 @@ public class PuzzleItemPiano : PuzzleItemBase
 			if (UnlockComboTimer <= 0)
 			{
 				Drum.Play();
+				CurrentDrumPhrase = 0;
+				SmartStartCoroutine("DrumPhrase", Drum.PlaySpeed);
 				CurrentState = PianoState.ReplayPhrase;
 				CurrentTrialPhrase = 0;
 				CurrentTrialNote = 0;
@@ -131,12 +136,34 @@ public class PuzzleItemPiano : PuzzleItemBase
 		}		
 	}
 	
+	/// <summary>
+	/// Plays the drum's next phrase on the keys, MidKeyPause per key, then after EndPause hands on
+	/// to PlayPhraseFinished.
+	/// </summary>
+	private IEnumerator DrumPhrase(float playSpeed)
+	{
+		PianoDrum.Phrase phrase = Drum.Phrases[CurrentDrumPhrase];
+		foreach (PianoKey key in phrase.Keys)
+		{
+			key.OnPressed();
+			yield return new WaitForSeconds(phrase.MidKeyPause);
+			key.OnReleased();
+		}
+		yield return new WaitForSeconds(phrase.EndPause);
+		
+		++CurrentDrumPhrase;
+		PlayPhraseFinished(phrase);
+	}
+	
 	// if we're in replay mode, check if the last note was played. if it was, start the Bellows and play the insert coin phrase
 	private void CheckReplayNote(PianoKey played)
 	{		
+		KeyReleased(played);
+		
 		if (CurrentState == PianoState.ReplayPhrase)
 		{
-			// A wrong key sends the trial back to the first note of the first phrase.
+			// A wrong key sends the trial back to the demo, and then to the first note of the first
+			// phrase.
 			if (played != Drum.Phrases[CurrentTrialPhrase].Keys[CurrentTrialNote])
 			{
 				StartTrial();
@@ -178,7 +205,8 @@ public class PuzzleItemPiano : PuzzleItemBase
 			key.OnReleased();
 		}				
 		
-		CurrentState = PianoState.WaitForStartingChord;
+		CurrentState = PianoState.DemoPhrase;
+		UnlockComboTimer = DemoDelay;
 		CurrentTrialPhrase = 0;
 		CurrentTrialNote = 0;
 	}
@@ -306,7 +334,22 @@ public class PuzzleItemPiano : PuzzleItemBase
 	
 	private void KeyReleased(PianoKey key)
 	{
-		if (CurrentState == PianoState.PlayLoop)
+		if (CurrentState == PianoState.WaitForStartingChord)
+		{
+			// The start chord is UnlockCombo's keys let go of in order; a wrong key starts it again.
+			// Played, it waits UnlockComboTime for the button.
+			if (key != UnlockCombo[CurrentTrialNote])
+				CurrentTrialNote = 0;
+			if (key == UnlockCombo[CurrentTrialNote])
+				++CurrentTrialNote;
+			if (CurrentTrialNote == UnlockCombo.Count)
+			{
+				CurrentState = PianoState.WaitForButtonPress;
+				UnlockComboTimer = UnlockComboTime;
+				CurrentTrialNote = 0;
+			}
+		}
+		else if (CurrentState == PianoState.PlayLoop)
 		{
 			// The combo key is the last key of the last drum phrase.
 			PianoKey combo = Drum.Phrases[Drum.Phrases.Count - 1].Keys[Drum.Phrases[Drum.Phrases.Count - 1].Keys.Count - 1];
@@ -396,6 +439,7 @@ public class PuzzleItemPiano : PuzzleItemBase
             Drum.Rewind();
 			DrumCover.Play("Open");
 			DrumCoverTargetPos = 200;
+			UnlockComboTimer = UnlockComboTime;
         }
         else if (saveData.PianoState == PianoState.PlayingInsertCoinPhrase)
         {

@@ -217,4 +217,110 @@ public class MechanismPuzzleTests
         EngineHost.RunFrames(30, 0.02f);
         Assert.Equal(1, solved);
     }
+
+    static Animation Anim(GameObject go, string clip)
+    {
+        Animation anim = go.AddComponent<Animation>();
+        anim.AddClip(new AnimationClip(), clip);
+        anim.clip = anim.GetClip(clip);
+        return anim;
+    }
+
+    static PianoDrum.Phrase Phrase(params PianoKey[] keys)
+    {
+        PianoDrum.Phrase phrase = new PianoDrum.Phrase();
+        phrase.Keys = new List<PianoKey>(keys);
+        phrase.MidKeyPause = 0.2f;
+        phrase.EndPause = 0.2f;
+        return phrase;
+    }
+
+    [Fact]
+    public void PianoUnlockedByItsChordReplaysTheDrumPhraseIntoTheInsertCoinPhrase()
+    {
+        Fresh();
+        // The keys and the drum start before the piano, which puts them to rest at its start.
+        PianoKey[] keys = new PianoKey[3];
+        for (int i = 0; i < 3; i++)
+        {
+            keys[i] = Body("PianoKey" + i, new Vector3(2 * i - 2, 0, 10)).AddComponent<PianoKey>();
+            keys[i].RotateBase = keys[i].transform;
+            keys[i].RotateAngle = 5;
+        }
+        PianoDrum drum = new GameObject("Drum").AddComponent<PianoDrum>();
+        GameObject go = new GameObject("Piano");
+        foreach (PianoKey key in keys)
+            key.transform.parent = go.transform;
+        PuzzleItemPiano piano = go.AddComponent<PuzzleItemPiano>();
+        piano.WhiteKeys = new List<PianoKey>(keys);
+        piano.BlackKeys = new List<PianoKey>();
+        piano.UnlockCombo = new List<PianoKey> { keys[0], keys[2] };
+        piano.UnlockComboTime = 5;
+        piano.DemoDelay = 1;
+        piano.InsertCoinPhrase = Phrase(keys[2], keys[1]);
+        piano.DrumCover = Anim(new GameObject("DrumCover"), "Open");
+        piano.Bellows = Anim(new GameObject("Bellows"), "Blow");
+        GameObject keyDrum = new GameObject("KeyDrum");
+        keyDrum.AddComponent<MeshFilter>();
+        keyDrum.AddComponent<MeshRenderer>();
+        Anim(keyDrum, "Turn");
+        keyDrum.transform.parent = drum.transform;
+        drum.Phrases = new List<PianoDrum.Phrase> { Phrase(keys[1], keys[0]), Phrase(keys[2]) };
+        drum.PlaySpeed = 30;
+        drum.RewindTime = 0.5f;
+        drum.KeyDrum = keyDrum.transform;
+        drum.KeyDrumMaxAngle = 90;
+        drum.KeyDrumAnimation = keyDrum.AddComponent<AnimationSaver>();
+        drum.KeyDrumAnimName = "Turn";
+        piano.Drum = drum;
+        GameObject button = Body("PianoButton", new Vector3(0, -3, 10));
+        // The scene's graph passes the button's press on to the piano.
+        button.AddComponent<PuzzleItemButton>().OnButtonPressed += delegate { piano.OnButtonPressed(); };
+        int unlocked = 0, coin = 0;
+        piano.OnUnlockComboPlayed += delegate { unlocked++; };
+        piano.OnInsertCoinPhraseFinished += delegate { coin++; };
+        EngineHost.RunFrame(0.02f);
+        Action<int> play = i => Tap(Screen(keys[i].transform.position));
+        Action pressButton = () => Tap(Screen(button.transform.position));
+        // The drum plays key 1 first: it is pressed a moment after the demo starts.
+        Func<bool> demoPlaying = () =>
+        {
+            for (int i = 0; i < 60; i++)
+            {
+                EngineHost.RunFrame(0.02f);
+                if (keys[1].transform.localRotation != Quaternion.identity)
+                    return true;
+            }
+            return false;
+        };
+
+        play(2);
+        play(0);
+        pressButton();
+        Assert.False(demoPlaying());
+        Assert.Equal(0, unlocked);
+
+        play(0);
+        play(2);
+        pressButton();
+        Assert.Equal(1, unlocked);
+        Assert.True(demoPlaying());
+        EngineHost.RunSeconds(1.5f, 0.02f);
+
+        // A wrong note: the drum plays the phrase again before the replay counts.
+        play(2);
+        Assert.True(demoPlaying());
+        EngineHost.RunSeconds(1.5f, 0.02f);
+        foreach (int i in new[] { 1, 0, 2 })
+        {
+            Assert.False(piano.Bellows.isPlaying);
+            play(i);
+        }
+        Assert.True(piano.Bellows.isPlaying);
+        Assert.Equal(0, coin);
+        EngineHost.RunSeconds(1, 0.02f);
+        Assert.Equal(1, coin);
+        EngineHost.RunSeconds(3, 0.02f);
+        Assert.Equal(1, coin);
+    }
 }
