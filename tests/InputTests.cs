@@ -57,7 +57,9 @@ public class InputTests
         go.transform.position = new Vector3(0, 0, 10);
         go.AddComponent<BoxCollider>();
         LightBeamPuzzle_Mirror mirror = go.AddComponent<LightBeamPuzzle_Mirror>();
-        mirror.PuzzleState = PuzzleItemBase.PuzzleStates.Running;
+        PuzzleItemLightBeam puzzle = new GameObject("LightBeam").AddComponent<PuzzleItemLightBeam>();
+        puzzle.Mirrors = new System.Collections.Generic.List<LightBeamPuzzle_Mirror> { mirror };
+        puzzle.PuzzleState = PuzzleItemBase.PuzzleStates.Running;
         mirror.SlideLimit = 5.0f;
         mirror.NotchPositions = new float[] { 0.0f, 1.0f, 2.0f };
 
