@@ -30,7 +30,7 @@ public partial class EpiGlobeGlobe : MonoBehaviour
 	
 	Connection CurrentConnection;
 	
-	bool IsSolved = false;
+	public bool IsSolved = false;
 	bool DoingAutoRotate = false;
 	public delegate void SolvedChangedDelegate();
 	public event SolvedChangedDelegate OnSolvedChanged;

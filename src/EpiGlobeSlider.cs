@@ -119,10 +119,10 @@ public partial class EpiGlobeSlider : MonoBehaviour
 	//going to replace the other point with the point passed in here, and create a path from the fixed point
 	private void FindNewPath(EpiGlobePoint fixedPoint)
 	{
-		// fixedPoint stays. The other point becomes the start of a new chain.
+		// The slider stays on fixedPoint. The other point becomes the start of a new chain.
 		EpiGlobePoint newPoint = fixedPoint == Point1 ? Point2 : Point1;
 		
-		transform.position = (newPoint == Point2 ? fixedPoint : newPoint).transform.position;
+		transform.position = fixedPoint.transform.position;
 		
 		// Each step links one more point that had no link, and points already linked are skipped.
 		// So the walk ends after at most as many steps as there are points.
@@ -182,6 +182,21 @@ public partial class EpiGlobeSlider : MonoBehaviour
 	{
 		FindNearestGlobe().SliderFollowing();
 		
+		// The slider follows the finger along its path, at most MaxSliderVelocity a frame. Resting
+		// on Point2, it first sets off along the connection that leads the way the finger points.
+		Plane plane = new Plane(-Camera.main.transform.forward, transform.position);
+		float enter;
+		if(!DoingAutoMove && plane.Raycast(touch.TouchRay, out enter))
+		{
+			Vector3 finger = touch.TouchRay.GetPoint(enter);
+			if(transform.position == Point2.transform.position)
+				SetOffTowards(finger);
+			
+			Vector3 path = Point2.transform.position - Point1.transform.position;
+			float along = Mathf.Clamp(Vector3.Dot(finger - Point1.transform.position, path.normalized), 0f, path.magnitude);
+			transform.position = Vector3.MoveTowards(transform.position, Point1.transform.position + path.normalized * along, MaxSliderVelocity);
+		}
+		
 		//update path progress
 		UpdatePathProgressDelegate();
 		
@@ -192,6 +207,29 @@ public partial class EpiGlobeSlider : MonoBehaviour
 		// Auto-move starts once the slider is at or below the height of either point.
 		if(transform.position.y <= Point1.transform.position.y || transform.position.y <= Point2.transform.position.y)
 			DoingAutoMove = true;
+	}
+	
+	void SetOffTowards(Vector3 finger)
+	{
+		EpiGlobePoint best = null;
+		float bestDot = 0.5f;
+		foreach(var a in Point2.Connections)
+		{
+			float dot = Vector3.Dot((a.transform.position - transform.position).normalized, (finger - transform.position).normalized);
+			if(dot > bestDot)
+			{
+				best = a;
+				bestDot = dot;
+			}
+		}
+		
+		if(best == null)
+			return;
+		Point1 = Point2;
+		Point2 = best;
+		
+		if(OnSwitchedToPath != null)
+			OnSwitchedToPath(Point1, Point2);
 	}
 	
 	public void TouchEnd(ControlManagerBase.TouchInfo touch)

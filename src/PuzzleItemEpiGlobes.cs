@@ -58,6 +58,7 @@ public class PuzzleItemEpiGlobes : PuzzleItemBase
 		// Rebuilt on every switch. Only the first turn path touching either point is used.
 		CurrentPathGlobes = new List<EpiGlobeGlobe>();
 		CurrentTurnPath = null;
+		CurrentPathStartPoint = startPoint;
 		
 		foreach(var a in TurnPaths)
 			if(a.PointOnPath == startPoint || a.PointOnPath == endPoint)
@@ -84,8 +85,9 @@ public class PuzzleItemEpiGlobes : PuzzleItemBase
 		if(CurrentTurnPath == null)
 			return;
 		
-		// Hides when no globe is disabled and reveals otherwise.
-		if(Globes.Find(a => a.enabled == false) == null)
+		// Reveals once every globe is solved and hides otherwise.
+		AllGlobesSolved = Globes.Find(a => !a.IsSolved) == null;
+		if(!AllGlobesSolved)
 			CurrentTurnPath.Hide();
 		else
 			CurrentTurnPath.Reveal();

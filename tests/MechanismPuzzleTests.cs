@@ -221,8 +221,9 @@ public class MechanismPuzzleTests
     static Animation Anim(GameObject go, string clip)
     {
         Animation anim = go.AddComponent<Animation>();
-        anim.AddClip(new AnimationClip(), clip);
-        anim.clip = anim.GetClip(clip);
+        AnimationClip c = new AnimationClip();
+        c.name = clip;
+        anim.clip = c;
         return anim;
     }
 
@@ -322,5 +323,70 @@ public class MechanismPuzzleTests
         Assert.Equal(1, coin);
         EngineHost.RunSeconds(3, 0.02f);
         Assert.Equal(1, coin);
+    }
+
+    [Fact]
+    public void EpiGlobesSliderTravelsPointToPointAndSolvesThePuzzleOnce()
+    {
+        Fresh();
+        // S - A - B in a row; the globe below carries the S - A path, the turn path sits at A.
+        EpiGlobePoint[] points = new EpiGlobePoint[3];
+        for (int i = 0; i < 3; i++)
+        {
+            points[i] = Part<EpiGlobePoint>("Point" + "SAB"[i], null, new Vector3(2 * i - 2, 0, 10));
+            points[i].Connections = new List<EpiGlobePoint>();
+        }
+        points[0].Connections.Add(points[1]);
+        points[1].Connections.AddRange(new[] { points[0], points[2] });
+        points[2].Connections.Add(points[1]);
+        GameObject globeGo = Body("Globe", new Vector3(-1, -2, 10));
+        EpiGlobeGlobe globe = globeGo.AddComponent<EpiGlobeGlobe>();
+        EpiGlobeGlobe.Connection link = new EpiGlobeGlobe.Connection();
+        link.ConnectedPoint1 = points[0];
+        link.ConnectedPoint2 = points[1];
+        globe.Connections = new List<EpiGlobeGlobe.Connection> { link };
+        globe.Gear = Part<Movement>("Gear", globeGo.transform, globeGo.transform.position).transform;
+        EpiGlobesTurnPath turn = Part<EpiGlobesTurnPath>("TurnPath", null, Vector3.zero);
+        turn.PointOnPath = points[1];
+        Animation switchAnim = Anim(turn.gameObject, "Switch");
+        switchAnim.wrapMode = WrapMode.ClampForever;
+        turn.SwitchAnimations = new List<Animation> { switchAnim };
+        GameObject sliderGo = Body("GlobeSlider", points[0].transform.position);
+        EpiGlobeSlider slider = sliderGo.AddComponent<EpiGlobeSlider>();
+        slider.InitialPoint1 = points[0];
+        slider.InitialPoint2 = points[1];
+        slider.MaxSliderVelocity = 0.2f;
+        slider.AutoMoveVelocity = 0.25f;
+        slider.TransitionDistSq = 0.01f;
+        slider.VelocityForMaxAudio = 1;
+        PuzzleItemEpiGlobes puzzle = new GameObject("EpiGlobes").AddComponent<PuzzleItemEpiGlobes>();
+        puzzle.Globes = new List<EpiGlobeGlobe> { globe };
+        puzzle.Points = new List<EpiGlobePoint>(points);
+        puzzle.Slider = slider;
+        puzzle.TurnPaths = new List<EpiGlobesTurnPath> { turn };
+        int solved = 0;
+        puzzle.SolvedEventHandler += delegate { solved++; };
+        EngineHost.RunFrame(0.02f);
+        // Drags the slider from where it stands by the offset, then lets it finish its move.
+        Action<Vector3> push = offset =>
+        {
+            Drag(Screen(sliderGo.transform.position), Screen(sliderGo.transform.position + offset), 4);
+            EngineHost.RunFrames(20, 0.02f);
+        };
+
+        push(Vector3.right);
+        Assert.Equal(0f, Vector3.Distance(sliderGo.transform.position, points[1].transform.position), 3);
+        EngineHost.RunFrames(20, 0.02f);
+        Assert.Equal(0f, Vector3.Distance(sliderGo.transform.position, points[1].transform.position), 3);
+        push(Vector3.up);
+        Assert.Equal(0f, Vector3.Distance(sliderGo.transform.position, points[1].transform.position), 3);
+        Assert.False(globe.IsSolved || turn.IsSolved || puzzle.IsSolved);
+
+        push(Vector3.right);
+        Assert.Equal(0f, Vector3.Distance(sliderGo.transform.position, points[2].transform.position), 3);
+        Assert.True(globe.IsSolved);
+        EngineHost.RunFrames(60, 0.02f);
+        Assert.Equal(switchAnim["Switch"].length, switchAnim["Switch"].time);
+        Assert.Equal(1, solved);
     }
 }
