@@ -378,11 +378,8 @@ namespace UnityEngine
                 {
                     MonoBehaviour b = c as MonoBehaviour;
                     if (b == null || !b.m_started || !Running(b)) continue;
-                    for (Type t = b.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
-                    {
-                        MethodInfo m = t.GetMethod("OnRenderImage", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, new Type[] { typeof(RenderTexture), typeof(RenderTexture) }, null);
-                        if (m != null) { effects.Add(new KeyValuePair<MonoBehaviour, MethodInfo>(b, m)); break; }
-                    }
+                    MethodInfo m = RenderImageOf(b.GetType());
+                    if (m != null) effects.Add(new KeyValuePair<MonoBehaviour, MethodInfo>(b, m));
                 }
                 RenderTexture source = RenderTexture.GetTemporary(Screen.width, Screen.height);
                 for (int i = 0; i < effects.Count; i++)
@@ -395,6 +392,17 @@ namespace UnityEngine
                 }
                 if (effects.Count == 0) RenderTexture.ReleaseTemporary(source);
             }
+        }
+
+        // A script type's OnRenderImage(source, dest), its own or inherited, looked up once.
+        static Dictionary<Type, MethodInfo> s_renderImage = new Dictionary<Type, MethodInfo>();
+        static MethodInfo RenderImageOf(Type type)
+        {
+            MethodInfo m;
+            if (s_renderImage.TryGetValue(type, out m)) return m;
+            for (Type t = type; m == null && t != typeof(MonoBehaviour); t = t.BaseType)
+                m = t.GetMethod("OnRenderImage", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, new Type[] { typeof(RenderTexture), typeof(RenderTexture) }, null);
+            return s_renderImage[type] = m;
         }
 
         static void Phase(List<MonoBehaviour> all, string message)
