@@ -21,6 +21,7 @@ public class PuzzleItemLightBeam : PuzzleItemBase
 		
 		foreach(var a in Mirrors)
 			a.ParentPuzzle = this;
+		UpdateEnabledFromState();
 	}
 	
 	protected override void OnSetState(PuzzleStates state)

@@ -214,8 +214,7 @@ public class PuzzleItemPiano : PuzzleItemBase
 	// called at the end of each phrase. uses the end pauses to play the next phrase
 	private void PlayPhraseFinished(PianoDrum.Phrase phrase)
 	{
-		// Only a non-final phrase queues the next DrumPhrase coroutine. The last phrase ends
-		// playback.
+		// A non-final phrase queues the next DrumPhrase coroutine. The last phrase opens the cover.
 		for (int i = 0; i < Drum.Phrases.Count; ++i)
 		{
 			if (Drum.Phrases[i] == phrase)
@@ -223,6 +222,10 @@ public class PuzzleItemPiano : PuzzleItemBase
 				if (i != Drum.Phrases.Count - 1)
 				{
 					SmartStartCoroutine("DrumPhrase", Drum.PlaySpeed);
+				}
+				else
+				{
+					PlayAllPhrasesFinished();
 				}
 			}
 		}

@@ -51,12 +51,17 @@ public class TimedPuzzleChain : SaveableComponent
         TimeRemaining = TimeLimit;
         // The warning source is created at start, and its volume is raised in the last 5 seconds.
         FiveSecondsSource = FiveSecondsLeftClip.Play(Vector3.zero, transform);
+        FiveSecondsSource.loop = true;
     }
 
     void Update()
     {
+        // The warning is silent while the timer is stopped.
         if (!TimerRunning)
+        {
+            FiveSecondsSource.volume = 0;
             return;
+        }
 
         TimeRemaining -= Time.deltaTime;
 

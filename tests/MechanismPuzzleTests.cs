@@ -160,6 +160,7 @@ public class MechanismPuzzleTests
         Fresh();
         GameObject go = new GameObject("LightBeam");
         var puzzle = go.AddComponent<PuzzleItemLightBeam>();
+        puzzle.ActiveNoise = new AudioClip();
         puzzle.Mirrors = new();
         for (int i = 0; i < 2; i++)
         {
@@ -186,7 +187,9 @@ public class MechanismPuzzleTests
         slide(0, 2);
         Assert.Equal(0f, puzzle.Mirrors[0].transform.position.x);
         Assert.True(lit(first) && !puzzle.IsSolved);
+        Assert.False(go.GetComponent<AudioSource>().isPlaying);
         new SetPuzzleStateAction().In(PuzzleItemBase.PuzzleStates.Running, new[] { go });
+        Assert.True(go.GetComponent<AudioSource>().isPlaying);
         slide(1, 2);
         Assert.False(lit(second) || lit(puzzle.SolvedBeam));
         slide(0, 2);
@@ -241,8 +244,9 @@ public class MechanismPuzzleTests
         var button = Body("PianoButton", new Vector3(0, -3, 10)).AddComponent<PuzzleItemButton>();
         // The scene's graph passes the button's press on to the piano.
         button.OnButtonPressed += delegate { piano.OnButtonPressed(); };
-        int unlocked = 0, coin = 0;
+        int unlocked = 0, coin = 0, demos = 0;
         piano.OnUnlockComboPlayed += delegate { unlocked++; };
+        piano.OnPlayedAllPhrases += delegate { demos++; };
         piano.OnInsertCoinPhraseFinished += delegate { coin++; };
         EngineHost.RunFrame(0.02f);
         Action<int[]> play = notes => { foreach (int i in notes) Tap(Screen(keys[i])); };
@@ -260,7 +264,10 @@ public class MechanismPuzzleTests
         play(new[] { 0, 2 });
         Tap(Screen(button));
         Assert.True(unlocked == 1 && demoPlays());
-        EngineHost.RunSeconds(1.5f, 0.02f);
+        EngineHost.RunSeconds(0.8f, 0.02f);
+        Assert.False(piano.DrumCover.isPlaying);
+        EngineHost.RunSeconds(0.7f, 0.02f);
+        Assert.True(demos == 1 && piano.DrumCover.isPlaying);
         // A wrong note: the drum plays its phrase again before the replay counts.
         play(new[] { 2 });
         Assert.True(demoPlays());

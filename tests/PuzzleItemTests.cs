@@ -388,11 +388,15 @@ public class PuzzleItemTests
         Assert.Equal(90f, a.Door.transform.localEulerAngles.y, 1);
         Assert.Equal(90f, b.Door.transform.localEulerAngles.y, 1);
         Assert.Equal(15f, b.TimerNeedle.transform.localEulerAngles.y, 0);
+        // The warning is heard only with under five seconds left.
+        AudioSource warningA = a.GetComponentInChildren<AudioSource>(), warningB = b.GetComponentInChildren<AudioSource>();
+        Assert.Equal((0f, 1f, true), (warningA.volume, warningB.volume, warningB.isPlaying));
 
         EngineHost.RunSeconds(4, 0.02f);
         Assert.Equal(0f, a.Door.transform.localEulerAngles.y, 1);
         Assert.Equal(0f, b.Door.transform.localEulerAngles.y, 1);
         Assert.Equal(1, unsolved);
+        Assert.Equal(0, warningB.volume);
         float needle = a.TimerNeedle.transform.localEulerAngles.y;
         EngineHost.RunSeconds(1, 0.02f);
         Assert.Equal(needle, a.TimerNeedle.transform.localEulerAngles.y);

@@ -128,14 +128,15 @@ namespace UnityEngine
     // Plays its clip silently for the clip's length (scaled by pitch); one-shots count as playing until they end.
     public class AudioSource : Behaviour
     {
-        float m_time;
+        float m_time, m_volume = 1f;
         bool m_playing, m_paused;
         List<float> m_oneShots = new List<float>();
 
         public AudioClip clip { get; set; }
         public bool loop { get; set; }
         public bool mute { get; set; }
-        public float volume { get; set; } = 1f;
+        // As in the engine, the volume stays within 0..1.
+        public float volume { get { return m_volume; } set { m_volume = Mathf.Clamp01(value); } }
         public float pitch { get; set; } = 1f;
         public float minDistance { get; set; } = 1f;
         public float maxDistance { get; set; } = 500f;
