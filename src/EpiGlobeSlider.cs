@@ -22,6 +22,7 @@ public partial class EpiGlobeSlider : MonoBehaviour
 	public float VelocityForMaxAudio;
 	
 	AudioSource SlideSource;
+	Vector3 PreviousPosition;
 	
 	public delegate void SwitchedToPathDelegate(EpiGlobePoint startPoint, EpiGlobePoint endPoint);
 	public delegate void PathProgressDelegate(EpiGlobePoint startPoint, EpiGlobePoint endPoint, float progress);
@@ -55,7 +56,7 @@ public partial class EpiGlobeSlider : MonoBehaviour
 		
 		
 		//set up source
-		SlideSource = Misc.CreateAudioSource(gameObject, SlideLoop, true, true);
+		SlideSource = Misc.CreateAudioSource(gameObject, SlideLoop, true, false);
 	}
 	
 	public void Update()
@@ -113,7 +114,7 @@ public partial class EpiGlobeSlider : MonoBehaviour
 	private void UpdatePathProgressDelegate()
 	{
 		if(OnPathProgress != null)
-			OnPathProgress(Point1, Point2, Vector3.Dot((transform.position - Point1.transform.position).normalized, (Point2.transform.position - Point1.transform.position).normalized));
+			OnPathProgress(Point1, Point2, Vector3.Distance(transform.position, Point1.transform.position) / Vector3.Distance(Point1.transform.position, Point2.transform.position));
 	}
 	
 	//going to replace the other point with the point passed in here, and create a path from the fixed point
@@ -175,6 +176,7 @@ public partial class EpiGlobeSlider : MonoBehaviour
 			SlideSource.volume = 0f;
 			SlideSource.Stop();
 			SlideSource.Play();
+			PreviousPosition = transform.position;
 		}
 	}
 	
@@ -200,9 +202,10 @@ public partial class EpiGlobeSlider : MonoBehaviour
 		//update path progress
 		UpdatePathProgressDelegate();
 		
-		//play sound
+		//play sound, as loud as the slider moved since the last touch move
 		if(SlideSource.isPlaying)
-			SlideSource.maxDistance = (MaxSliderVelocity/Time.deltaTime).InverseLerp(0f, VelocityForMaxAudio);
+			SlideSource.volume = (Vector3.Distance(PreviousPosition, transform.position)/Time.deltaTime).InverseLerp(0f, VelocityForMaxAudio);
+		PreviousPosition = transform.position;
 		
 		// Auto-move starts once the slider is at or below the height of either point.
 		if(transform.position.y <= Point1.transform.position.y || transform.position.y <= Point2.transform.position.y)

@@ -139,14 +139,16 @@ public partial class EpiRotateMazeSlider : SaveableComponent
 		Vector3 tangent = (PointOnPath(CurrentDist + 0.01f) - PointOnPath(CurrentDist - 0.01f)).normalized;
 		float wanted = Vector3.Dot(touchPoint - (slidePoint + PlaneNormal * VertOffset), tangent);
 		float step = Mathf.Clamp(wanted, -MaxVel * Time.deltaTime, MaxVel * Time.deltaTime);
+		float before = CurrentDist;
 		CurrentDist = Mathf.Clamp(CurrentDist + step, 0f, PathLength());
 		Align();
 		
 		if(MaxVel > 0f && Time.deltaTime > 0f)
-			SlideSource.volume = Mathf.Abs(step) / (MaxVel * Time.deltaTime);
+			SlideSource.volume = Mathf.Abs(CurrentDist - before) / (MaxVel * Time.deltaTime);
 		
+		// Only a move that brings the slider to an end hits it.
 		bool atStart = CurrentDist <= 0f, atEnd = CurrentDist >= PathLength();
-		if(step != 0f && (atStart || atEnd))
+		if(CurrentDist != before && (atStart || atEnd))
 		{
 			if(HitEndClip.Count > 0)
 				AudioSource.PlayClipAtPoint(HitEndClip[Random.Range(0, HitEndClip.Count)], transform.position);

@@ -71,22 +71,29 @@ public class PuzzleItemEpiGlobes : PuzzleItemBase
 			foreach(var a in Globes)
 				if(a.Connections.Find((Predicate) => (Predicate.ConnectedPoint1 == startPoint || Predicate.ConnectedPoint1 == endPoint) && (Predicate.ConnectedPoint2 == startPoint || Predicate.ConnectedPoint2 == endPoint)) != null)
 					CurrentPathGlobes.Add(a);
+		
+		foreach(var a in CurrentPathGlobes)
+			a.SliderJoinedPath(startPoint);
 	}
 	
 	void SliderPathProgress(EpiGlobePoint startPoint, EpiGlobePoint endPoint, float progress)
 	{
-		// Every globe gets the progress, not only those on the current path.
-		foreach(var a in Globes)
+		// Only the globes under the current path follow the slider; its first path is known from
+		// its first report.
+		if(CurrentPathGlobes == null)
+			SliderSwitchedPath(startPoint, endPoint);
+		foreach(var a in CurrentPathGlobes)
 			a.SliderPathProgress(progress);
 	}
 	
 	void GlobeSolvedChanged()
 	{
+		AllGlobesSolved = Globes.Find(a => !a.IsSolved) == null;
+		PathSolvedChanged();
 		if(CurrentTurnPath == null)
 			return;
 		
 		// Reveals once every globe is solved and hides otherwise.
-		AllGlobesSolved = Globes.Find(a => !a.IsSolved) == null;
 		if(!AllGlobesSolved)
 			CurrentTurnPath.Hide();
 		else
@@ -94,11 +101,11 @@ public class PuzzleItemEpiGlobes : PuzzleItemBase
 	}
 	
 	/// <summary>
-	/// The puzzle is solved once every turn path is.
+	/// The puzzle is solved once every globe and every turn path is.
 	/// </summary>
 	void PathSolvedChanged()
 	{
-		if(!Solved && TurnPaths.Find(a => !a.IsSolved) == null)
+		if(!Solved && AllGlobesSolved && TurnPaths.Find(a => !a.IsSolved) == null)
 		{
 			Solved = true;
 			ItemSolved();

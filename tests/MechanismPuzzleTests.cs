@@ -281,7 +281,7 @@ public class MechanismPuzzleTests
     }
 
     [Fact]
-    public void EpiGlobesSliderTravelsPointToPointAndSolvesThePuzzleOnce()
+    public void EpiGlobesGearFollowsTheSliderBothWaysAndThePuzzleSolvesOnceItsGlobeIs()
     {
         Fresh();
         // S - A - B in a row; the globe below carries the S - A path, the turn path is at A.
@@ -292,7 +292,7 @@ public class MechanismPuzzleTests
         points[1].Connections = new() { points[0], points[2] };
         points[2].Connections = new() { points[1] };
         var globe = Body("Globe", new Vector3(-1, -2, 10)).AddComponent<EpiGlobeGlobe>();
-        globe.Connections = new() { new EpiGlobeGlobe.Connection { ConnectedPoint1 = points[0], ConnectedPoint2 = points[1] } };
+        globe.Connections = new() { new EpiGlobeGlobe.Connection { ConnectedPoint1 = points[0], ConnectedPoint2 = points[1], PathIsLeftOfGear = true } };
         globe.Gear = Part<Movement>("Gear", globe.transform, -1, -2).transform;
         var turn = Part<EpiGlobesTurnPath>("TurnPath", null, 0, 0);
         turn.PointOnPath = points[1];
@@ -305,6 +305,8 @@ public class MechanismPuzzleTests
         slider.MaxSliderVelocity = 0.2f;
         slider.AutoMoveVelocity = 0.25f;
         slider.TransitionDistSq = 0.01f;
+        slider.SlideLoop = new AudioClip();
+        slider.VelocityForMaxAudio = 10;
         var puzzle = new GameObject("EpiGlobes").AddComponent<PuzzleItemEpiGlobes>();
         puzzle.Globes = new() { globe };
         puzzle.Points = new(points);
@@ -313,21 +315,79 @@ public class MechanismPuzzleTests
         int solved = 0;
         puzzle.SolvedEventHandler += delegate { solved++; };
         EngineHost.RunFrame(0.02f);
-        // Drags the slider the way given, lets it finish its move, and tells where it ended.
+        AudioSource slide = slider.GetComponent<AudioSource>();
+        Assert.False(slide.isPlaying);
+        // Drags the slider the way given, lets it finish its move, and tells where it ended; keeps
+        // the loudest slide sound and where the gear was heading on each frame of the drag.
+        float loudest = 0;
+        var gearTargets = new List<float>();
         Func<Vector3, int> push = way =>
         {
-            Drag(Screen(slider), Screen(slider.transform.position + way), 4);
+            Vector3 from = Screen(slider), to = Screen(slider.transform.position + way);
+            loudest = 0;
+            gearTargets.Clear();
+            for (int i = 0; i <= 4; i++)
+            {
+                Mouse(Vector3.Lerp(from, to, i / 4f), true);
+                loudest = Mathf.Max(loudest, slide.isPlaying ? slide.volume : 0);
+                gearTargets.Add(globe.Gear.GetComponent<Movement>().target.z);
+            }
+            Mouse(to, false);
             EngineHost.RunFrames(30, 0.02f);
             return Array.FindIndex(points, p => Vector3.Distance(p.transform.position, slider.transform.position) < 0.001f);
         };
 
+        // To A and straight back solves nothing.
+        Assert.True(push(Vector3.right) == 1 && loudest > 0.5f && !slide.isPlaying);
+        Assert.True(push(Vector3.left) == 0 && solved == 0);
         Assert.Equal(1, push(Vector3.right));
+        Assert.Contains(gearTargets, t => t > 45 && t < 135);
+        Assert.Equal(180f, globe.Gear.localEulerAngles.z, 1);
         Assert.Equal(1, push(Vector3.up));
-        Assert.False(globe.IsSolved || turn.IsSolved || puzzle.IsSolved);
+        Assert.False(globe.IsSolved || puzzle.IsSolved);
         Assert.Equal(2, push(Vector3.right));
         Assert.True(globe.IsSolved);
         EngineHost.RunFrames(60, 0.02f);
         Assert.Equal(1f, switches["Switch"].time);
         Assert.Equal(1, solved);
+        // Back over the solved globe the gear turns back, and the slider keeps taking drags.
+        Assert.Equal(1, push(Vector3.left));
+        Assert.Equal(0, push(Vector3.left));
+        Assert.Equal(0f, globe.Gear.localEulerAngles.z, 1);
+        Assert.True(push(Vector3.right) == 1 && solved == 1);
+    }
+
+    [Fact]
+    public void EpiRotateMazeSliderHitsTheSolutionOnceWhenItReachesIt()
+    {
+        Fresh();
+        var centre = new GameObject("MazeCentre").transform;
+        centre.position = new Vector3(-3, 0, 10);
+        centre.eulerAngles = new Vector3(-90, 0, 0);
+        var start = Part<EpiRotateMazeCorner>("Start", null, -2, 0);
+        var end = Part<EpiRotateMazeCorner>("End", null, 2, 0);
+        start.FixedConnections = new() { end };
+        end.FixedConnections = new();
+        // Set up before it wakes, as a scene's slider is.
+        GameObject go = Body("MazeSlider", start.transform.position);
+        go.SetActive(false);
+        var slider = go.AddComponent<EpiRotateMazeSlider>();
+        slider.CurrentPoint1 = start;
+        slider.CurrentPoint2 = end;
+        slider.SolutionPoint = end;
+        slider.MazeCenter = centre;
+        slider.MaxVel = 50;
+        slider.HitEndClip = new() { new AudioClip() };
+        int hits = 0;
+        slider.OnHitSolution += delegate { hits++; };
+        go.SetActive(true);
+        EngineHost.RunFrame(0.02f);
+
+        // The finger goes past the solution and stays there.
+        for (int i = 0; i <= 20; i++)
+            Mouse(Screen(new Vector3(Mathf.Min(-2 + i * 0.5f, 4), 0, 10)), true);
+        Mouse(Screen(new Vector3(4, 0, 10)), false);
+        Assert.Equal(2f, slider.transform.position.x, 3);
+        Assert.Equal(1, hits);
     }
 }
