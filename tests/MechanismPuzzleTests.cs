@@ -23,11 +23,15 @@ public class MechanismPuzzleTests
 
     static Vector3 Screen(Component c) => Screen(c.transform.position);
 
-    // Presses at from, moves to to in steps (a frame each) and lets go there.
-    static void Drag(Vector3 from, Vector3 to, int steps = 8)
+    // Presses at from, moves to to in steps (a frame each, after which eachFrame looks on) and
+    // lets go there.
+    static void Drag(Vector3 from, Vector3 to, int steps = 8, Action eachFrame = null)
     {
         for (int i = 0; i <= steps; i++)
+        {
             Mouse(Vector3.Lerp(from, to, (float)i / steps), true);
+            eachFrame?.Invoke();
+        }
         Mouse(to, false);
     }
 
@@ -323,16 +327,13 @@ public class MechanismPuzzleTests
         var gearTargets = new List<float>();
         Func<Vector3, int> push = way =>
         {
-            Vector3 from = Screen(slider), to = Screen(slider.transform.position + way);
             loudest = 0;
             gearTargets.Clear();
-            for (int i = 0; i <= 4; i++)
+            Drag(Screen(slider), Screen(slider.transform.position + way), 4, () =>
             {
-                Mouse(Vector3.Lerp(from, to, i / 4f), true);
                 loudest = Mathf.Max(loudest, slide.isPlaying ? slide.volume : 0);
                 gearTargets.Add(globe.Gear.GetComponent<Movement>().target.z);
-            }
-            Mouse(to, false);
+            });
             EngineHost.RunFrames(30, 0.02f);
             return Array.FindIndex(points, p => Vector3.Distance(p.transform.position, slider.transform.position) < 0.001f);
         };
