@@ -16,18 +16,20 @@ public class CogHandle : PuzzleItemRotateBase
 		
 		try
 		{
-			// A null touch yields -1, so only a live touch whose normal has not changed drives the
-			// first entry. Any exception, including an empty list, is swallowed.
-			if(Mathf.Approximately(Touch == null
-				? -1f
-				: Mathf.Acos(Vector3.Dot(PreviousTouchNormal, TouchNormal)), 0f))
+			// A null touch yields 0, so only a live touch whose normal turned with the handle drives
+			// the entries. An exception is logged.
+			if(!Mathf.Approximately(Touch == null
+				? 0f
+				: Vector3.Angle(PreviousTouchNormal, TouchNormal), 0f))
 			{
-				DrivenObjects[0].ParentRotated(NumTeeth);
+				foreach(ICogDriven driven in DrivenObjects)
+					driven.ParentRotated(NumTeeth);
 				return;
 			}
 		}
 		catch(System.Exception e)
 		{
+			Debug.LogException(e);
 		}
 	}
 }

@@ -317,7 +317,7 @@ public class PuzzleItemTests
     }
 
     [Fact]
-    public void HeldCogHandleDrivesCogTrainUntilTheRackReportsItsTop()
+    public void WoundCogHandleDrivesCogTrainUntilTheRackReportsItsTop()
     {
         Fresh();
         GameObject handleGo = Body("Handle", new Vector3(0, 0, 10));
@@ -337,14 +337,15 @@ public class PuzzleItemTests
         EngineHost.RunFrame(0.02f);
         Assert.Equal(8f, cog.GetRotationLimit(8), 3);
 
+        // the handle is wound round its middle
         for (int i = 0; i < 30; i++)
-            Mouse(Centre + new Vector3(0, 20, 0), true);
+            Mouse(Centre + new Vector3(Mathf.Cos(i * 0.1f), Mathf.Sin(i * 0.1f), 0) * 20, true);
         Assert.True(rack.transform.localPosition.z > 0.1f && rack.transform.localPosition.z < 0.5f);
         Assert.True(Mathf.DeltaAngle(0f, cog.transform.localEulerAngles.z) < -1f);
         Assert.Equal(0, tops);
 
-        for (int i = 0; i < 40; i++)
-            Mouse(Centre + new Vector3(0, 20, 0), true);
+        for (int i = 30; i < 70; i++)
+            Mouse(Centre + new Vector3(Mathf.Cos(i * 0.1f), Mathf.Sin(i * 0.1f), 0) * 20, true);
         Mouse(Centre + new Vector3(0, 20, 0), false);
         Assert.Equal(0.5f, rack.transform.localPosition.z, 3);
         Assert.Equal(1, tops);

@@ -178,26 +178,41 @@ public class RotatePuzzleTests
         return cog;
     }
 
+    // Winds the handle in the middle round, a finger 20 pixels out from it, for some frames, then holds it still a second and lets go.
+    static void Crank(int frames)
+    {
+        Vector3 at = Centre;
+        for (int i = 0; i < frames + 50; i++)
+        {
+            if (i < frames)
+                at = Centre + new Vector3(Mathf.Cos(i * 0.1f), Mathf.Sin(i * 0.1f), 0) * 20;
+            Mouse(at, true);
+        }
+        Mouse(at, false);
+    }
+
     [Fact]
     public void DrivenCogCountsTeethAndAlignsBothWays()
     {
         Fresh();
         CogHandle handle = Make<CogHandle>("Handle", 0);
         handle.NumTeeth = 40;
-        DrivenCog cog = Cog("Cog", 0.5f);
+        DrivenCog cog = Cog("Cog", 0.5f), other = Cog("Other", 0);
         handle.DrivenObjects.Add(cog);
+        handle.DrivenObjects.Add(other);
         DrivenCog at30 = Cog("At30", 30 / 45f), at10 = Cog("At10", 10 / 45f), at20 = Cog("At20", 20 / 45f);
         int teeth = 0;
         cog.OnHitZero += delegate { teeth++; };
         EngineHost.RunFrame(0.02f);
         cog.SetCogEnabled(true);
+        other.SetCogEnabled(true);
 
-        // the handle held turns the cog 40 degrees a second about its own z, as set by its tooth offset
-        Mouse(Centre, true);
-        EngineHost.RunSeconds(3, 1 / 30f);
-        Mouse(Centre, false);
+        // the handle wound turns every cog on it 40 degrees a second about its own z, as set by its tooth
+        // offset; held still it turns nothing
+        Crank(150);
         Assert.Equal(2, teeth);
         Assert.Equal(Mathf.Repeat(22.5f - 120, 360), cog.transform.localEulerAngles.z, 1);
+        Assert.Equal(Mathf.Repeat(-120, 360), other.transform.localEulerAngles.z, 1);
         Assert.Equal(Vector3.forward, cog.transform.forward);
 
         at30.AlignToCog(at10);
@@ -228,9 +243,7 @@ public class RotatePuzzleTests
         EngineHost.RunFrame(0.02f);
         Assert.Equal(-0.5f, rack.transform.localPosition.z, 3);
 
-        Mouse(Centre, true);
-        EngineHost.RunSeconds(1, 0.02f);
-        Mouse(Centre, false);
+        Crank(50);
 
         Assert.Equal(-1.0f, rack.transform.localPosition.z, 3);
         Assert.Equal(new[] { "bottom" }, limits.ToArray());
