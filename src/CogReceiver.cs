@@ -62,8 +62,8 @@ public class CogReceiver : PuzzleItemReceiveInventory
             item.Remove();
 		}
 		
-		// This runs even for a null item.
-		CogComp.enabled = EnableCogWhenPlaced;
+		// A null item leaves the driven cog off.
+		CogComp.enabled = EnableCogWhenPlaced && item != null;
 	}
    
 	 public override void TouchStart (ControlManagerBase.TouchInfo touch)
@@ -105,6 +105,13 @@ public class CogReceiver : PuzzleItemReceiveInventory
 		// Acts only when the saved name differs from the cog now in place.
 		if((data.CurrentCogName.Length == 0 && CurrentCog != null) || (data.CurrentCogName.Length > 0 && CurrentCog == null) || (CurrentCog != null && data.CurrentCogName != CurrentCog.gameObject.name))
 		{
+			// An empty name takes the cog now in place out.
+			if(data.CurrentCogName.Length == 0)
+			{
+				ReceiveItem(null);
+				return;
+			}
+			
 			// Matched by GameObject name, so cog names in ValidCogs must be unique.
 			foreach(var a in ValidCogs)
 			{
@@ -119,6 +126,13 @@ public class CogReceiver : PuzzleItemReceiveInventory
 			GameObject loadedItem = FileStorage.LoadPuzzleItem(data.CurrentCogName, transform.position);
 			if(loadedItem == null)
 				Debug.Log("ERRRRROOORRRR! SPECIFIED COG NOT FOUND: " + data.CurrentCogName, this);
+			else
+			{
+				// The loaded cog was saved in this socket, so it fits it, and keeps its name for the next save.
+				loadedItem.name = data.CurrentCogName;
+				ValidCogs.Add(loadedItem.GetComponent<InventoryItem>());
+				ReceiveItem(ValidCogs[ValidCogs.Count - 1]);
+			}
 		}
 	}
 	

@@ -130,6 +130,33 @@ public class InventoryHintTests
     }
 
     [Fact]
+    public void SaveWithTheSocketEmptyTakesThePlacedCogBackOut()
+    {
+        string dir = Fresh();
+        EngineHost.RegisterScene("Room", BuildSocketRoom);
+        EngineHost.LoadScene("Room");
+        EngineHost.RunFrame(0.02f);
+        InventoryItem cog = GameObject.Find("Cog").GetComponent<InventoryItem>();
+        CogReceiver socket = GameObject.Find("Socket").GetComponent<CogReceiver>();
+        int removed = 0;
+        socket.CogRemoved += delegate { removed++; };
+        Tap(OnScreen("Cog"));
+        Tap(OnScreen("Cog"));
+        SaveManager.Instance.CreateDevSave("");
+        SaveManager.Instance.OnDestroy();
+
+        Tap(OnScreen("Socket"));
+        Tap(OnScreen("CogIcon"));
+        Assert.DoesNotContain(cog, InventoryManager.Instance.Items);
+
+        // the save made before puts the cog back in the bar and leaves the socket's cog off
+        SaveManager.Instance.LoadDevSave(Path.Combine(dir, "MainSaveFile0.xml"));
+        Assert.Equal(1, removed);
+        Assert.Contains(cog, InventoryManager.Instance.Items);
+        Assert.False(socket.GetComponent<DrivenCog>().enabled);
+    }
+
+    [Fact]
     public void JournalPageShowsEachTimeTheEntryIsRead()
     {
         Fresh();
