@@ -51,7 +51,7 @@ public class PuzzleItemFlint : PuzzleItemRotateBase
                 }
 
                 // Picks a random clip, so SparkNoises must not be empty.
-                audio.clip = SparkNoises[(int)(UnityEngine.Random.value * SparkNoises.Count)];
+                audio.clip = SparkNoises[UnityEngine.Random.Range(0, SparkNoises.Count)];
                 audio.volume = settings.SfxVolume;
                 audio.Play();
             }

@@ -24,9 +24,8 @@ public class TriggeredRotateSegments : PuzzleItemBase
     {
         base.Start();
 
-        // 360 / NumSegments is integer division; e.g. 7 gives 51 degrees per step, and 0 throws
-        // DivideByZeroException.
-        RotateToAngle(InitialSegment * (360 / NumSegments));
+        // Each step is 360 / NumSegments degrees; e.g. 7 gives 51.43 degrees per step.
+        RotateToAngle(InitialSegment * (360f / NumSegments));
         CurrentTargetSegment = InitialSegment;
     }
 
@@ -51,7 +50,7 @@ public class TriggeredRotateSegments : PuzzleItemBase
 
     void Update()
     {
-        float target = CurrentTargetSegment * (360 / NumSegments);
+        float target = CurrentTargetSegment * (360f / NumSegments);
 
         // Wraps the target into 0..360; e.g. segment -2 of 4 gives -180 and becomes 180.
         while (target < 0)
