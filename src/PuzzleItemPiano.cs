@@ -282,7 +282,7 @@ public class PuzzleItemPiano : PuzzleItemBase
 			if (WhiteKeys.Contains(hit.collider.GetComponent<PianoKey>()) || BlackKeys.Contains(hit.collider.GetComponent<PianoKey>()))
 			{
 				// don't repress a key if it's the same one that was pressed during TouchStart
-				if (hit.collider.GetComponent<PianoKey>() != CurrentKeys[touch.TouchId])
+				if (CurrentKeys.ContainsKey(touch.TouchId) && hit.collider.GetComponent<PianoKey>() != CurrentKeys[touch.TouchId])
 				{
 					// Sliding onto another key swaps only when CheckTapInHighlight accepts the
 					// render queues of both keys.
@@ -309,7 +309,7 @@ public class PuzzleItemPiano : PuzzleItemBase
 			if (WhiteKeys.Contains(hit.collider.GetComponent<PianoKey>()) || BlackKeys.Contains(hit.collider.GetComponent<PianoKey>()))
 			{
 				// don't rerelase a key if it's the same one that was pressed during TouchStart
-				if (hit.collider.GetComponent<PianoKey>() != CurrentKeys[touch.TouchId])
+				if (CurrentKeys.ContainsKey(touch.TouchId) && hit.collider.GetComponent<PianoKey>() != CurrentKeys[touch.TouchId])
 				{
 					if (CheckTapInHighlight(CurrentKeys[touch.TouchId].renderer.material.renderQueue) && CheckTapInHighlight(hit.collider.GetComponent<PianoKey>().renderer.material.renderQueue))
 					{

@@ -232,7 +232,9 @@ public class MechanismPuzzleTests
         drum.KeyDrumMaxAngle = 90;
         drum.KeyDrumAnimation = keyDrum.AddComponent<AnimationSaver>();
         drum.KeyDrumAnimName = "Turn";
-        GameObject go = new GameObject("Piano");
+        // The piano's case lies behind its keys.
+        GameObject go = Body("Piano", new Vector3(0, 0, 10.5f));
+        go.GetComponent<BoxCollider>().size = new Vector3(8, 2, 0.1f);
         foreach (PianoKey key in keys)
             key.transform.parent = go.transform;
         var piano = go.AddComponent<PuzzleItemPiano>();
@@ -262,6 +264,19 @@ public class MechanismPuzzleTests
             return keys[1].transform.localRotation != Quaternion.identity;
         };
 
+        // One finger holds key 2 while another begins on the case between keys and ends, or slides,
+        // on key 0 as the first lets go: key 2 comes up.
+        Func<int, Vector3, TouchPhase, Touch> finger = (id, p, phase) => new Touch { fingerId = id, position = p, phase = phase };
+        foreach (TouchPhase phase in new[] { TouchPhase.Ended, TouchPhase.Moved })
+        {
+            EngineHost.SetTouches(finger(0, Screen(keys[2]), TouchPhase.Began), finger(1, Screen(new Vector3(-1, 0, 10)), TouchPhase.Began));
+            EngineHost.RunFrame(0.02f);
+            EngineHost.SetTouches(finger(1, Screen(keys[0]), phase), finger(0, Screen(keys[2]), TouchPhase.Ended));
+            EngineHost.RunFrame(0.02f);
+            EngineHost.SetTouches(finger(1, Screen(keys[0]), TouchPhase.Ended));
+            EngineHost.RunFrame(0.02f);
+            Assert.Equal(Quaternion.identity, keys[2].transform.localRotation);
+        }
         play(new[] { 2, 0 });
         Tap(Screen(button));
         Assert.False(demoPlays());
