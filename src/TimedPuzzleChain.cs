@@ -124,8 +124,11 @@ public class TimedPuzzleChain : SaveableComponent
         next.PreviousInChain = this;
 
         NextInChain = next;
+        // Taken off first, so a link opened again after a timeout hears each event once.
+        NextInChain.TimedOutDelegate -= NextInChain.PreviousTimedOut;
         NextInChain.TimedOutDelegate += NextInChain.PreviousTimedOut;
 
+        NextInChain.Door.Closing -= NextPuzzleSolved;
         NextInChain.Door.Closing += NextPuzzleSolved;
     }
 
@@ -214,6 +217,20 @@ public class TimedPuzzleChain : SaveableComponent
         {
             ControlledPuzzles[i].enabled = SavedData.PuzzlesEnabled[i];
             ControlledPuzzles[i].puzzle.enabled = SavedData.PuzzleActive[i];
+        }
+
+        // The neighbours are found again by name, and this link hears its next link's timeout and
+        // door closing again.
+        if (!string.IsNullOrEmpty(SavedData.PreviousInChain))
+            PreviousInChain = GameObject.Find(SavedData.PreviousInChain).GetComponent<TimedPuzzleChain>();
+
+        if (!string.IsNullOrEmpty(SavedData.NextInChain))
+        {
+            NextInChain = GameObject.Find(SavedData.NextInChain).GetComponent<TimedPuzzleChain>();
+            NextInChain.TimedOutDelegate -= NextInChain.PreviousTimedOut;
+            NextInChain.TimedOutDelegate += NextInChain.PreviousTimedOut;
+            NextInChain.Door.Closing -= NextPuzzleSolved;
+            NextInChain.Door.Closing += NextPuzzleSolved;
         }
     }
 }

@@ -374,10 +374,17 @@ public class PuzzleItemTests
     public void TimedChainRunsOutAndClosesBothDoors()
     {
         Fresh();
-        new GameObject("Bonus").AddComponent<BonusTimeMarker>();
-        PuzzleItemButton puzzleA, puzzleB;
-        TimedPuzzleChain a = Link("A", 20, out puzzleA);
-        TimedPuzzleChain b = Link("B", 4, out puzzleB);
+        PuzzleItemButton puzzleA = null, puzzleB;
+        TimedPuzzleChain a = null, b = null;
+        // The room, built again as a scene is when its save is loaded.
+        EngineHost.RegisterScene("Chain", () =>
+        {
+            new GameObject("Managers").AddComponent<SaveManager>();
+            new GameObject("Bonus").AddComponent<BonusTimeMarker>();
+            a = Link("A", 20, out puzzleA);
+            b = Link("B", 4, out puzzleB);
+        });
+        EngineHost.LoadScene("Chain");
         int unsolved = 0;
         puzzleA.UnSolvedEventHandler += delegate { unsolved++; };
         EngineHost.RunFrame(0.02f);
@@ -400,5 +407,16 @@ public class PuzzleItemTests
         float needle = a.TimerNeedle.transform.localEulerAngles.y;
         EngineHost.RunSeconds(1, 0.02f);
         Assert.Equal(needle, a.TimerNeedle.transform.localEulerAngles.y);
+
+        // Opened again, saved and loaded with the timers running: B's timeout still closes A's door.
+        a.Open();
+        a.OpenNextDoorAndStartTimer(b);
+        EngineHost.RunSeconds(2, 0.02f);
+        SaveManager.Instance.RequestSave();
+        EngineHost.RunFrame(0.02f);
+        SaveManager.Instance.OnDestroy();
+        EngineHost.LoadScene("Chain");
+        EngineHost.RunSeconds(4, 0.02f);
+        Assert.Equal(0f, a.Door.transform.localEulerAngles.y, 1);
     }
 }
