@@ -86,7 +86,7 @@ public partial class EpiGlobeGlobe : MonoBehaviour
 		//if the lower of the two points is the POINT we're moving to, then that's the
 		//other connection
 		foreach(Connection c in Connections)
-			c.LowerConnectedPoint = c.ConnectedPoint1.transform.position.y > c.ConnectedPoint2.transform.position.y
+			c.LowerConnectedPoint = c.ConnectedPoint1.transform.position.y < c.ConnectedPoint2.transform.position.y
 				? c.ConnectedPoint1
 				: c.ConnectedPoint2;
 		
@@ -121,9 +121,9 @@ public partial class EpiGlobeGlobe : MonoBehaviour
 		// The velocity is recomputed for every new target so the gear heads straight there.
 		move.currentVelocity.z = move.ApproxVelocityToReachTarget(null);
 
-		// Unsolved again once both ends' PathToStart are set and point more than 45 degrees away
-		// from the line between the two points.
-		if(IsSolved && CurrentConnection.ConnectedPoint1.PathToStart != null && CurrentConnection.ConnectedPoint2.PathToStart != null && (Vector3.Angle(CurrentConnection.ConnectedPoint1.PathToStart.transform.position - CurrentConnection.ConnectedPoint1.transform.position, CurrentConnection.ConnectedPoint2.transform.position - CurrentConnection.ConnectedPoint1.transform.position) > 45 && Vector3.Angle(CurrentConnection.ConnectedPoint2.PathToStart.transform.position - CurrentConnection.ConnectedPoint2.transform.position, CurrentConnection.ConnectedPoint1.transform.position - CurrentConnection.ConnectedPoint2.transform.position) > 45))
+		// Unsolved again once both ends' PathToStart are set and either points more than 45 degrees
+		// away from the line between the two points.
+		if(IsSolved && CurrentConnection.ConnectedPoint1.PathToStart != null && CurrentConnection.ConnectedPoint2.PathToStart != null && (Vector3.Angle(CurrentConnection.ConnectedPoint1.PathToStart.transform.position - CurrentConnection.ConnectedPoint1.transform.position, CurrentConnection.ConnectedPoint2.transform.position - CurrentConnection.ConnectedPoint1.transform.position) > 45 || Vector3.Angle(CurrentConnection.ConnectedPoint2.PathToStart.transform.position - CurrentConnection.ConnectedPoint2.transform.position, CurrentConnection.ConnectedPoint1.transform.position - CurrentConnection.ConnectedPoint2.transform.position) > 45))
 		{
 			IsSolved = false;
 			if(OnSolvedChanged != null)

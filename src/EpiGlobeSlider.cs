@@ -79,7 +79,7 @@ public partial class EpiGlobeSlider : MonoBehaviour
 			//event for finished adjustment
 			//also check to see if we're close enough to reconnect to a new transition point
 			
-			Vector3 dest = Vector3.MoveTowards(transform.position, Point2.transform.position, AutoMoveVelocity);
+			Vector3 dest = Vector3.MoveTowards(transform.position, Point2.transform.position, AutoMoveVelocity * Time.deltaTime);
 			
 			float d1 = Vector3.SqrMagnitude(Point1.transform.position - Point2.transform.position);
 			float d2 = Vector3.SqrMagnitude(Point2.transform.position - transform.position);
@@ -125,9 +125,11 @@ public partial class EpiGlobeSlider : MonoBehaviour
 		
 		transform.position = fixedPoint.transform.position;
 		
-		// Each step links one more point that had no link, and points already linked are skipped.
-		// So the walk ends after at most as many steps as there are points.
-		fixedPoint.PathToStart = null;
+		// The links of earlier paths are cleared. Then each step links one more point that had no
+		// link, and points already linked are skipped, so the walk ends after at most as many steps
+		// as there are points.
+		foreach(EpiGlobePoint point in FindObjectsOfType(typeof(EpiGlobePoint)))
+			point.PathToStart = null;
 		Point2 = fixedPoint;
 			
 		EpiGlobePoint currentPoint = newPoint;

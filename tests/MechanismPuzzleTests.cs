@@ -299,58 +299,78 @@ public class MechanismPuzzleTests
         Assert.Equal(1, coin);
     }
 
-    [Fact]
-    public void EpiGlobesGearFollowsTheSliderBothWaysAndThePuzzleSolvesOnceItsGlobeIs()
+    // The points at the given places, a globe below carrying the given paths, and the puzzle with
+    // its slider on the first point, heading for the second.
+    static PuzzleItemEpiGlobes EpiGlobes(Vector2[] at, params (int, int, bool)[] paths)
     {
-        Fresh();
-        // S - A - B in a row; the globe below carries the S - A path, the turn path is at A.
-        var points = new EpiGlobePoint[3];
-        for (int i = 0; i < 3; i++)
-            points[i] = Part<EpiGlobePoint>("Point" + i, null, 2 * i - 2, 0);
-        points[0].Connections = new() { points[1] };
-        points[1].Connections = new() { points[0], points[2] };
-        points[2].Connections = new() { points[1] };
+        var points = new List<EpiGlobePoint>();
+        foreach (Vector2 p in at)
+            points.Add(Part<EpiGlobePoint>("Point" + points.Count, null, p.x, p.y));
         var globe = Body("Globe", new Vector3(-1, -2, 10)).AddComponent<EpiGlobeGlobe>();
-        globe.Connections = new() { new EpiGlobeGlobe.Connection { ConnectedPoint1 = points[0], ConnectedPoint2 = points[1], PathIsLeftOfGear = true } };
+        globe.Connections = new();
+        foreach (var (from, to, left) in paths)
+            globe.Connections.Add(new EpiGlobeGlobe.Connection { ConnectedPoint1 = points[from], ConnectedPoint2 = points[to], PathIsLeftOfGear = left });
         globe.Gear = Part<Movement>("Gear", globe.transform, -1, -2).transform;
-        var turn = Part<EpiGlobesTurnPath>("TurnPath", null, 0, 0);
-        turn.PointOnPath = points[1];
-        Animation switches = Anim(turn.gameObject, "Switch");
-        switches.wrapMode = WrapMode.ClampForever;
-        turn.SwitchAnimations = new() { switches };
         var slider = Body("GlobeSlider", points[0].transform.position).AddComponent<EpiGlobeSlider>();
         slider.InitialPoint1 = points[0];
         slider.InitialPoint2 = points[1];
         slider.MaxSliderVelocity = 0.2f;
-        slider.AutoMoveVelocity = 0.25f;
+        slider.AutoMoveVelocity = 12.5f;
         slider.TransitionDistSq = 0.01f;
         slider.SlideLoop = new AudioClip();
         slider.VelocityForMaxAudio = 10;
         var puzzle = new GameObject("EpiGlobes").AddComponent<PuzzleItemEpiGlobes>();
         puzzle.Globes = new() { globe };
-        puzzle.Points = new(points);
+        puzzle.Points = points;
         puzzle.Slider = slider;
-        puzzle.TurnPaths = new() { turn };
+        puzzle.TurnPaths = new();
+        return puzzle;
+    }
+
+    // Drags the globe slider the way given, lets it finish its move, and tells where it ended.
+    static int Push(PuzzleItemEpiGlobes puzzle, Vector3 way, Action eachFrame = null)
+    {
+        Transform slider = puzzle.Slider.transform;
+        Drag(Screen(slider), Screen(slider.position + way), 4, eachFrame);
+        EngineHost.RunFrames(30, 0.02f);
+        return puzzle.Points.FindIndex(p => Vector3.Distance(p.transform.position, slider.position) < 0.001f);
+    }
+
+    [Fact]
+    public void EpiGlobesGearFollowsTheSliderBothWaysAndThePuzzleSolvesOnceItsGlobeIs()
+    {
+        Fresh();
+        // S - A - B in a row; the globe below carries the S - A path, the turn path is at A.
+        var puzzle = EpiGlobes(new Vector2[] { new(-2, 0), new(0, 0), new(2, 0) }, (0, 1, true));
+        var points = puzzle.Points;
+        points[0].Connections = new() { points[1] };
+        points[1].Connections = new() { points[0], points[2] };
+        points[2].Connections = new() { points[1] };
+        var globe = puzzle.Globes[0];
+        var turn = Part<EpiGlobesTurnPath>("TurnPath", null, 0, 0);
+        turn.PointOnPath = points[1];
+        Animation switches = Anim(turn.gameObject, "Switch");
+        switches.wrapMode = WrapMode.ClampForever;
+        turn.SwitchAnimations = new() { switches };
+        puzzle.TurnPaths.Add(turn);
         int solved = 0;
         puzzle.SolvedEventHandler += delegate { solved++; };
         EngineHost.RunFrame(0.02f);
-        AudioSource slide = slider.GetComponent<AudioSource>();
+        AudioSource slide = puzzle.Slider.GetComponent<AudioSource>();
         Assert.False(slide.isPlaying);
-        // Drags the slider the way given, lets it finish its move, and tells where it ended; keeps
-        // the loudest slide sound and where the gear was heading on each frame of the drag.
+        // Pushes, keeping the loudest slide sound and where the gear was heading on each frame of
+        // the drag.
         float loudest = 0;
         var gearTargets = new List<float>();
         Func<Vector3, int> push = way =>
         {
             loudest = 0;
             gearTargets.Clear();
-            Drag(Screen(slider), Screen(slider.transform.position + way), 4, () =>
+            return Push(puzzle, way, () =>
             {
                 loudest = Mathf.Max(loudest, slide.isPlaying ? slide.volume : 0);
                 gearTargets.Add(globe.Gear.GetComponent<Movement>().target.z);
             });
-            EngineHost.RunFrames(30, 0.02f);
-            return Array.FindIndex(points, p => Vector3.Distance(p.transform.position, slider.transform.position) < 0.001f);
         };
 
         // To A and straight back solves nothing.
@@ -371,6 +391,28 @@ public class MechanismPuzzleTests
         Assert.Equal(0, push(Vector3.left));
         Assert.Equal(0f, globe.Gear.localEulerAngles.z, 1);
         Assert.True(push(Vector3.right) == 1 && solved == 1);
+    }
+
+    [Fact]
+    public void EpiGlobePathIsLinkedAfreshOnEachMoveAndItsGlobeUnsolvesWhenOneEndLeadsAway()
+    {
+        Fresh();
+        // S - A - B in a row and D above S, joined to S and A; the globe carries S - A and A - B.
+        var puzzle = EpiGlobes(new Vector2[] { new(-2, 0), new(0, 0), new(2, 0), new(-2, 3) }, (0, 1, true), (1, 2, true));
+        var p = puzzle.Points;
+        p[0].Connections = new() { p[1], p[3] };
+        p[1].Connections = new() { p[3], p[0], p[2] };
+        p[2].Connections = new() { p[1] };
+        p[3].Connections = new() { p[0], p[1] };
+        EngineHost.RunFrame(0.02f);
+
+        // To A, back to S and up to D: S and A each lead to the other.
+        Assert.True(Push(puzzle, Vector3.right) == 1 && Push(puzzle, Vector3.left) == 0 && Push(puzzle, Vector3.up) == 3);
+        Assert.True(p[0].PathToStart == p[1] && p[1].PathToStart == p[0] && puzzle.Globes[0].IsSolved);
+        // Down to A and on to B: A leads to S, and S now to D.
+        Assert.True(Push(puzzle, p[1].transform.position - p[3].transform.position) == 1 && Push(puzzle, Vector3.right) == 2);
+        Assert.True(p[0].PathToStart == p[3] && p[1].PathToStart == p[0]);
+        Assert.False(puzzle.Globes[0].IsSolved);
     }
 
     [Fact]
