@@ -25,7 +25,7 @@ public class RotateMazeCornerPoint : MonoBehaviour
                 point.FixedConnections.Add(this);
                 if (point.FixedConnections.Contains(point))
                 {
-                    break;
+                    continue;
                 }
 				
             }
