@@ -117,6 +117,37 @@ public class MechanismPuzzleTests
     }
 
     [Fact]
+    public void MazeSliderComesBackPartWayAlongItsPathFromASave()
+    {
+        Fresh();
+        RotateMazeSlider slider = null;
+        EngineHost.RegisterScene("Maze", () =>
+        {
+            new GameObject("GameCamera", typeof(Camera)).tag = "MainCamera";
+            new GameObject("Services").AddComponent<ControlManager>().gameObject.AddComponent<SaveManager>();
+            GameObject mazeGo = new GameObject("Maze");
+            mazeGo.AddComponent<PuzzleItemRotateMaze>();
+            var a = Corner("A", mazeGo.transform, -1, 0);
+            slider = Body("MazeSlider", new Vector3(1, 0, 10)).AddComponent<RotateMazeSlider>();
+            slider.transform.parent = mazeGo.transform;
+            slider.CurrentPoint1 = Corner("B", mazeGo.transform, 1, 0, a);
+            slider.CurrentPoint2 = a;
+            slider.MaxVel = 50;
+            slider.HitEndClip = new();
+        });
+        EngineHost.LoadScene("Maze");
+        EngineHost.RunFrame(0.02f);
+
+        Drag(Screen(slider), Screen(new Vector3(0, 0, 10)));
+        SaveManager.Instance.RequestSave();
+        EngineHost.RunFrame(0.02f);
+        SaveManager.Instance.OnDestroy();
+        EngineHost.LoadScene("Maze");
+        EngineHost.RunFrame(0.02f);
+        Assert.Equal(0f, slider.transform.position.x, 3);
+    }
+
+    [Fact]
     public void MusicBoxDrumTurnsTheShortWayToEachPositionWithTheRotateSoundUp()
     {
         Fresh();
