@@ -25,7 +25,7 @@ public class RotateMazePlate : PuzzleItemRotateSegments
         base.Update();
 
         //do click
-        if (TargetAngle > SegmentAngle * (CurrentMovingToSegment + 0.25f))
+        if (TargetAngle > SegmentAngle * CurrentMovingToSegment + Mathf.Abs(SegmentAngle) * 0.25f)
         {
             if (SegmentAngle > 0)
                 CurrentMovingToSegment++;
@@ -36,7 +36,7 @@ public class RotateMazePlate : PuzzleItemRotateSegments
             if (TurningTheDirectionAnimationWillBePlayed(CurrentMovingToSegment))
                 properties.audio.PlayOneShot(RotateClicks[UnityEngine.Random.Range(0, RotateClicks.Count)]);
         }
-        else if(TargetAngle < SegmentAngle * (CurrentMovingToSegment - 0.25f))
+        else if(TargetAngle < SegmentAngle * CurrentMovingToSegment - Mathf.Abs(SegmentAngle) * 0.25f)
         {
             if (SegmentAngle > 0)
                 CurrentMovingToSegment--;

@@ -110,10 +110,13 @@ public class MechanismPuzzleTests
         EngineHost.RunFrames(30, 0.02f);
         Assert.Equal(1, solved);
 
-        // Turned back part way after it is solved, the plate settles on a segment again.
+        // Turned back part way after it is solved, the plate settles on a segment again, and its
+        // clicks die away.
         TurnPlate(-30);
         Assert.Equal(-90f, plate.TargetAngle, 1);
         Assert.Equal(1, solved);
+        EngineHost.RunSeconds(1.1f, 0.02f);
+        Assert.False(plateGo.GetComponent<AudioSource>().isPlaying);
     }
 
     [Fact]
