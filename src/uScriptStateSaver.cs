@@ -39,11 +39,13 @@ public class uScriptStateSaver : SaveableComponent
 
             public void SetOnObject(object obj, string owner)
             {
-                // A value is applied only when its stored owner equals the given owner; GetField
-                // returns null for a field no longer present.
-                if (Owner == owner)
+                // A value is applied only when its stored owner equals the given owner and the object
+                // has a field of that name and type (another logic type under the same owner, or a
+                // field since removed, has none).
+                FieldInfo field = obj.GetType().GetField(Name);
+                if (Owner == owner && field != null && field.FieldType == typeof(T))
                 {
-                    obj.GetType().GetField(Name).SetValue(obj, Value);
+                    field.SetValue(obj, Value);
                 }
             }
         }

@@ -17,6 +17,11 @@ public class SavingTests
         public string Code;
     }
 
+    public class OtherLogic : uScriptLogic
+    {
+        public bool Lit;
+    }
+
     static string Fresh()
     {
         string dir = Path.Combine(Path.GetTempPath(), "boxgame-saving-" + Guid.NewGuid().ToString("N"));
@@ -226,6 +231,7 @@ public class SavingTests
             GameObject child = new GameObject("GraphLogic");
             child.transform.parent = graph.transform;
             child.AddComponent<SavedLogic>();
+            child.AddComponent<OtherLogic>();
         });
         EngineHost.LoadScene("Room");
         EngineHost.RunFrame(0.02f);
@@ -234,6 +240,7 @@ public class SavingTests
         logic.Opened = true;
         logic.Turns = 3;
         logic.Code = "4213";
+        Get<OtherLogic>("GraphLogic").Lit = true;
         SaveNow();
         int stored = ((uScriptStateSaver.uScriptStateSaveData)Get<uScriptStateSaver>("Graph").m_CompData).BoolValues.Count;
         SaveNow();
@@ -244,6 +251,7 @@ public class SavingTests
         Assert.True(logic.Opened);
         Assert.Equal(3, logic.Turns);
         Assert.Equal("4213", logic.Code);
+        Assert.True(Get<OtherLogic>("GraphLogic").Lit);
     }
 
     [Fact]
