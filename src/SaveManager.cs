@@ -123,9 +123,15 @@ public class SaveManager : MonoBehaviour
         Stream.Close();
 
         int NewLength = 0;
-        while (Char.IsWhiteSpace((char)loadedMem[StreamLength - 1 - NewLength]) || loadedMem[StreamLength - 1 - NewLength] == (byte)'\0')
+        while (NewLength < StreamLength && (Char.IsWhiteSpace((char)loadedMem[StreamLength - 1 - NewLength]) || loadedMem[StreamLength - 1 - NewLength] == (byte)'\0'))
         {
             NewLength++;
+        }
+
+        // a blank file (left by a save that failed) holds no save
+        if (NewLength == StreamLength)
+        {
+            return;
         }
 
         MemoryStream memStream = new MemoryStream(loadedMem, 0, StreamLength - NewLength);
@@ -166,9 +172,15 @@ public class SaveManager : MonoBehaviour
         Stream.Close();
 
         int NewLength = 0;
-        while (Char.IsWhiteSpace((char)loadedMem[StreamLength - 1 - NewLength]) || loadedMem[StreamLength - 1 - NewLength] == (byte)'\0')
+        while (NewLength < StreamLength && (Char.IsWhiteSpace((char)loadedMem[StreamLength - 1 - NewLength]) || loadedMem[StreamLength - 1 - NewLength] == (byte)'\0'))
         {
             NewLength++;
+        }
+
+        // a blank file (left by a save that failed) holds no save
+        if (NewLength == StreamLength)
+        {
+            return;
         }
 
         MemoryStream memStream = new MemoryStream(loadedMem, 0, StreamLength - NewLength);

@@ -94,13 +94,31 @@ public class SavingTests
         Assert.False(Get<BoxCollider>("Sign").enabled);
     }
 
-    [Fact]
-    public void LoadWithoutASaveLeavesTheSceneAsBuilt()
+    // No save, or a blank one left by a save that failed.
+    [Theory]
+    [InlineData(null)]
+    [InlineData(" \n")]
+    public void LoadWithoutASaveLeavesTheSceneAsBuilt(string blankSave)
     {
-        Fresh();
+        string dir = Fresh();
         EngineHost.RegisterScene("Room", BuildRoom);
-        Reload("Room");
+        if (blankSave != null)
+        {
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "Room")).FullName, "MainSaveFile.xml"), blankSave);
+        }
+        TextWriter console = Console.Out;
+        StringWriter log = new StringWriter();
+        Console.SetOut(log);
+        try
+        {
+            Reload("Room");
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
 
+        Assert.DoesNotContain("Exception", log.ToString());
         Assert.False(Get<SavedPuzzle>("Puzzle").IsSolved);
         Assert.Equal(PuzzleItemBase.PuzzleStates.Active, Get<SavedPuzzle>("Puzzle").State);
         Assert.True(Get<MeshRenderer>("Sign").enabled);
