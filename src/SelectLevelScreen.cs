@@ -59,31 +59,31 @@ public class SelectLevelScreen : MonoBehaviour
             {
                 case 0:
                     message.functionName = "SelectLevel1Pressed";
-                    hover.texturePath = "Data/SourceArt/UI/UI/FrontEnd/SelectLevel/SelectLevelPreviewItem_01_Over.png";
+                    hover.texturePath = "Data/SourceArt/UI/UI/FrontEnd/SelectLevel/SelectLevelPreviewItem_01_Over";
 
                     hover.texture = (Texture)Resources.Load(hover.texturePath);
                     break;
                 case 1:
                     message.functionName = "SelectLevel2Pressed";
-                    hover.texturePath = "Data/SourceArt/UI/UI/FrontEnd/SelectLevel/SelectLevelPreviewItem_02_Over.png";
+                    hover.texturePath = "Data/SourceArt/UI/UI/FrontEnd/SelectLevel/SelectLevelPreviewItem_02_Over";
 
                     hover.texture = (Texture)Resources.Load(hover.texturePath);
                     break;
                 case 2:
                     message.functionName = "SelectLevel3Pressed";
-                    hover.texturePath = "Data/SourceArt/UI/UI/FrontEnd/SelectLevel/SelectLevelPreviewItem_03_Over.png";
+                    hover.texturePath = "Data/SourceArt/UI/UI/FrontEnd/SelectLevel/SelectLevelPreviewItem_03_Over";
 
                     hover.texture = (Texture)Resources.Load(hover.texturePath);
                     break;
                 case 3:
                     message.functionName = "SelectLevel4Pressed";
-                    hover.texturePath = "Data/SourceArt/UI/UI/FrontEnd/SelectLevel/SelectLevelPreviewItem_04_Over.png";
+                    hover.texturePath = "Data/SourceArt/UI/UI/FrontEnd/SelectLevel/SelectLevelPreviewItem_04_Over";
 
                     hover.texture = (Texture)Resources.Load(hover.texturePath);
                     break;
                 case 4:
                     message.functionName = "SelectLevel5Pressed";
-                    hover.texturePath = "Data/SourceArt/UI/UI/FrontEnd/SelectLevel/SelectLevelPreviewItem_05_Over.png";
+                    hover.texturePath = "Data/SourceArt/UI/UI/FrontEnd/SelectLevel/SelectLevelPreviewItem_05_Over";
 
                     hover.texture = (Texture)Resources.Load(hover.texturePath);
                     break;

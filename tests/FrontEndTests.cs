@@ -147,6 +147,12 @@ public class FrontEndTests
         Assert.True(Shown("Level2"));
         Assert.False(Shown("SelectGame"));
 
+        // The pointer over an unlocked level shows its hover picture in the thumbnail.
+        EngineHost.SetMousePosition(GameObject.Find("MenuCamera").GetComponent<Camera>().WorldToScreenPoint(GameObject.Find("Level1").transform.position));
+        EngineHost.RunFrame(Frame);
+        Texture hovered = GameObject.Find("Level1").transform.FindChild("ThumbNail").GetComponent<UITexture>().mainTexture;
+        Assert.Equal("SelectLevelPreviewItem_01_Over", hovered == null ? null : hovered.name);
+
         Tap("Level3");
         Assert.Equal(FrontEndScene.Name, Application.loadedLevelName);
 
