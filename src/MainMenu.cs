@@ -167,7 +167,10 @@ public class MainMenu : MonoBehaviour
 
     void DoIntroAnim()
     {
-        StateEntityHelpers.FadeOut(LogoPanel.gameObject, FadeTime, null);
+        if (LogoPanel != null)  //the tap to start has destroyed the logo before its fade comes back here
+        {
+            StateEntityHelpers.FadeOut(LogoPanel.gameObject, FadeTime, null);
+        }
 
         Invoke("IntroAnimFinished", 0.0f);
     }
@@ -198,6 +201,7 @@ public class MainMenu : MonoBehaviour
     }
     void TapToStartPressed(ControlManagerBase.TouchInfo touch)
     {
+        MenuCam.gameObject.GetComponent<TouchInterface>().OnTouchStart -= TapToStartPressed;   //one tap, one intro: IntroAnimFinished adds it again
 
         ControlManagerParams cmParams = FEGameControl.FrontEndFace.gameObject.GetComponent<ControlManagerParams>();
         FEGameControl.FrontEndFace.InteriorAnimations = cmParams.InteriorAnimations;
@@ -205,7 +209,10 @@ public class MainMenu : MonoBehaviour
 
         Room1StateManager.Instance.DoingRoom1Intro = true;
 
-        Destroy(LogoPanel.gameObject);
+        if (LogoPanel != null)
+        {
+            Destroy(LogoPanel.gameObject);
+        }
 
         FEGameControl.DoorAnim.Play("Main MainMenu"); //move the door so we can see it
 
