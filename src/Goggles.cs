@@ -469,7 +469,7 @@ public partial class Goggles : SaveableComponent
 
         for (int i = numNoiseFramesToUse + 1; i > 1; i--)
         {
-            AlternateTextures[AlternateTextures.Count - i] = NoiseTextures[UnityEngine.Random.Range(0, NoiseTextures.Length-1)];
+            AlternateTextures[AlternateTextures.Count - i] = NoiseTextures[UnityEngine.Random.Range(0, NoiseTextures.Length)];
         }
     }
 	

@@ -57,13 +57,6 @@ public class PuzzleItemJournalEntry : PuzzleItemBase
                 // Change state after ShowPickup success for animation events
 				SetState(PuzzleStates.Inactive);
 
-				// MessageDismissed is raised right after the pickup is shown, not when the viewer
-				// closes.
-				if(MessageDismissed != null )
-				{
-					MessageDismissed();
-				}
-				
 				InventoryViewer.Instance.OnPickupDismissed += OnInventoryDismissed;
 
                 // Rewinding each state to 0 makes the hide animation play from its start every
@@ -80,7 +73,8 @@ public class PuzzleItemJournalEntry : PuzzleItemBase
 	
 	void OnInventoryDismissed()
 	{
-		// When the viewer closes, its body mesh is cleared and this entry's renderer is hidden.
+		// When the viewer closes, its body mesh is cleared, this entry's renderer is hidden and
+		// MessageDismissed is raised.
 		InventoryViewer.Instance.OnPickupDismissed -= OnInventoryDismissed;
 		InventoryViewer.Instance.BodyMesh = null;
 
@@ -88,5 +82,10 @@ public class PuzzleItemJournalEntry : PuzzleItemBase
         {
 			ViewerRenderer.enabled = false;
         }
+
+		if(MessageDismissed != null )
+		{
+			MessageDismissed();
+		}
 	}
 }
