@@ -17,6 +17,11 @@ public class SavingTests
         public string Code;
     }
 
+    public class OtherLogic : uScriptLogic
+    {
+        public bool Lit;
+    }
+
     static string Fresh()
     {
         string dir = Path.Combine(Path.GetTempPath(), "boxgame-saving-" + Guid.NewGuid().ToString("N"));
@@ -89,13 +94,31 @@ public class SavingTests
         Assert.False(Get<BoxCollider>("Sign").enabled);
     }
 
-    [Fact]
-    public void LoadWithoutASaveLeavesTheSceneAsBuilt()
+    // No save, or a blank one left by a save that failed.
+    [Theory]
+    [InlineData(null)]
+    [InlineData(" \n")]
+    public void LoadWithoutASaveLeavesTheSceneAsBuilt(string blankSave)
     {
-        Fresh();
+        string dir = Fresh();
         EngineHost.RegisterScene("Room", BuildRoom);
-        Reload("Room");
+        if (blankSave != null)
+        {
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "Room")).FullName, "MainSaveFile.xml"), blankSave);
+        }
+        TextWriter console = Console.Out;
+        StringWriter log = new StringWriter();
+        Console.SetOut(log);
+        try
+        {
+            Reload("Room");
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
 
+        Assert.DoesNotContain("Exception", log.ToString());
         Assert.False(Get<SavedPuzzle>("Puzzle").IsSolved);
         Assert.Equal(PuzzleItemBase.PuzzleStates.Active, Get<SavedPuzzle>("Puzzle").State);
         Assert.True(Get<MeshRenderer>("Sign").enabled);
@@ -226,6 +249,7 @@ public class SavingTests
             GameObject child = new GameObject("GraphLogic");
             child.transform.parent = graph.transform;
             child.AddComponent<SavedLogic>();
+            child.AddComponent<OtherLogic>();
         });
         EngineHost.LoadScene("Room");
         EngineHost.RunFrame(0.02f);
@@ -234,6 +258,7 @@ public class SavingTests
         logic.Opened = true;
         logic.Turns = 3;
         logic.Code = "4213";
+        Get<OtherLogic>("GraphLogic").Lit = true;
         SaveNow();
         int stored = ((uScriptStateSaver.uScriptStateSaveData)Get<uScriptStateSaver>("Graph").m_CompData).BoolValues.Count;
         SaveNow();
@@ -244,6 +269,7 @@ public class SavingTests
         Assert.True(logic.Opened);
         Assert.Equal(3, logic.Turns);
         Assert.Equal("4213", logic.Code);
+        Assert.True(Get<OtherLogic>("GraphLogic").Lit);
     }
 
     [Fact]
