@@ -14,6 +14,9 @@ public class PuzzleItemButton : PuzzleItemBase
     public event ButtonEventDelegate OnButtonPressed;
     public event ButtonEventDelegate OnButtonReleased;
 
+    // The touch that pushed the button down; only its end lets the button rise.
+    private ControlManagerBase.TouchInfo PushTouch = null;
+
     protected override void Start()
     {
         base.Start();
@@ -27,9 +30,10 @@ public class PuzzleItemButton : PuzzleItemBase
     {
         foreach (RaycastHit hit in touch.RayHits)
         {
-            // Only a touch whose rays hit this object pushes the button.
-            if (hit.collider.gameObject == gameObject)
+            // Only a touch whose rays hit this object pushes the button, and only while it is up.
+            if (hit.collider.gameObject == gameObject && PushTouch == null)
             {
+                PushTouch = touch;
                 transform.position += transform.up * -PushDistance;
 
                 if( OnButtonPressed != null )
@@ -56,8 +60,14 @@ public class PuzzleItemButton : PuzzleItemBase
 
     void TouchEnd(ControlManagerBase.TouchInfo touch)
     {
-        // Rises without checking hits, so each touch end is paired with a push from the same
-        // touch.
+        // Rises without checking hits, at the end of the touch that pushed it; other touches
+        // leave it as it is.
+        if (touch != PushTouch)
+        {
+            return;
+        }
+        PushTouch = null;
+
         transform.position += transform.up * PushDistance;
 
         if( OnButtonReleased != null )

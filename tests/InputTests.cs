@@ -49,6 +49,25 @@ public class InputTests
     }
 
     [Fact]
+    public void TapOnAPartOfTheButtonNeitherPushesNorLiftsIt()
+    {
+        Setup();
+        bool[] events;
+        PuzzleItemButton button = Button(out events);
+        // a part of the button beside it: its touches go to the button's touch interface
+        GameObject part = new GameObject("Button_A_Rim");
+        part.transform.position = new Vector3(2, 0, 10);
+        part.AddComponent<BoxCollider>();
+        part.transform.parent = button.transform;
+
+        Tap(Camera.main.WorldToScreenPoint(part.transform.position));
+
+        Assert.False(events[0]);
+        Assert.False(events[1]);
+        Assert.Equal(0.0f, button.transform.position.y, 3);
+    }
+
+    [Fact]
     public void DragReachesTouchMoveByName()
     {
         Setup();

@@ -151,6 +151,15 @@ public class PuzzleItemTests
 
         Tap(a);
         Assert.Equal(0, unsolved);
+        // two fingers on one button hold one button
+        EngineHost.SetTouches(Finger(0, a, TouchPhase.Began));
+        EngineHost.RunFrame(0.02f);
+        EngineHost.SetTouches(Finger(0, a, TouchPhase.Stationary), Finger(1, a, TouchPhase.Began));
+        EngineHost.RunFrame(0.02f);
+        EngineHost.SetTouches(Finger(0, a, TouchPhase.Ended), Finger(1, a, TouchPhase.Ended));
+        EngineHost.RunFrame(0.02f);
+        Assert.Equal(0, solved);
+        Assert.Equal(0f, combo.Buttons[0].transform.position.y, 3);
         EngineHost.SetTouches(Finger(0, a, TouchPhase.Began));
         EngineHost.RunFrame(0.02f);
         Assert.Equal(0, solved);
