@@ -75,8 +75,8 @@ public class PuzzleItemMultiSlider : PuzzleItemBase
 				// Every other slider must have |x| within SolvedTolerance of its SolvedPosition. With
 				// SolvedPosition 0.1 and tolerance 0.01, that means 0.09 to 0.11. With no other
 				// sliders the previous value is kept.
-				if (Mathf.Abs(other.transform.localPosition.x) >= Mathf.Abs(other.SolvedPosition - other.SolvedTolerance)
-	                && Mathf.Abs(other.transform.localPosition.x) <= Mathf.Abs(other.SolvedPosition + other.SolvedTolerance))
+				if (Mathf.Abs(other.transform.localPosition.x) >= Mathf.Abs(other.SolvedPosition) - other.SolvedTolerance
+	                && Mathf.Abs(other.transform.localPosition.x) <= Mathf.Abs(other.SolvedPosition) + other.SolvedTolerance)
 	            {
 	                AllSolved = true;
 	            }

@@ -183,16 +183,17 @@ public class PuzzleItemTests
         Fresh();
         // seen from the side: the camera looks along +x, the sliders slide along x
         Camera.main.transform.rotation = Quaternion.Euler(0, 90, 0);
-        PuzzleItemMultiSlider[] sliders = new PuzzleItemMultiSlider[2];
+        // the third is in its place, 0, from the start
+        PuzzleItemMultiSlider[] sliders = new PuzzleItemMultiSlider[3];
         int solved = 0;
-        for (int i = 0; i < 2; i++)
+        for (int i = 0; i < 3; i++)
         {
             GameObject rail = new GameObject("Rail" + i);
             rail.transform.position = new Vector3(10, 2 * i - 1, 0);
             GameObject go = Body("MultiSlider" + i, rail.transform.position);
             go.transform.parent = rail.transform;
             sliders[i] = go.AddComponent<PuzzleItemMultiSlider>();
-            sliders[i].SolvedPosition = 0.1f;
+            sliders[i].SolvedPosition = i < 2 ? 0.1f : 0f;
             sliders[i].Damping = 0.01f;
             sliders[i].SolvedEventHandler += delegate { solved++; };
         }
@@ -211,8 +212,8 @@ public class PuzzleItemTests
 
         Drag(b, b - new Vector3(5, 0, 0), 5);
         EngineHost.RunSeconds(90, 0.02f);
-        Assert.Equal(2, solved);
-        Assert.True(sliders[0].IsSolved && sliders[1].IsSolved);
+        Assert.Equal(3, solved);
+        Assert.True(sliders[0].IsSolved && sliders[1].IsSolved && sliders[2].IsSolved);
         Assert.Equal(0f, sliders[1].transform.localPosition.x, 2);
     }
 
