@@ -128,16 +128,17 @@ public class PuzzleItemNotchedSlider : PuzzleItemBase
 	
 	private void TouchEnd(ControlManagerBase.TouchInfo touch)
 	{
+		// The slide sound stops wherever the touch ends.
+		if (SlidingClip) 
+		{
+			SlideSource.Stop();
+		}
+
 		foreach (RaycastHit hit in touch.RayHits)
 		{
 			// It only snaps if the ending touch's rays hit this object.
 			if (hit.collider.gameObject == gameObject)
 			{
-				if (SlidingClip) 
-				{
-					SlideSource.Stop();
-				}
-	
 				// Snaps to the nearest notch. An x of 0.09 with spacing 0.0667 gives 1.35, which
 				// snaps to notch 1.
 				float NewPos = Mathf.RoundToInt(transform.localPosition.x / NotchDistance) * NotchDistance;

@@ -27,6 +27,7 @@ public class PuzzleItemTests
         GameObject go = Body("Slider", new Vector3(0, 0, 10));
         go.AddComponent<TouchInterface>();
         PuzzleItemNotchedSlider slider = go.AddComponent<PuzzleItemNotchedSlider>();
+        slider.SlidingClip = new AudioClip();
         int notch = -1;
         slider.OnStoppedOnNotch += delegate(object s, PuzzleItemNotchedSlider.StoppedOnNotchEventArgs a) { notch = a.Notch; };
         int solved = 0;
@@ -44,8 +45,10 @@ public class PuzzleItemTests
         Assert.Equal(0.2f, slider.transform.localPosition.x, 3);
         Assert.Equal(1.0f, slider.CurrentPos, 3);
 
-        // pushed on past its limit once solved: it stays at the last notch, and solves no second time
+        // pushed on past its limit once solved: it stays at the last notch, solves no second time,
+        // and its slide sound stops though the finger ends off it
         Drag(Centre + new Vector3(12, 0, 0), Centre + new Vector3(60, 0, 0), 8);
+        Assert.False(go.GetComponent<AudioSource>().isPlaying);
         Assert.Equal(3, notch);
         Assert.Equal(0.2f, slider.transform.localPosition.x, 3);
         Assert.Equal(1, solved);
