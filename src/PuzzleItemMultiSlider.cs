@@ -123,9 +123,9 @@ public class PuzzleItemMultiSlider : PuzzleItemBase
                 if ((SlidingTo - SlidingFrom).magnitude < AutoMoveSpeed * Time.deltaTime)
                 {
                     Velocity = Vector3.zero;
-                    SetState(PuzzleStates.Inactive);
                     if (!Solved)
                     {
+                        SetState(PuzzleStates.Inactive);
                         Solved = true;
                         ItemSolved();
                     }
