@@ -27,6 +27,7 @@ public class PuzzleItemTests
         GameObject go = Body("Slider", new Vector3(0, 0, 10));
         go.AddComponent<TouchInterface>();
         PuzzleItemNotchedSlider slider = go.AddComponent<PuzzleItemNotchedSlider>();
+        slider.SlidingClip = new AudioClip();
         int notch = -1;
         slider.OnStoppedOnNotch += delegate(object s, PuzzleItemNotchedSlider.StoppedOnNotchEventArgs a) { notch = a.Notch; };
         int solved = 0;
@@ -44,8 +45,10 @@ public class PuzzleItemTests
         Assert.Equal(0.2f, slider.transform.localPosition.x, 3);
         Assert.Equal(1.0f, slider.CurrentPos, 3);
 
-        // pushed on past its limit once solved: it stays at the last notch, and solves no second time
+        // pushed on past its limit once solved: it stays at the last notch, solves no second time,
+        // and its slide sound stops though the finger ends off it
         Drag(Centre + new Vector3(12, 0, 0), Centre + new Vector3(60, 0, 0), 8);
+        Assert.False(go.GetComponent<AudioSource>().isPlaying);
         Assert.Equal(3, notch);
         Assert.Equal(0.2f, slider.transform.localPosition.x, 3);
         Assert.Equal(1, solved);
@@ -151,6 +154,15 @@ public class PuzzleItemTests
 
         Tap(a);
         Assert.Equal(0, unsolved);
+        // two fingers on one button hold one button
+        EngineHost.SetTouches(Finger(0, a, TouchPhase.Began));
+        EngineHost.RunFrame(0.02f);
+        EngineHost.SetTouches(Finger(0, a, TouchPhase.Stationary), Finger(1, a, TouchPhase.Began));
+        EngineHost.RunFrame(0.02f);
+        EngineHost.SetTouches(Finger(0, a, TouchPhase.Ended), Finger(1, a, TouchPhase.Ended));
+        EngineHost.RunFrame(0.02f);
+        Assert.Equal(0, solved);
+        Assert.Equal(0f, combo.Buttons[0].transform.position.y, 3);
         EngineHost.SetTouches(Finger(0, a, TouchPhase.Began));
         EngineHost.RunFrame(0.02f);
         Assert.Equal(0, solved);
@@ -174,16 +186,17 @@ public class PuzzleItemTests
         Fresh();
         // seen from the side: the camera looks along +x, the sliders slide along x
         Camera.main.transform.rotation = Quaternion.Euler(0, 90, 0);
-        PuzzleItemMultiSlider[] sliders = new PuzzleItemMultiSlider[2];
+        // the third is in its place, 0, from the start
+        PuzzleItemMultiSlider[] sliders = new PuzzleItemMultiSlider[3];
         int solved = 0;
-        for (int i = 0; i < 2; i++)
+        for (int i = 0; i < 3; i++)
         {
             GameObject rail = new GameObject("Rail" + i);
             rail.transform.position = new Vector3(10, 2 * i - 1, 0);
             GameObject go = Body("MultiSlider" + i, rail.transform.position);
             go.transform.parent = rail.transform;
             sliders[i] = go.AddComponent<PuzzleItemMultiSlider>();
-            sliders[i].SolvedPosition = 0.1f;
+            sliders[i].SolvedPosition = i < 2 ? 0.1f : 0f;
             sliders[i].Damping = 0.01f;
             sliders[i].SolvedEventHandler += delegate { solved++; };
         }
@@ -202,8 +215,8 @@ public class PuzzleItemTests
 
         Drag(b, b - new Vector3(5, 0, 0), 5);
         EngineHost.RunSeconds(90, 0.02f);
-        Assert.Equal(2, solved);
-        Assert.True(sliders[0].IsSolved && sliders[1].IsSolved);
+        Assert.Equal(3, solved);
+        Assert.True(sliders[0].IsSolved && sliders[1].IsSolved && sliders[2].IsSolved);
         Assert.Equal(0f, sliders[1].transform.localPosition.x, 2);
     }
 
