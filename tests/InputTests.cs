@@ -68,6 +68,27 @@ public class InputTests
     }
 
     [Fact]
+    public void TapOnTheSignShowsItsMessage()
+    {
+        Setup();
+        GameObject managers = new GameObject("Managers");
+        managers.AddComponent<AudioSource>();
+        MessageBox box = managers.AddComponent<MessageBox>();
+        box.MainText = new GameObject("MessageText").AddComponent<UILabel>();
+        box.ContinueText = new GameObject("MessageContinue").AddComponent<UILabel>();
+        GameObject sign = new GameObject("Sign");
+        sign.transform.position = new Vector3(0, 0, 10);
+        sign.AddComponent<BoxCollider>();
+        sign.AddComponent<PuzzleItemNoInteractionMessage>();
+
+        Tap(Centre);
+        EngineHost.RunFrame(0.02f);
+
+        Assert.True(box.MainText.enabled);
+        Assert.Equal("I'm pretty sure this is just a sign, my friend.", box.MainText.text);
+    }
+
+    [Fact]
     public void DragReachesTouchMoveByName()
     {
         Setup();
