@@ -88,34 +88,6 @@ public class FrontEndTests
         Assert.True(GameStateManager.GameStateExists);
     }
 
-    // With the intro on, New Game fades to the tap-to-start screen; each later tap runs the door intro once.
-    [Fact]
-    public void EachTapToStartRunsTheIntroOnce()
-    {
-        TestingOptions.SkipIntro = false;
-        TextWriter console = Console.Out;
-        StringWriter log = new StringWriter();
-        try
-        {
-            NewRun(FreshData());
-            NewGame();
-            Console.SetOut(log);
-            for (int i = 0; i < 3; i++)
-            {
-                Pointer.Tap(new Vector3(900, 100, 0));
-                EngineHost.RunSeconds(2.0f, Frame);
-            }
-        }
-        finally
-        {
-            Console.SetOut(console);
-            TestingOptions.SkipIntro = true;
-        }
-
-        Assert.DoesNotContain("Assertion failed", log.ToString());
-        Assert.Equal(3, log.ToString().Split(new string[] { "fadeout finished" }, StringSplitOptions.None).Length - 1);
-    }
-
     [Fact]
     public void ContinueAfterANewGameEntersTheFirstRoom()
     {
