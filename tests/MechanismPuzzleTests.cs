@@ -300,14 +300,13 @@ public class MechanismPuzzleTests
 
         // One finger holds key 2 while another begins on the case between keys and ends, or slides,
         // on key 0 as the first lets go: key 2 comes up.
-        Func<int, Vector3, TouchPhase, Touch> finger = (id, p, phase) => new Touch { fingerId = id, position = p, phase = phase };
         foreach (TouchPhase phase in new[] { TouchPhase.Ended, TouchPhase.Moved })
         {
-            EngineHost.SetTouches(finger(0, Screen(keys[2]), TouchPhase.Began), finger(1, Screen(new Vector3(-1, 0, 10)), TouchPhase.Began));
+            EngineHost.SetTouches(Finger(0, Screen(keys[2]), TouchPhase.Began), Finger(1, Screen(new Vector3(-1, 0, 10)), TouchPhase.Began));
             EngineHost.RunFrame(0.02f);
-            EngineHost.SetTouches(finger(1, Screen(keys[0]), phase), finger(0, Screen(keys[2]), TouchPhase.Ended));
+            EngineHost.SetTouches(Finger(1, Screen(keys[0]), phase), Finger(0, Screen(keys[2]), TouchPhase.Ended));
             EngineHost.RunFrame(0.02f);
-            EngineHost.SetTouches(finger(1, Screen(keys[0]), TouchPhase.Ended));
+            EngineHost.SetTouches(Finger(1, Screen(keys[0]), TouchPhase.Ended));
             EngineHost.RunFrame(0.02f);
             Assert.Equal(Quaternion.identity, keys[2].transform.localRotation);
         }

@@ -1,6 +1,7 @@
 using UnityEngine;
 
-// The mouse as a player drives it: the screen centre, a press or release held for one frame, a tap.
+// The mouse as a player drives it: the screen centre, a press or release held for one frame, a tap;
+// and a finger on a touch screen.
 public static class Pointer
 {
     public static readonly Vector3 Centre = new Vector3(512, 384, 0);
@@ -16,5 +17,14 @@ public static class Pointer
     {
         Mouse(position, true);
         Mouse(position, false);
+    }
+
+    public static Touch Finger(int id, Vector3 p, TouchPhase phase)
+    {
+        Touch t = new Touch();
+        t.fingerId = id;
+        t.position = p;
+        t.phase = phase;
+        return t;
     }
 }

@@ -127,15 +127,6 @@ public class PuzzleItemTests
         Assert.Equal(1, solved);
     }
 
-    static Touch Finger(int id, Vector3 p, TouchPhase phase)
-    {
-        Touch t = new Touch();
-        t.fingerId = id;
-        t.position = p;
-        t.phase = phase;
-        return t;
-    }
-
     [Fact]
     public void ButtonComboIsSolvedWhileAllItsButtonsAreHeldAndCompletesItsGroup()
     {
