@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [AddComponentMenu("BoxGame/Cogs/Cog Slider")]
-public partial class CogSlider : ICogDriven
+public class CogSlider : ICogDriven
 {
 	//how many in-game units it moves to reach end of slide
 	//sgn indicates direction: + is up, - is down relative to parent cog

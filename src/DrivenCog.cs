@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 
 [AddComponentMenu("BoxGame/Cogs/Driven Cog")]
-public partial class DrivenCog : ICogDriven
+public class DrivenCog : ICogDriven
 {
 	public List<ICogDriven> DrivenObjects;
 	
