@@ -100,9 +100,9 @@ public class PuzzleItemWindAnimation : PuzzleItemRotateBase
 		{
 			// Below MaxAngle - Tolerance the handle loses Damping of speed per second and springs
 			// back; reaching it solves and stops; e.g. 180 and 2 solve at 178.
-			bool Solv1 	= TargetAngle < (MaxAngle - Tolerance);
+			bool NotFullyWound 	= TargetAngle < (MaxAngle - Tolerance);
 			
-			if(Solv1)
+			if(NotFullyWound)
 			{
 				CurrAngularVel.y -= Damping * Time.deltaTime;
 				// the handle springs back no further than where it started

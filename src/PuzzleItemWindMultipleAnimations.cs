@@ -109,9 +109,9 @@ public class PuzzleItemWindMultipleAnimations : PuzzleItemRotateBase
 		{
 			// Springs back by Damping per second until TargetAngle reaches MaxAngle - Tolerance,
 			// then solves and stops.
-			bool Solv1 	= TargetAngle < (MaxAngle - Tolerance);
+			bool NotFullyWound 	= TargetAngle < (MaxAngle - Tolerance);
 			
-			if(Solv1)
+			if(NotFullyWound)
 			{
 				CurrAngularVel.y -= Damping * Time.deltaTime;
 				// the handle springs back no further than where it started
