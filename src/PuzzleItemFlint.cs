@@ -31,8 +31,8 @@ public class PuzzleItemFlint : PuzzleItemRotateBase
 	protected override void UpdateVelocity ()
     {
 		// pass exact velocity to spring connect in terms of rotation around Velocity
-        Vector3 Velocity = new Vector3(Mathf.Round(FingerSwipe.x / 10), Mathf.Round(FingerSwipe.y / 10));
-        float AngularVel = Velocity.x;
+        Vector3 SwipeVel = new Vector3(Mathf.Round(FingerSwipe.x / 10), Mathf.Round(FingerSwipe.y / 10));
+        float AngularVel = SwipeVel.x;
 
 		// This only raises the spring's angular speed and never lowers it.
 		if (Mathf.Abs(SpringConnect.angularVelocity) < Mathf.Abs(AngularVel))
