@@ -113,11 +113,11 @@ public class CogReceiver : PuzzleItemReceiveInventory
 			}
 			
 			// Matched by GameObject name, so cog names in ValidCogs must be unique.
-			foreach(var a in ValidCogs)
+			foreach(var cog in ValidCogs)
 			{
-				if(data.CurrentCogName == a.gameObject.name)
+				if(data.CurrentCogName == cog.gameObject.name)
 				{
-					ReceiveItem(a);
+					ReceiveItem(cog);
 					return;
 				}
 			}
