@@ -70,7 +70,7 @@ public class CogReceiver : PuzzleItemReceiveInventory
 	{
 		// The inventory canvas is created on first touch and reused afterwards.
 		if(Inventory == null)
-			Inventory = (Instantiate(InventoryPrefab as Object, transform.position, transform.rotation) as GameObject).GetComponent<Canvas_Inventory>();
+			Inventory = (Instantiate(InventoryPrefab, transform.position, transform.rotation) as GameObject).GetComponent<Canvas_Inventory>();
 		
 		Inventory.SelectableItems = ValidCogs;
 		Inventory.SelectingObject = this;
