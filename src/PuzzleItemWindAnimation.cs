@@ -144,7 +144,6 @@ public class PuzzleItemWindAnimation : PuzzleItemRotateBase
 			
 			if(!DontSetAnimOnLoad)
 			{
-				// job done!
 				ObjectToAnimate[AnimName].normalizedTime = (TargetAngle / MaxAngle);
 				ObjectToAnimate.Sample();
 			}
