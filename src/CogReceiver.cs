@@ -70,7 +70,7 @@ public class CogReceiver : PuzzleItemReceiveInventory
 	{
 		// The inventory canvas is created on first touch and reused afterwards.
 		if(Inventory == null)
-			Inventory = (Instantiate(InventoryPrefab as Object, transform.position, transform.rotation) as GameObject).GetComponent<Canvas_Inventory>();
+			Inventory = (Instantiate(InventoryPrefab, transform.position, transform.rotation) as GameObject).GetComponent<Canvas_Inventory>();
 		
 		Inventory.SelectableItems = ValidCogs;
 		Inventory.SelectingObject = this;
@@ -113,11 +113,11 @@ public class CogReceiver : PuzzleItemReceiveInventory
 			}
 			
 			// Matched by GameObject name, so cog names in ValidCogs must be unique.
-			foreach(var a in ValidCogs)
+			foreach(var cog in ValidCogs)
 			{
-				if(data.CurrentCogName == a.gameObject.name)
+				if(data.CurrentCogName == cog.gameObject.name)
 				{
-					ReceiveItem(a);
+					ReceiveItem(cog);
 					return;
 				}
 			}
