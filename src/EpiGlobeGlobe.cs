@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public partial class EpiGlobeGlobe : MonoBehaviour
+public class EpiGlobeGlobe : MonoBehaviour
 {
 	[System.Serializable]
 	public class Connection

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [RequireComponent(typeof(TouchInterface))]
-public partial class EpiGlobeSlider : MonoBehaviour
+public class EpiGlobeSlider : MonoBehaviour
 {
 	public EpiGlobePoint InitialPoint1;
 	public EpiGlobePoint InitialPoint2;

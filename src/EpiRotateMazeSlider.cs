@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 
 [RequireComponent(typeof(TouchInterface))]
-public partial class EpiRotateMazeSlider : SaveableComponent
+public class EpiRotateMazeSlider : SaveableComponent
 {
 	public EpiRotateMazeCorner CurrentPoint1;
 	public EpiRotateMazeCorner CurrentPoint2;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [RequireComponent(typeof(TouchInterface))]
-public partial class LightBeamPuzzle_Mirror : PuzzleItemBase
+public class LightBeamPuzzle_Mirror : PuzzleItemBase
 {
 	public float SlideLimit;
 	public int InitialNotch = 0;
