@@ -48,7 +48,7 @@ public class uScriptAct_GetAnimations : uScriptLogic
          else
             fString = Filter;
 
-         if (-1 < ((string)state.name).IndexOf((string)fString))
+         if (-1 < state.name.IndexOf(fString))
          {
             // We matched the optional filter string, so add the animation name.
             myanims.Add(state.name);
