@@ -69,7 +69,7 @@ public class PuzzleItemEpiGlobes : PuzzleItemBase
 		
 		if(startPoint != null && endPoint != null)
 			foreach(var a in Globes)
-				if(a.Connections.Find((Predicate) => (Predicate.ConnectedPoint1 == startPoint || Predicate.ConnectedPoint1 == endPoint) && (Predicate.ConnectedPoint2 == startPoint || Predicate.ConnectedPoint2 == endPoint)) != null)
+				if(a.Connections.Find(c => (c.ConnectedPoint1 == startPoint || c.ConnectedPoint1 == endPoint) && (c.ConnectedPoint2 == startPoint || c.ConnectedPoint2 == endPoint)) != null)
 					CurrentPathGlobes.Add(a);
 		
 		foreach(var a in CurrentPathGlobes)
