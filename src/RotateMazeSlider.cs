@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Moves between CurrentPoint1 and CurrentPoint2; RotateMazePuzzle saves these by name and restores
+/// Moves between CurrentPoint1 and CurrentPoint2; PuzzleItemRotateMaze saves these by name and restores
 /// them before calling SetFromLoad.
 /// </summary>
 [RequireComponent(typeof(TouchInterface))]
