@@ -23,11 +23,6 @@ public class RotateMazeCornerPoint : MonoBehaviour
             if (!point.FixedConnections.Contains(this))
             {
                 point.FixedConnections.Add(this);
-                if (point.FixedConnections.Contains(point))
-                {
-                    continue;
-                }
-				
             }
         }
     }
