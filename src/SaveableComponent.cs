@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Xml.Serialization;
 
-public abstract partial class SaveableComponent : MonoBehaviour
+public abstract class SaveableComponent : MonoBehaviour
 {
 	/// <summary>
 	/// XmlSerializer only knows the derived types listed here; a save-data subclass left off this
