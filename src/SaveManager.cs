@@ -122,19 +122,19 @@ public class SaveManager : MonoBehaviour
         Stream.Read(loadedMem, 0, StreamLength);
         Stream.Close();
 
-        int NewLength = 0;
-        while (NewLength < StreamLength && (Char.IsWhiteSpace((char)loadedMem[StreamLength - 1 - NewLength]) || loadedMem[StreamLength - 1 - NewLength] == (byte)'\0'))
+        int TrailingBlanks = 0;
+        while (TrailingBlanks < StreamLength && (Char.IsWhiteSpace((char)loadedMem[StreamLength - 1 - TrailingBlanks]) || loadedMem[StreamLength - 1 - TrailingBlanks] == '\0'))
         {
-            NewLength++;
+            TrailingBlanks++;
         }
 
         // a blank file (left by a save that failed) holds no save
-        if (NewLength == StreamLength)
+        if (TrailingBlanks == StreamLength)
         {
             return;
         }
 
-        MemoryStream memStream = new MemoryStream(loadedMem, 0, StreamLength - NewLength);
+        MemoryStream memStream = new MemoryStream(loadedMem, 0, StreamLength - TrailingBlanks);
         memStream.Position = 0;
         XmlReaderSettings readerSettings = new XmlReaderSettings();
         readerSettings.XmlResolver = null;
@@ -171,19 +171,19 @@ public class SaveManager : MonoBehaviour
         Stream.Read(loadedMem, 0, StreamLength);
         Stream.Close();
 
-        int NewLength = 0;
-        while (NewLength < StreamLength && (Char.IsWhiteSpace((char)loadedMem[StreamLength - 1 - NewLength]) || loadedMem[StreamLength - 1 - NewLength] == (byte)'\0'))
+        int TrailingBlanks = 0;
+        while (TrailingBlanks < StreamLength && (Char.IsWhiteSpace((char)loadedMem[StreamLength - 1 - TrailingBlanks]) || loadedMem[StreamLength - 1 - TrailingBlanks] == '\0'))
         {
-            NewLength++;
+            TrailingBlanks++;
         }
 
         // a blank file (left by a save that failed) holds no save
-        if (NewLength == StreamLength)
+        if (TrailingBlanks == StreamLength)
         {
             return;
         }
 
-        MemoryStream memStream = new MemoryStream(loadedMem, 0, StreamLength - NewLength);
+        MemoryStream memStream = new MemoryStream(loadedMem, 0, StreamLength - TrailingBlanks);
         memStream.Position = 0;
         XmlReaderSettings readerSettings = new XmlReaderSettings();
         readerSettings.XmlResolver = null;
