@@ -65,9 +65,9 @@ public class SaveManager : MonoBehaviour
     {
         Savers = new Dictionary<string, SaveableComponent>();
 
-        SaveableComponent[] Stuff = FindObjectsOfType(typeof(SaveableComponent)) as SaveableComponent[];
+        SaveableComponent[] FoundSavers = FindObjectsOfType(typeof(SaveableComponent)) as SaveableComponent[];
 
-        foreach (SaveableComponent o in Stuff)
+        foreach (SaveableComponent o in FoundSavers)
         {
             if (!Savers.ContainsKey(SaverKey(o.name, o.GetType().Name)))
 			{
