@@ -4,7 +4,7 @@ using UnityEngine;
 
 [RequireComponent(typeof(TouchInterface))]
 [AddComponentMenu("BoxGame/Goggles")]
-public partial class Goggles : SaveableComponent 
+public class Goggles : SaveableComponent 
 {
 	/// <summary>
 	/// Lens cycling wraps at this fixed count, not at Lenses.Count, so Lenses must hold at least

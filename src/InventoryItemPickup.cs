@@ -4,7 +4,7 @@ using UnityEngine;
 [RequireComponent(typeof(TouchInterface))]
 [AddComponentMenu("BoxGame/Inventory/Inventory Item Pickup")]
 [RequireComponent(typeof(VisibilitySaver))]
-public partial class InventoryItemPickup : PuzzleItemBase
+public class InventoryItemPickup : PuzzleItemBase
 {
     /// <summary>
     /// FriendlyName sets the label uScript shows for this event.

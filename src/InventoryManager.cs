@@ -4,7 +4,7 @@ using UnityEngine;
 
 [AddComponentMenu("BoxGame/Inventory/Inventory Manager")]
 [RequireComponent(typeof(TouchInterface))]
-public partial class InventoryManager : SaveableComponent
+public class InventoryManager : SaveableComponent
 {
     public List<InventoryItem>  Items;
     public bool                 InventoryEnabled;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ShowFullScreenTexture : MonoBehaviour
+public class ShowFullScreenTexture : MonoBehaviour
 {
     /// <summary>
     /// A texture moves through these states in order: in, shown, out.
