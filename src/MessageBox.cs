@@ -31,10 +31,7 @@ public class MessageBox : MonoBehaviour
     /// </summary>
     public static MessageBox    Instance = null;
 
-    /// <summary>
-    /// Inside this method the Position parameter hides the Position field.
-    /// </summary>
-    void TouchHijackDelegate(Vector2 Position)
+    void TouchHijackDelegate(Vector2 screenPosition)
     {
         // A tap before DismissDelay has run out is ignored.
         if (DismissDelay > 0.0f)
