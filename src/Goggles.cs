@@ -608,8 +608,8 @@ public class Goggles : SaveableComponent
 	}
 
 	/// <summary>
-	/// The goggles' outline of an object is drawn by the renderer from the object's current pose, and the
-	/// renderer stand-in draws nothing, so there is no outline to recalculate here.
+	/// The goggles' outline of an object is drawn by the renderer from the object's current pose, so there
+	/// is no outline to recalculate here.
 	/// </summary>
 	public static void CalcOutlineOnObject(GameObject obj)
 	{
