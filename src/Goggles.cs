@@ -4,7 +4,7 @@ using UnityEngine;
 
 [RequireComponent(typeof(TouchInterface))]
 [AddComponentMenu("BoxGame/Goggles")]
-public partial class Goggles : SaveableComponent 
+public class Goggles : SaveableComponent 
 {
 	/// <summary>
 	/// Lens cycling wraps at this fixed count, not at Lenses.Count, so Lenses must hold at least
@@ -608,8 +608,8 @@ public partial class Goggles : SaveableComponent
 	}
 
 	/// <summary>
-	/// The goggles' outline of an object is drawn by the renderer from the object's current pose, and the
-	/// renderer stand-in draws nothing, so there is no outline to recalculate here.
+	/// The goggles' outline of an object is drawn by the renderer from the object's current pose, so there
+	/// is no outline to recalculate here.
 	/// </summary>
 	public static void CalcOutlineOnObject(GameObject obj)
 	{
