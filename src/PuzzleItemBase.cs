@@ -3,7 +3,7 @@ using UnityEngine;
 
 // This class is the base for all puzzle items
 // It should capture all common behaviours (mainly state and events)
-public abstract partial class PuzzleItemBase : SaveableComponent
+public abstract class PuzzleItemBase : SaveableComponent
 {
     [System.Serializable]
     public class ExtraHintSet

@@ -3,7 +3,7 @@ using System;
 using System.Xml.Serialization;
 
 [AddComponentMenu("BoxGame/Puzzle Items/Puzzle Item Two Way Switch")]
-public partial class PuzzleItemTwoWaySwitch : PuzzleItemRotateBase
+public class PuzzleItemTwoWaySwitch : PuzzleItemRotateBase
 {
 	//settings
 	public float MinAngle;

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 
 [AddComponentMenu("BoxGame/Puzzle Items/Puzzle Item View From Angle")]
-public partial class PuzzleItemViewFromAngle : PuzzleItemBase 
+public class PuzzleItemViewFromAngle : PuzzleItemBase 
 {
 	//settings
 	public Face 		TargetFace;
