@@ -41,14 +41,12 @@ public class PuzzleItemViewFromAngle : PuzzleItemBase
 	
 	private void OnFaceFocus(object sender, System.EventArgs args)
 	{
-		PuzzleItemViewFromAngle obj = this;
-		obj.enabled = true;
+		enabled = true;
 	}
 	
 	private void OnFaceUnfocus(object sender, System.EventArgs args)
 	{
-		PuzzleItemViewFromAngle obj = this;
-		obj.enabled = false;
+		enabled = false;
 	}
 	
 	private void FadeOutFinishedHandler()
