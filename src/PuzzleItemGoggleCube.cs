@@ -5,8 +5,7 @@ using UnityEngine;
 /// count as full when a used corner's empty mesh lies within 0.1 of them.
 /// </summary>
 public class PuzzleItemGoggleCube : PuzzleItemBase {
-    [System.Serializable
-    ]
+    [System.Serializable]
     public class BackCorner
     {
         public SphereCollider Detector;
@@ -18,8 +17,7 @@ public class PuzzleItemGoggleCube : PuzzleItemBase {
         public bool SliderUsed = false;
     }
 
-    [System.Serializable
-    ]
+    [System.Serializable]
     public class CubeGap
     {
         public Transform Gap;
