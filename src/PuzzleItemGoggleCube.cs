@@ -109,7 +109,7 @@ public class PuzzleItemGoggleCube : PuzzleItemBase {
         // Work out if we're done
         int FullCount = 0;
         // This is the total number of gaps. An empty Gaps array makes 0 == 0 true.
-        int EmptyCount = Gaps.Length;
+        int GapCount = Gaps.Length;
         foreach (CubeGap gap in Gaps)
         {
             if (gap.IsFull)
@@ -117,7 +117,7 @@ public class PuzzleItemGoggleCube : PuzzleItemBase {
                 ++FullCount;
             }
         }
-        if (FullCount == EmptyCount)
+        if (FullCount == GapCount)
         {
             Solved = true;
             ItemSolved();
