@@ -43,79 +43,77 @@ public class PuzzleItemTwoWaySwitch : PuzzleItemRotateBase
 	protected override void UpdateVelocity() 
 	{
 		// Changes are reported before and after the switch is solved.
+		// Inside the ±MinAngle band and not latched at a limit, crossing zero away from a set
+		// end resets to the middle and raises a change.
+		if(!IsAtLimit && TargetAngle <= MinAngle && TargetAngle >= -MinAngle)
 		{
-			// Inside the ±MinAngle band and not latched at a limit, crossing zero away from a set
-			// end resets to the middle and raises a change.
-			if(!IsAtLimit && TargetAngle <= MinAngle && TargetAngle >= -MinAngle)
+			// Just passing switch point
+			if(TargetAngle <= 0 && PreviousPosition == 1)
 			{
-				// Just passing switch point
-				if(TargetAngle <= 0 && PreviousPosition == 1)
-				{
-					PreviousPosition = 0;
-					OnTwoWaySwitchChanged(this, EventArgs.Empty);
-				}
-				else if(TargetAngle >= 0 && PreviousPosition == -1)
-				{
-					PreviousPosition = 0;
-					OnTwoWaySwitchChanged(this, EventArgs.Empty);
-				}
+				PreviousPosition = 0;
+				OnTwoWaySwitchChanged(this, EventArgs.Empty);
 			}
-		
-			// Near the middle, speed is capped at Acceleration*deltaTime each frame and small
-			// speeds are zeroed, so the switch cannot coast; e.g. 60 at 60 fps caps at 1.
-			if(TargetAngle < MinAngle + 1f && TargetAngle > -MinAngle - 1f)
+			else if(TargetAngle >= 0 && PreviousPosition == -1)
 			{
-				IsAtLimit = false;
-				
-				float speed =  CurrAngularVel.y;
-				if(speed < -Acceleration * Time.deltaTime)
-				{
-					ForceNewVelocity(-Acceleration * Time.deltaTime);
-				}
-				else
-				{
-					if(speed > Acceleration * Time.deltaTime)
-					{
-						ForceNewVelocity(Acceleration * Time.deltaTime);
-					}
-					else
-					{
-						ForceNewVelocity(0);
-						CurrAngularVel.y = 0;
-					}
-				}
+				PreviousPosition = 0;
+				OnTwoWaySwitchChanged(this, EventArgs.Empty);
+			}
+		}
+	
+		// Near the middle, speed is capped at Acceleration*deltaTime each frame and small
+		// speeds are zeroed, so the switch cannot coast; e.g. 60 at 60 fps caps at 1.
+		if(TargetAngle < MinAngle + 1f && TargetAngle > -MinAngle - 1f)
+		{
+			IsAtLimit = false;
+			
+			float speed =  CurrAngularVel.y;
+			if(speed < -Acceleration * Time.deltaTime)
+			{
+				ForceNewVelocity(-Acceleration * Time.deltaTime);
 			}
 			else
 			{
-				IsAtLimit = true;
-			}
-			
-			// Past ±MaxAngle the position latches to that end, the change event fires when arriving
-			// from elsewhere, and the first end reached solves.
-			if(IsAtLimit)
-			{
-				if(TargetAngle >= MaxAngle)
+				if(speed > Acceleration * Time.deltaTime)
 				{
-					if(PreviousPosition != 1)
-					{
-						OnTwoWaySwitchChanged(this, EventArgs.Empty);
-					}
-					PreviousPosition = 1;
-					if(!IsSolved) { Solved = true; ItemSolved(); }
+					ForceNewVelocity(Acceleration * Time.deltaTime);
 				}
-				else if(TargetAngle <= -MaxAngle)
+				else
 				{
-					if(PreviousPosition != -1)
-					{
-						OnTwoWaySwitchChanged(this, EventArgs.Empty);
-					}
-					PreviousPosition = -1;
-					if(!IsSolved) { Solved = true; ItemSolved(); }
+					ForceNewVelocity(0);
+					CurrAngularVel.y = 0;
 				}
 			}
-			
-        	CurrAngularVel.y = Mathf.Clamp(CurrAngularVel.y, -ForceToWorldUnitMult, ForceToWorldUnitMult);
 		}
+		else
+		{
+			IsAtLimit = true;
+		}
+		
+		// Past ±MaxAngle the position latches to that end, the change event fires when arriving
+		// from elsewhere, and the first end reached solves.
+		if(IsAtLimit)
+		{
+			if(TargetAngle >= MaxAngle)
+			{
+				if(PreviousPosition != 1)
+				{
+					OnTwoWaySwitchChanged(this, EventArgs.Empty);
+				}
+				PreviousPosition = 1;
+				if(!IsSolved) { Solved = true; ItemSolved(); }
+			}
+			else if(TargetAngle <= -MaxAngle)
+			{
+				if(PreviousPosition != -1)
+				{
+					OnTwoWaySwitchChanged(this, EventArgs.Empty);
+				}
+				PreviousPosition = -1;
+				if(!IsSolved) { Solved = true; ItemSolved(); }
+			}
+		}
+		
+		CurrAngularVel.y = Mathf.Clamp(CurrAngularVel.y, -ForceToWorldUnitMult, ForceToWorldUnitMult);
 	}
 
 	public override void TouchStart(ControlManagerBase.TouchInfo touch)
