@@ -129,15 +129,15 @@ public class PuzzleItemTwoWaySwitch : PuzzleItemRotateBase
 		LastFrameAngle = TargetAngle;
 	}
 	
-    /// <summary>
-    /// baseData must be the switch's own save type; base fields are written first, then
-    /// PreviousPosition.
-    /// </summary>
     protected override ComponentSaveBase CreateSaveData()
     {
         return new PuzzleItemTwoWaySwitchSaveData();
     }
 
+    /// <summary>
+    /// baseData must be the switch's own save type; base fields are written first, then
+    /// PreviousPosition.
+    /// </summary>
     protected override void SaveData(SaveableComponent.ComponentSaveBase baseData)
     {
 		PuzzleItemTwoWaySwitchSaveData customData = baseData as PuzzleItemTwoWaySwitchSaveData;
