@@ -154,7 +154,7 @@ public class PuzzleItemNotchedSlider : PuzzleItemBase
 				if (NewPos >= (SolvedNotch * NotchDistance) - settings.PositionTolerance
 						&& NewPos <= (SolvedNotch * NotchDistance) + settings.PositionTolerance)
 				{
-					// Solved is only set here and never cleared; ItemSolved is raised the first time.
+					// Solved stays set; ItemSolved is raised only when the slider was not solved yet.
 					if (!Solved)
 					{
 						Solved = true;
