@@ -5,8 +5,7 @@ using UnityEngine;
 /// count as full when a used corner's empty mesh lies within 0.1 of them.
 /// </summary>
 public class PuzzleItemGoggleCube : PuzzleItemBase {
-    [System.Serializable
-    ]
+    [System.Serializable]
     public class BackCorner
     {
         public SphereCollider Detector;
@@ -18,8 +17,7 @@ public class PuzzleItemGoggleCube : PuzzleItemBase {
         public bool SliderUsed = false;
     }
 
-    [System.Serializable
-    ]
+    [System.Serializable]
     public class CubeGap
     {
         public Transform Gap;
@@ -111,7 +109,7 @@ public class PuzzleItemGoggleCube : PuzzleItemBase {
         // Work out if we're done
         int FullCount = 0;
         // This is the total number of gaps. An empty Gaps array makes 0 == 0 true.
-        int EmptyCount = Gaps.Length;
+        int GapCount = Gaps.Length;
         foreach (CubeGap gap in Gaps)
         {
             if (gap.IsFull)
@@ -119,7 +117,7 @@ public class PuzzleItemGoggleCube : PuzzleItemBase {
                 ++FullCount;
             }
         }
-        if (FullCount == EmptyCount)
+        if (FullCount == GapCount)
         {
             Solved = true;
             ItemSolved();

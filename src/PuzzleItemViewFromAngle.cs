@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 
 [AddComponentMenu("BoxGame/Puzzle Items/Puzzle Item View From Angle")]
-public partial class PuzzleItemViewFromAngle : PuzzleItemBase 
+public class PuzzleItemViewFromAngle : PuzzleItemBase 
 {
 	//settings
 	public Face 		TargetFace;
@@ -41,14 +41,12 @@ public partial class PuzzleItemViewFromAngle : PuzzleItemBase
 	
 	private void OnFaceFocus(object sender, System.EventArgs args)
 	{
-		PuzzleItemViewFromAngle obj = this;
-		obj.enabled = true;
+		enabled = true;
 	}
 	
 	private void OnFaceUnfocus(object sender, System.EventArgs args)
 	{
-		PuzzleItemViewFromAngle obj = this;
-		obj.enabled = false;
+		enabled = false;
 	}
 	
 	private void FadeOutFinishedHandler()
