@@ -483,14 +483,14 @@ public class Goggles : SaveableComponent
         // With goggles and the Transparent lens, the image passes through unchanged.
         if (!HasGoggles || Lenses[CurrentLens].name != "Transparent")
         {
-            Material lenses = DefaultMat;
-            if (lenses)
+            Material lensMaterial = DefaultMat;
+            if (lensMaterial)
             {
                 // When inactive, distorting, or without an overlay, a single pass with the default
                 // material is enough.
                 if (!Active || DistortionEnabled || FullScreen == null)
                 {
-                    Graphics.Blit(source, dest, lenses);
+                    Graphics.Blit(source, dest, lensMaterial);
                     return;
                 }
                 else
@@ -498,16 +498,16 @@ public class Goggles : SaveableComponent
                     // Two passes. The second uses the noise frame and the aspect-dependent
                     // overlay. The temporary texture is released before returning.
                     RenderTexture destRT = RenderTexture.GetTemporary(source.width, source.height);
-                    Graphics.Blit(source, destRT, lenses);
+                    Graphics.Blit(source, destRT, lensMaterial);
 
                     if (AlternateTextures.Count > 0)
                     {
-                        lenses.SetTexture("_NoiseTex", AlternateTextures[noiseCurrentIndex]);
+                        lensMaterial.SetTexture("_NoiseTex", AlternateTextures[noiseCurrentIndex]);
                     }
 
-                    lenses.SetTexture("_AlphaTex", FullScreen);
+                    lensMaterial.SetTexture("_AlphaTex", FullScreen);
                     
-                    Graphics.Blit(destRT, dest, lenses);
+                    Graphics.Blit(destRT, dest, lensMaterial);
 
                     RenderTexture.ReleaseTemporary(destRT);
                     destRT = null;
