@@ -56,6 +56,17 @@ public class SaveManager : MonoBehaviour
         return objectName + "/" + componentName;
     }
 
+    // Counts the white space and null bytes at the end of the first length bytes of data.
+    static int CountTrailingBlanks(byte[] data, int length)
+    {
+        int TrailingBlanks = 0;
+        while (TrailingBlanks < length && (Char.IsWhiteSpace((char)data[length - 1 - TrailingBlanks]) || data[length - 1 - TrailingBlanks] == '\0'))
+        {
+            TrailingBlanks++;
+        }
+        return TrailingBlanks;
+    }
+
     public void RequestSave()
     {
         SaveRequested = true;
@@ -122,11 +133,7 @@ public class SaveManager : MonoBehaviour
         Stream.Read(loadedMem, 0, StreamLength);
         Stream.Close();
 
-        int TrailingBlanks = 0;
-        while (TrailingBlanks < StreamLength && (Char.IsWhiteSpace((char)loadedMem[StreamLength - 1 - TrailingBlanks]) || loadedMem[StreamLength - 1 - TrailingBlanks] == '\0'))
-        {
-            TrailingBlanks++;
-        }
+        int TrailingBlanks = CountTrailingBlanks(loadedMem, StreamLength);
 
         // a blank file (left by a save that failed) holds no save
         if (TrailingBlanks == StreamLength)
@@ -171,11 +178,7 @@ public class SaveManager : MonoBehaviour
         Stream.Read(loadedMem, 0, StreamLength);
         Stream.Close();
 
-        int TrailingBlanks = 0;
-        while (TrailingBlanks < StreamLength && (Char.IsWhiteSpace((char)loadedMem[StreamLength - 1 - TrailingBlanks]) || loadedMem[StreamLength - 1 - TrailingBlanks] == '\0'))
-        {
-            TrailingBlanks++;
-        }
+        int TrailingBlanks = CountTrailingBlanks(loadedMem, StreamLength);
 
         // a blank file (left by a save that failed) holds no save
         if (TrailingBlanks == StreamLength)
